@@ -9,7 +9,7 @@ using DataAccess;
 
 namespace DataUsing
 {
-	public class DbManageSql
+	public partial class DbManageSql
 	{
 
 		#region 数据库语句

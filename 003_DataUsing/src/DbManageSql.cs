@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using DataAccess;
 using System.Runtime.CompilerServices;
-using Word;
 
 namespace  DataUsing
 {

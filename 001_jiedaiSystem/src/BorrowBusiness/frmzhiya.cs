@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace jiedaiSystem.BorrowBusiness
+{
+    /// <summary>
+    /// 质押信息 (screen still to fill: it holds only the members its callers use)
+    /// </summary>
+    public partial class frmzhiya : Form
+    {
+        public string OptionType { get; set; }
+        public jiedaiSystem.BorrowBusiness.frmJieKuanKH ObjfrmJieKuanKH { get; set; }
+        public string CurentFormName { get; set; }
+        public int CurrentRowIndex { get; set; }
+
+        public frmzhiya()
+        {
+            this.Text = "质押信息";
+        }
+    }
+}

@@ -13,6 +13,7 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/"$PORT") 2>/dev/null; then
   trap 'kill $SERVER 2>/dev/null' EXIT
   for i in $(seq 100); do (exec 3<>/dev/tcp/127.0.0.1/"$PORT") 2>/dev/null && break; sleep 0.1; done
 fi
+export PATH="$PWD/stubs/WindowsPrograms:$PATH"
 cd out
 if [ -n "$DISPLAY" ]; then
   mono jiedaiSystem.exe

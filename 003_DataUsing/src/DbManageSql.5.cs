@@ -117,7 +117,7 @@ namespace DataUsing
             string[] parameters = { "@htid", "@paidway", "@guihaibenjin", "@guihailixi", "@hejibenxi", "@tqhkdate", "@caozuoren", "@remark" };
             string[] values = { htid.ToString(), paidway.ToString(), guihaibenjin.ToString(), guihailixi.ToString(), hejibenxi.ToString(), tqhkdate.ToString(), caozuoren.ToString(), remark.ToString() };
             string sql = "insert into tb_tiqianhaikuan(htid,paidway,guihaibenjin,guihailixi,hejibenxi,tqhkdate,caozuoren,remark) values('@htid','@paidway',@guihaibenjin,@guihailixi,@hejibenxi,'@tqhkdate','@caozuoren','@remark')";
-            string sqlht = "update tb_borrowback set isback='是' where htid='@htid'";
+            string sqlht = "update tb_borrowbackplan set isback='是' where htid='@htid'";
 
             string sqlstate = "";
             if (strtype == "borrow")

@@ -29,7 +29,7 @@ namespace jiedaiSystem.Tests
             { UseShellExecute = false });
             File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config.ini"),
                 "[ServerIP]\nServerIP=127.0.0.1\n[ServerPort]\nServerPort=" + Port +
-                "\n[DataBase]\nDataBase=jiedaidata\n[DBUser]\nDBUser=sa\n[DBPassword]\nDBPassword=sa\n");
+                "\n[DataBase]\nDataBase=jiedaidata\n[DBUser]\nDBUser=sa\n[DBPassword]\nDBPassword=sa\n[Borrow]\nBorrow=投资\n[Lend]\nLend=融资\n");
             for (int i = 0; i < 600; i++)
             {
                 try

@@ -61,7 +61,7 @@ namespace jiedaiSystem.LendBusiness {
                 MessageBox.Show("操作员不能为空!");
                 return;
             }
-            int i = 0;
+            int i = DbManageSql.tiqianhaikuan_add("lend", lendhtid, comboBox1_paidway.Text, Convert.ToDouble(myNumberTextBox1_benjin.InputText), Convert.ToDouble(myNumberTextBox3_backlixi.InputText), Convert.ToDouble(myNumberTextBox2_benxi.InputText), myDate1.Date, textBox7_caozuoren.Text.Trim(), richTextBox1_remark.Text.Trim());
             if (i > 0) {
                 MessageBox.Show("提前回收成功!");
                 myfrmLendBackTiQian.DataGridViewBackPlanDataBind(lendhtid);

@@ -5,14 +5,11 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
-using Microsoft.Office.Interop.Owc11;
 using jiedaiSystem.CustomerManage;
 using jiedaiSystem.BasicInfo;
-using jiedaiSystem.LendStaticReport;
 using CommFunctions;
 using DataUsing;
 using DataAccess;
-using ScaneTools;
 using ScaneAndPrint;
 using FileClient;
 
@@ -29,6 +26,10 @@ namespace jiedaiSystem.LendBusiness
         bool myJiaoFeiValidate = false;
         string strOptionType = "";
         string lendhtid = "";
+        string CurCtrolFlag = "";
+        Customer myCustomer = null;
+        RateSet myRateSet = null;
+        frmlenddjlist myfrmlenddjlist = null;
 
         public frmLenddj()
         {

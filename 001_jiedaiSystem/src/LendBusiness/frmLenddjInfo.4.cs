@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using jiedaiSystem.Basic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Data.OleDb;

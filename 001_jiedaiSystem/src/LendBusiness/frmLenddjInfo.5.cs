@@ -332,6 +332,7 @@ namespace jiedaiSystem.LendBusiness
                 }
             }
 
+            bool userCancel = e.Cancel;
             if (BackPlanEdit)
             {
                 // Closing is held while the plan is saved and released again at the end, so the
@@ -371,7 +372,7 @@ namespace jiedaiSystem.LendBusiness
                         MessageBox.Show("操作错误：" + ex.Message);
                     }
                 }
-                e.Cancel = false;
+                e.Cancel = userCancel;
             }
         }
 

@@ -298,5 +298,62 @@ namespace jiedaiSystem.LendBusiness
             e.Graphics.DrawString("操 作 员：" + frmMain.TrueName, fn1, new SolidBrush(Color.Black), left + cellWidth * 1 + str3Width * 3 + yWidth * 3, y3);
         }
 
+        private void printDocument4_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            int marginLeft = e.PageBounds.Left + 50;
+            int pageWidth = e.PageBounds.Width;
+            int cellWidth = (pageWidth - marginLeft * 2) / 24;
+            int cellHeight = 30;
+            int y1 = e.MarginBounds.Top;
+            Font fn1 = new Font("宋体", 10.0f, FontStyle.Regular);
+            if (frmMain.UserDanwei.Trim() != "")
+            {
+                y1 -= 30;
+                e.Graphics.DrawString(frmMain.UserDanwei, new Font("黑体", 18f, FontStyle.Regular), Brushes.Black, e.PageBounds.Left + (pageWidth - e.Graphics.MeasureString(frmMain.UserDanwei, new Font("黑体", 18f, FontStyle.Regular), pageWidth).Width) / 2f, y1);
+                y1 += 45;
+            }
+            e.Graphics.DrawString(CommDefine.PTJKKHFK(), new Font("宋体", 16.0f, FontStyle.Bold), Brushes.Black, (pageWidth - e.Graphics.MeasureString(CommDefine.PTJKKHFK(), new Font("宋体", 16.0f, FontStyle.Bold), pageWidth).Width) / 2, y1);
+            y1 += 50;
+            string str = "单据流水号：" + FangKuanId;
+            e.Graphics.DrawString(str, fn1, Brushes.Black, pageWidth - e.Graphics.MeasureString(str, fn1, pageWidth).Width - marginLeft - 4, y1);
+            y1 += 20;
+            e.Graphics.DrawString("出据时间：" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString(), fn1, Brushes.Black, marginLeft, y1);
+            string str2 = "登记流水号：" + lendhtid;
+            e.Graphics.DrawString(str2, fn1, Brushes.Black, pageWidth - e.Graphics.MeasureString(str2, fn1, pageWidth).Width - marginLeft - 4, y1);
+            y1 += 20;
+            StringFormat drawFormat = new StringFormat();
+            drawFormat.Alignment = StringAlignment.Center;
+            drawFormat.LineAlignment = StringAlignment.Center;
+            drawFormat.Trimming = StringTrimming.EllipsisCharacter;
+            // Each row is a label cell of 3 columns and a value cell of 21 columns.
+            string[,] rows = {
+                { "借款人", textBox3_customername.Text + "  " + textBox1_bankzhhjk.Text },
+                { "出借人", textBox11.Text + "  " + textBox1_bankzhhchj.Text },
+                { "合同号", gethtid() },
+                { "借据号", jiejueid },
+                { "借款金额", ConvertNumber.ConvertToMoney(Convert.ToDouble(myNumberTextBox1_borrowsum.InputText) * 10000) },
+                { "借款起止日期", textBox1_startdate.Text + " —— " + textBox1_enddate.Text },
+                { "计息起讫日期", textBox4_jixistartdate.Text + " —— " + textBox5_jixienddate.Text },
+                { "借款用途", textBox6_jkytu.Text },
+                { "还款方式", textBox17_backway.Text },
+                { "借款利率", textBox24_rate.Text + " ‰ （" + textBox2_ratekind.Text + "）" },
+                { "付款方式", textBox2_paidway.Text } };
+            for (int i = 0; i < rows.GetLength(0); i++)
+            {
+                e.Graphics.DrawRectangle(Pens.Black, new Rectangle(marginLeft, y1, cellWidth * 3, cellHeight));
+                e.Graphics.DrawString(rows[i, 0], fn1, Brushes.Black, new RectangleF(marginLeft, y1, cellWidth * 3, cellHeight), drawFormat);
+                e.Graphics.DrawRectangle(Pens.Black, new Rectangle(marginLeft + cellWidth * 3, y1, cellWidth * 21, cellHeight));
+                e.Graphics.DrawString(rows[i, 1], fn1, Brushes.Black, new RectangleF(marginLeft + cellWidth * 3, y1, cellWidth * 21, cellHeight), drawFormat);
+                y1 += cellHeight;
+            }
+            y1 += 10;
+            int str3Width = (int)e.Graphics.MeasureString("事后监督：李明华", fn1).Width;
+            int yWidth = (pageWidth - marginLeft * 2 - cellWidth * 2 - str3Width * 4) / 4;
+            e.Graphics.DrawString("事后监督：" + jiandu, fn1, Brushes.Black, marginLeft + cellWidth, y1);
+            e.Graphics.DrawString("客户经理：" + khjli, fn1, Brushes.Black, marginLeft + cellWidth + str3Width + yWidth, y1);
+            e.Graphics.DrawString("复    核：" + fuhe, fn1, Brushes.Black, marginLeft + cellWidth + str3Width * 2 + yWidth * 2, y1);
+            e.Graphics.DrawString("操 作 员：" + frmMain.TrueName, fn1, Brushes.Black, marginLeft + cellWidth + str3Width * 3 + yWidth * 3, y1);
+        }
+
     }
 }

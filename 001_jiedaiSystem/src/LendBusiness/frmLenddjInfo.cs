@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DataUsing;
 using CommFunctions;
 using System.IO;
-using WorkflowCustomActivity;
 using jiedaiSystem.BasicInfo;
 using jiedaiSystem.CustomerManage;
 namespace jiedaiSystem.LendBusiness
@@ -114,6 +113,8 @@ namespace jiedaiSystem.LendBusiness
         private string caozuoyuan = "";
         private bool BackPlanEdit = false;
         private string FangKuanId="";
+        private jiedaiSystem.Menu.frmdesk mydesk = null;
+        private frmshenhe myfrmshenhe = null;
 		public frmLenddjInfo()
 		{
 			InitializeComponent();
@@ -596,7 +597,7 @@ namespace jiedaiSystem.LendBusiness
                                         danbaocustomer = danbaocustomer + "（" + Convert.ToString(i + 1) + "）" + this.dataGridView1_danbao.Rows[i].Cells[1].Value.ToString() + "；";
                                     }
 
-                                    jiedaiSystem.CustomerManage.Comm comObj = new Comm();
+                                    Comm comObj = new Comm();
                                     // Printing stops when the template check fails, so an
                                     // out-of-date local template is never filled.
                                     bool ismodi = comObj.HTMBIsUpdate(frmMain.TrueName);
@@ -692,7 +693,7 @@ namespace jiedaiSystem.LendBusiness
                                                                 // the plain mark, so the first one's values fill
                                                                 // every place and later guarantors find nothing left
                                                                 // to replace.
-                                                                if (this.dataGridView1_danbao.Rows.Count - 1 == 1) {
+                                                                if (this.dataGridView1_danbao.Rows.Count - 1 >= 1) {
                                                                     oFrom = htmark + Convert.ToString(i+1);
                                                                 }
                                                                 object oValue = htValue;
@@ -718,7 +719,7 @@ namespace jiedaiSystem.LendBusiness
                                                             else
                                                             {
                                                                 object oFrom = htmark;
-                                                                if (this.dataGridView1_danbao.Rows.Count - 1 == 1)
+                                                                if (this.dataGridView1_danbao.Rows.Count - 1 >= 1)
                                                                 {
                                                                     oFrom = htmark + Convert.ToString(i + 1);
                                                                 }

@@ -321,8 +321,7 @@ namespace jiedaiSystem.LendBusiness
         {
             DialogResult dr;
             // In the supervision step, closing before the supervision confirmation asks the user
-            // first; declining cancels the close, but a later edited-plan branch resets Cancel to
-            // false, so the close still goes ahead when the plan was also edited.
+            // first; declining cancels the close, and the edited-plan branch keeps that answer.
             if (isJianGuan && !isJianGuanOK)
             {
                 dr = MessageBox.Show("您还没有进行监管确认，您确定要退出当前窗口吗?", "系统提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
@@ -335,9 +334,9 @@ namespace jiedaiSystem.LendBusiness
             bool userCancel = e.Cancel;
             if (BackPlanEdit)
             {
-                // Closing is held while the plan is saved and released again at the end, so the
-                // form still closes even if the user declines the save or saving throws; an edited
-                // plan is only kept if OK is chosen here.
+                // Closing is held while the plan is saved and released again at the end (unless the
+                // user cancelled above), so the form still closes even if the user declines the save
+                // or saving throws; an edited plan is only kept if OK is chosen here.
                 e.Cancel = true;
                 try
                 {

@@ -687,12 +687,8 @@ namespace jiedaiSystem.LendBusiness
                                                             else
                                                             {
                                                                 object oFrom = htmark;
-                                                                // A numbered mark, such as a mark followed by "1",
-                                                                // is searched only when there is exactly one
-                                                                // guarantor; with several, each guarantor replaces
-                                                                // the plain mark, so the first one's values fill
-                                                                // every place and later guarantors find nothing left
-                                                                // to replace.
+                                                                // Each guarantor fills its numbered mark, the mark
+                                                                // followed by its row number ("1", "2", ...).
                                                                 if (this.dataGridView1_danbao.Rows.Count - 1 >= 1) {
                                                                     oFrom = htmark + Convert.ToString(i+1);
                                                                 }

@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using FileClient;
 using CommFunctions;
 using System.IO;
-using jiedaiSystem.PublicInfoManage;
+// using jiedaiSystem.PublicInfoManage; (not shipped, nothing of it is used)
 using jiedaiSystem.CustomerManage;
 using DataUsing;
 using jiedaiSystem.SystemManage;
@@ -153,9 +153,8 @@ namespace jiedaiSystem.CustomerManage
                 // the row filled is index 0.
                 dataGridView1_laifang.Rows.Add(1);
                 int iret = dataGridView1_laifang.RowCount;
-                // The column is read by its qualified name "tb_laifangdj.lfdjid", so the query
-                // must return it under that name.
-                dataGridView1_laifang.Rows[iret - 2].Cells[0].Value = dr["tb_laifangdj.lfdjid"].ToString();
+                // The join returns lfdjid twice; the reader gives the first, tb_laifangdj's.
+                dataGridView1_laifang.Rows[iret - 2].Cells[0].Value = dr["lfdjid"].ToString();
                 dataGridView1_laifang.Rows[iret - 2].Cells[1].Value = dr["bkind"].ToString();
                 dataGridView1_laifang.Rows[iret - 2].Cells[2].Value = dr["state"].ToString();
                 dataGridView1_laifang.Rows[iret - 2].Cells[3].Value = dr["customername"].ToString();

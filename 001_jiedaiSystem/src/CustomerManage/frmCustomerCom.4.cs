@@ -6,11 +6,11 @@ using System.Drawing.Drawing2D ;
 using System.Drawing.Imaging ;
 using System.Drawing.Printing;
 
-using jiedaiSystem.OverallSettings;
+// using jiedaiSystem.OverallSettings; (not shipped, nothing of it is used)
 using DataUsing;
 using jiedaiSystem;
 using CommFunctions;
-using jiedaiSystem.UserManage;
+// using jiedaiSystem.UserManage; (not shipped, nothing of it is used)
 using jiedaiSystem.CustomerManage;
 
 namespace jiedaiSystem.CustomerManage
@@ -36,6 +36,70 @@ namespace jiedaiSystem.CustomerManage
 			CurrentRowIndex = 0;
 		}
 
+		#endregion
+
+		#region printDocument1 客户信息登记单
+		private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+		{
+			int x = e.MarginBounds.Width;
+			int left = e.MarginBounds.Left;
+			int top = e.MarginBounds.Top;
+			int printHeight = top;
+			System.Drawing.Font printFont = new System.Drawing.Font("宋体", 10.5F, FontStyle.Regular);
+
+			if (frmMain.UserDanwei.Trim() != "")
+			{
+				e.Graphics.DrawString(frmMain.UserDanwei, new System.Drawing.Font("黑体", 18F, FontStyle.Regular), System.Drawing.Brushes.Black, left + (x - e.Graphics.MeasureString(frmMain.UserDanwei, new System.Drawing.Font("黑体", 18F, FontStyle.Regular), x).Width) / 2, printHeight);
+				printHeight += 45;
+			}
+			e.Graphics.DrawString(CommDefine.PTCustomerCom(), new System.Drawing.Font("宋体", 16F, FontStyle.Bold), System.Drawing.Brushes.Black, left + (x - e.Graphics.MeasureString(CommDefine.PTCustomerCom(), new System.Drawing.Font("宋体", 16F, FontStyle.Bold), x).Width) / 2, printHeight);
+			printHeight += 50;
+			e.Graphics.DrawString("打印操作员：" + frmMain.TrueName, new System.Drawing.Font("宋体", 10F, FontStyle.Regular), System.Drawing.Brushes.Black, left, printHeight);
+			string strprinttime = "打印时间：" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
+			e.Graphics.DrawString(strprinttime, new System.Drawing.Font("宋体", 10F, FontStyle.Regular), System.Drawing.Brushes.Black, left + (x - e.Graphics.MeasureString(strprinttime, new System.Drawing.Font("宋体", 10F, FontStyle.Regular), x).Width), printHeight);
+
+			// 每行三栏：标题、内容及下划线；跨栏的内容画到右边界
+			string[,] items = {
+				{"客户编号 ", "comcustomerid", "客户类型 ", "kind", "公司类型 ", "comtype"},
+				{"企业名称 ", "comname", "", "", "", ""},
+				{"办公地址 ", "workplace", "", "", "", ""},
+				{"经营范围 ", "yyfanwei", "", "", "", ""},
+				{"营业执照 ", "zhizhaoid", "注 册 号 ", "zhuceid", "机构代码 ", "comdaima"},
+				{"注册资本 ", "zhucezb", "实收资本 ", "shishouzb", "人行代码 ", "renhdaima"},
+				{"营业起始 ", "startdate", "营业截止 ", "enddate", "贷款卡号 ", "dkcardid"},
+				{"公司电话 ", "comtel", "传    真 ", "comchzh", "税务类型 ", "shuikind"},
+				{"税    号 ", "shuihao", "基本户行 ", "basickhh", "开户账号 ", "khhid"},
+				{"法人姓名 ", "frenxm", "性    别 ", "sex", "职    务 ", "duty"},
+				{"身份证号 ", "cardid", "手    机 ", "mobytel", "其他电话 ", "linktel"},
+				{"联系地址 ", "linkaddress", "", "", "", ""},
+				{"经 办 人 ", "caozuoyuan", "", "", "", ""},
+				{"备    注 ", "remark", "", "", "", ""}};
+			dr = DbManageSql.CustomerInfoCom_select_byCustomerId(this.textBox1_csid.Text);
+			while (dr.Read())
+			{
+				for (int i = 0; i < items.GetLength(0); i++)
+				{
+					printHeight += (i == 0) ? 45 : 30;
+					for (int j = 0; j < 3 && items[i, j * 2] != ""; j++)
+					{
+						int colleft = left + x / 3 * j;
+						int colright = (j == 2 || items[i, j * 2 + 2] == "") ? left + x : left + x / 3 * (j + 1) - 10;
+						float w = getFontWidth(e, items[i, j * 2], 10.5F);
+						float h = getFontHeight(e, items[i, j * 2], 10.5F);
+						e.Graphics.DrawString(items[i, j * 2], printFont, System.Drawing.Brushes.Black, colleft, printHeight);
+						e.Graphics.DrawString(dr[items[i, j * 2 + 1]].ToString(), printFont, System.Drawing.Brushes.Black, colleft + w, printHeight);
+						e.Graphics.DrawLine(new System.Drawing.Pen(System.Drawing.Color.Black), colleft + w, printHeight + h, colright, printHeight + h);
+					}
+				}
+			}
+			dr.Close();
+
+			printHeight = top + 730;
+			e.Graphics.DrawString("客户签字（签章）:", printFont, System.Drawing.Brushes.Black, left + x / 3 + 100, printHeight);
+			printHeight += 50;
+			string strrq = DateTime.Now.Year.ToString() + "年" + DateTime.Now.Month.ToString() + "月" + DateTime.Now.Day.ToString() + "日";
+			e.Graphics.DrawString("            日期: " + strrq, printFont, System.Drawing.Brushes.Black, left + x / 3 + 100, printHeight);
+		}
 		#endregion
 
 		#region printDocument2 客户资料打印（工商变更）

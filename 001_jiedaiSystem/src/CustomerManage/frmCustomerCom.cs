@@ -61,6 +61,14 @@ namespace jiedaiSystem.CustomerManage
 
 		private frmImageView_Local CurfrmImageView = new frmImageView_Local();
 		private bool CSIsExist = false;//是否存在
+		private frmCustomerManage myCustomerManage;
+		//打印分页
+		private int PageNumber;
+		private bool IsFirstPage;
+		private bool IsEndPage;
+		private int TotalRowCount;
+		private int PrintRowCount;
+		private int CurrentRowIndex;
 
 		public frmCustomerCom()
 		{

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using jiedaiSystem.DataUsing;
+using DataUsing;
 using System.Diagnostics;
 using CommFunctions;
 using jiedaiSystem.Menu;
@@ -726,6 +726,68 @@ namespace jiedaiSystem.CustomerManage
                 this.toolStripButton2_save.Enabled = true;
                 this.toolStripButton2_submit.Enabled = true;
             }
+        }
+
+        //打印业务受理通知书
+        private void print1()
+        {
+            ScaneAndPrint.PLenddjPrint printx = new ScaneAndPrint.PLenddjPrint();
+            printx.printLenddjInfo(this.printDocument1, "业务受理通知书");
+        }
+
+        private void printDocument1_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+        {
+            int x = e.MarginBounds.Width;
+            int left = e.MarginBounds.Left;
+            int top = e.MarginBounds.Top;
+            int printHeight = top;
+            System.Drawing.Font printFont = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular);
+            System.Drawing.Font titleFont = new System.Drawing.Font("宋体", 16F, System.Drawing.FontStyle.Bold);
+            System.Drawing.Font smallFont = new System.Drawing.Font("宋体", 10F, System.Drawing.FontStyle.Regular);
+
+            if (frmMain.UserDanwei.Trim() != "")
+            {
+                System.Drawing.Font danweiFont = new System.Drawing.Font("黑体", 18F, System.Drawing.FontStyle.Regular);
+                e.Graphics.DrawString(frmMain.UserDanwei, danweiFont, System.Drawing.Brushes.Black, left + (x - e.Graphics.MeasureString(frmMain.UserDanwei, danweiFont, x).Width) / 2, printHeight);
+                printHeight += 45;
+            }
+            e.Graphics.DrawString(CommDefine.PTLaiFangSHL(), titleFont, System.Drawing.Brushes.Black, left + (x - e.Graphics.MeasureString(CommDefine.PTLaiFangSHL(), titleFont, x).Width) / 2, printHeight);
+            printHeight += 50;
+            e.Graphics.DrawString("打印操作员：" + frmMain.TrueName, smallFont, System.Drawing.Brushes.Black, left, printHeight);
+            string strprinttime = "打印时间：" + DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString();
+            e.Graphics.DrawString(strprinttime, smallFont, System.Drawing.Brushes.Black, left + (x - e.Graphics.MeasureString(strprinttime, smallFont, x).Width), printHeight);
+
+            // 每行三栏：标题、内容及下划线；跨栏的内容画到右边界
+            string[,] items = {
+                {"登记编号 ", this.textBox1_lfdjid.Text, "来访日期 ", this.myDate1.Date, "业务类型 ", this.comboBox7_bkind.Text},
+                {"姓    名 ", this.textBox2_xm.Text, "性    别 ", this.comboBox1_sex.Text, "职    业 ", this.comboBox3_duty.Text},
+                {"证件名称 ", this.comboBox2_cardname.Text, "证件号码 ", this.textBox3_cardid.Text, "", ""},
+                {"联系电话 ", this.textBox4_linktel.Text, "电子邮箱 ", this.textBox5_email.Text, "", ""},
+                {"工作单位 ", this.textBox6_workplace.Text, "", "", "", ""},
+                {"联系地址 ", this.textBox7_address.Text, "", "", "", ""},
+                {"客户名称 ", this.textBox8_csname.Text, "客户类型 ", this.comboBox4_cskind.Text, "客户性质 ", this.comboBox5_csxingzhi.Text},
+                {"登记金额 ", this.textBox9_djmoney.Text + "万元", "客户经理 ", this.comboBox6_csmanager.Text, "经 办 人 ", this.textBox11_jbren.Text},
+                {"来访原因 ", this.textBox10_yuanyin.Text, "", "", "", ""},
+                {"备    注 ", this.textBox12_remark.Text, "", "", "", ""}};
+            for (int i = 0; i < items.GetLength(0); i++)
+            {
+                printHeight += (i == 0) ? 45 : 30;
+                for (int j = 0; j < 3 && items[i, j * 2] != ""; j++)
+                {
+                    int colleft = left + x / 3 * j;
+                    int colright = (j == 2 || items[i, j * 2 + 2] == "") ? left + x : left + x / 3 * (j + 1) - 10;
+                    System.Drawing.SizeF size = e.Graphics.MeasureString(items[i, j * 2], printFont, x);
+                    e.Graphics.DrawString(items[i, j * 2], printFont, System.Drawing.Brushes.Black, colleft, printHeight);
+                    e.Graphics.DrawString(items[i, j * 2 + 1], printFont, System.Drawing.Brushes.Black, colleft + size.Width, printHeight);
+                    e.Graphics.DrawLine(System.Drawing.Pens.Black, colleft + size.Width, printHeight + size.Height, colright, printHeight + size.Height);
+                }
+            }
+
+            printHeight += 80;
+            e.Graphics.DrawString("客户签字（签章）:", printFont, System.Drawing.Brushes.Black, left + x / 3 + 100, printHeight);
+            printHeight += 50;
+            string strrq = DateTime.Now.Year.ToString() + "年" + DateTime.Now.Month.ToString() + "月" + DateTime.Now.Day.ToString() + "日";
+            e.Graphics.DrawString("            日期: " + strrq, printFont, System.Drawing.Brushes.Black, left + x / 3 + 100, printHeight);
         }
     }
 }

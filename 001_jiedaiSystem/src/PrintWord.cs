@@ -90,10 +90,10 @@ namespace jiedaiSystem
                     // ConvertSum writes the sum in words while sumxiaoxie below takes the same
                     // string in figures, so both places in the contract come from one stored
                     // value.
-                    mark.Range.Text = coNum.ConvertSum(obj.Borrowsum);
+                    mark.Range.Text = coNum.ConvertSum(obj.Borrowsum.ToString());
                 }  if (mark.Name == "sumxiaoxie") {
                     mark.Select();
-                    mark.Range.Text = obj.Borrowsum;
+                    mark.Range.Text = obj.Borrowsum.ToString();
                 }  if (mark.Name == "qixian") {
                     mark.Select();
                     // The term is the month count from the borrow date to the end date, as worked
@@ -292,12 +292,12 @@ namespace jiedaiSystem
                 if (mark.Name == "bsum")
                 {
                     mark.Select();
-                    mark.Range.Text = obj.Borrowsum;
+                    mark.Range.Text = obj.Borrowsum.ToString();
                 }
                 if (mark.Name == "sum")
                 {
                     mark.Select();
-                    mark.Range.Text = coNum.ConvertSum(obj.Borrowsum);
+                    mark.Range.Text = coNum.ConvertSum(obj.Borrowsum.ToString());
                 }
                 if (mark.Name == "yongtu2")
                 {

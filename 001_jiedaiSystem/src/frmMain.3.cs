@@ -5,8 +5,6 @@ using System.Windows.Forms;
 
 using jiedaiSystem.BasicInfo;
 using CommFunctions;
-using jiedaiSystem.BorrowStaticReport;
-using jiedaiSystem.LendStaticReport;
 using jiedaiSystem.StaticReport;
 using jiedaiSystem.BorrowBusiness;
 using jiedaiSystem.LendBusiness;
@@ -114,7 +112,7 @@ namespace jiedaiSystem
 
         private void 借款延期ToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            frmJieKuanZHQ frmJieKuanZHQObj = new frmJieKuanZHQ();
+            LoanExtensionForm frmJieKuanZHQObj = new LoanExtensionForm();
             frmJieKuanZHQObj.Text = "借款延期";
             // Width and height are taken from the main window's current client area when the item
             // is clicked. A form opened earlier keeps its old size if the main window is resized
@@ -175,7 +173,7 @@ namespace jiedaiSystem
         {
             // The list form is reused for several menu items. LoadDataType "JiekuanHuishouTiQian"
             // selects the early-repayment data set instead of the plain registration list.
-            frmbkaihulist frmbkaihulistObj = new frmbkaihulist();
+            frmJieKuanKHList frmbkaihulistObj = new frmJieKuanKHList();
             frmbkaihulistObj.Text = "提前还款申请";
             frmbkaihulistObj.LoadDataType = "JiekuanHuishouTiQian";
             frmbkaihulistObj.Width = this.ClientRectangle.Width;
@@ -341,7 +339,7 @@ namespace jiedaiSystem
         {
 
             // No LoadDataType is set here, so the list uses its default data set in view mode.
-            frmbkaihulist frmbkaihulistObj = new frmbkaihulist();
+            frmJieKuanKHList frmbkaihulistObj = new frmJieKuanKHList();
             frmbkaihulistObj.OptionType = "View";
             // The caption is built from CommDef.Borrow() twice, so both halves of the title change
             // together if that wording changes.

@@ -6,8 +6,6 @@ using System.Diagnostics;
 using jiedaiSystem.Caiwu;
 using jiedaiSystem.SystemManage;
 using jiedaiSystem.BasicInfo;
-using jiedaiSystem.CollectManage;
-using jiedaiSystem.Paper;
 using jiedaiSystem.Hetong;
 using System.Collections.Generic;
 using System.Text;   

@@ -473,7 +473,7 @@ namespace jiedaiSystem.BorrowBusiness
                     #region "入库个人客户数据"
                     ///比较编号是否还存在
                     ///
-                    if (IdOptions.LendHTIdValidate(this.textBox18_borrowhtid.Text.Trim()) == false)
+                    if (IdOptions.BorrowHTIdValidate(this.textBox18_borrowhtid.Text.Trim()) == false)
                     {
                         MessageBox.Show("登记流水号已经存在,请使用其他的流水号！");
                         return;

@@ -6,10 +6,7 @@ using Word = Microsoft.Office.Interop.Word;
 using System.Reflection;//调用word文档用到的命名空间
 
 using CommFunctions;
-using WFInterface;
-using WorkflowControl;
 using jiedaiSystem.CustomerManage;
-using ComLibrary;
 using jiedaiSystem.Menu;
 using System.Data.SqlClient;
 using ScaneTool;
@@ -201,7 +198,7 @@ namespace jiedaiSystem.BorrowBusiness
                                             else
                                             {
                                                 object wordmark = htmark;
-                                                if (dataGridView1_danbao.Rows.Count - 1 == 1)//只有一个保证人
+                                                if (dataGridView1_danbao.Rows.Count - 1 >= 1)//按保证人序号编号
                                                 {
                                                     wordmark = htmark + Convert.ToString(i + 1);
                                                 }
@@ -228,7 +225,7 @@ namespace jiedaiSystem.BorrowBusiness
                                             else
                                             {
                                                 object wordmark = htmark;
-                                                if (dataGridView1_danbao.Rows.Count - 1 == 1)//只有一个保证人
+                                                if (dataGridView1_danbao.Rows.Count - 1 >= 1)//按保证人序号编号
                                                 {
                                                     wordmark = htmark + Convert.ToString(i + 1);
                                                 }

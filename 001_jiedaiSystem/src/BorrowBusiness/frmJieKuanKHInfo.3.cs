@@ -5,7 +5,6 @@ using System.Windows.Forms.Design;
 using System.Drawing.Printing;
 
 using DataUsing;
-using GlobalMatters;
 using Microsoft.CSharp;
 
 namespace jiedaiSystem.BorrowBusiness
@@ -29,7 +28,7 @@ namespace jiedaiSystem.BorrowBusiness
             int pagecount;
             Font myFont;
 
-            CommFunctions.Comm CommMethord;
+            Comm CommMethord;
             CustomerManage.LaiFang LFInfo;
             string NowDateTime;
             double ConvRestMoney;
@@ -52,7 +51,7 @@ namespace jiedaiSystem.BorrowBusiness
             // This is the 10.5 pt body font. The width and height helpers are always called with
             // 10.5f, so label offsets measured through them match what myFont draws.
             myFont = new Font("宋体", 10.5f, FontStyle.Regular);
-            CommMethord = new CommFunctions.Comm();
+            CommMethord = new Comm();
             LFInfo = new CustomerManage.LaiFang();
 
             #region 打印

@@ -9,12 +9,6 @@ using System.Data.SqlClient;
 using jiedaiSystem.CustomerManage;
 using jiedaiSystem.BasicInfo;
 using jiedaiSystem.Menu;
-using jiedaiSystem.FormBuss;
-using jiedaiSystem.FormChaxun;
-using jiedaiSystem.Print.FangkuanPrint;
-using jiedaiSystem.Print.ZhufangdanbaoPrint;
-using jiedaiSystem.Print;
-using jiedaiSystem.Print.ShenpiPrint;
 using CommFunctions;
 
 namespace jiedaiSystem.BorrowBusiness
@@ -99,6 +93,8 @@ namespace jiedaiSystem.BorrowBusiness
         string fuhe = "";
         string caozuoyuan = "";
         string FangKuanId = "";
+        frmdesk mydesk = null;
+        frmshenhe myfrmshenhe = null;
         public frmdesk Objfrmdesk
         {
             set { mydesk = value; }

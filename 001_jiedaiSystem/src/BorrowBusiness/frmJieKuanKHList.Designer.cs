@@ -35,6 +35,7 @@ namespace jiedaiSystem.BorrowBusiness
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.button1_add = new System.Windows.Forms.Button();
+            this.button3_delete = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.statusStrip1.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -228,6 +229,7 @@ namespace jiedaiSystem.BorrowBusiness
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddStrip(new System.Drawing.Bitmap(64, 16));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "objects.ico");
             this.imageList1.Images.SetKeyName(1, "undo.ico");
@@ -266,6 +268,20 @@ namespace jiedaiSystem.BorrowBusiness
             this.button1_add.UseVisualStyleBackColor = true;
             this.button1_add.Click += new System.EventHandler(this.button1_add_Click);
             // 
+            // button3_delete
+            // 
+            this.button3_delete.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.button3_delete.FlatAppearance.BorderSize = 2;
+            this.button3_delete.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.button3_delete.Location = new System.Drawing.Point(264, 0);
+            this.button3_delete.Name = "button3_delete";
+            this.button3_delete.Size = new System.Drawing.Size(45, 40);
+            this.button3_delete.TabIndex = 34;
+            this.button3_delete.Text = "删除";
+            this.button3_delete.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
+            this.button3_delete.UseVisualStyleBackColor = true;
+            this.button3_delete.Click += new System.EventHandler(this.button3_delete_Click);
+            // 
             // frmJieKuanKHList
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -280,6 +296,7 @@ namespace jiedaiSystem.BorrowBusiness
             this.Controls.Add(this.button2_change);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.button1_add);
+            this.Controls.Add(this.button3_delete);
             this.Name = "frmJieKuanKHList";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "借出开户信息";
@@ -298,8 +315,8 @@ namespace jiedaiSystem.BorrowBusiness
 
         private System.Windows.Forms.Button button1_shaxin;
         private System.Windows.Forms.Button button7_search;
-        private System.Windows.Forms.TextBox textBox1_keyvalue;
-        private System.Windows.Forms.ComboBox comboBox1_key;
+        public System.Windows.Forms.TextBox textBox1_keyvalue;
+        public System.Windows.Forms.ComboBox comboBox1_key;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DataGridView dataGridView1;
@@ -311,6 +328,7 @@ namespace jiedaiSystem.BorrowBusiness
         private System.Windows.Forms.Button button2_change;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.Button button1_add;
+        private System.Windows.Forms.Button button3_delete;
         private System.Windows.Forms.ImageList imageList1;
     }
 }

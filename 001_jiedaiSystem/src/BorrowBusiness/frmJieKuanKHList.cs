@@ -354,6 +354,10 @@ namespace jiedaiSystem.BorrowBusiness
             }
 
         }
+        public void SearchData(string strKey, string KeyValue)
+        {
+            SearchJieKuanKH(strKey, KeyValue);
+        }
         /// <summary>
         /// 借款业务查询
         /// </summary>

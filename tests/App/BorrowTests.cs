@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using jiedaiSystem.BorrowBusiness;
+using Xunit;
+
+namespace jiedaiSystem.Tests
+{
+    /// <summary>
+    /// 投资登记 (frmJieKuanKH) as the user fills and submits it, and the list it refreshes.
+    /// </summary>
+    [Collection("Database")]
+    public class BorrowTests
+    {
+        public BorrowTests(DatabaseFixture db)
+        {
+            frmMain.TrueName = "管理员";
+        }
+
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        private static int Count(string sql)
+        {
+            return DataUsing.DbManageSql.SearchData(sql).Tables[0].Rows.Count;
+        }
+
+        /// <summary>Runs a click; every message box it shows is answered OK and its text kept.</summary>
+        private static List<string> Click(object form, string handler)
+        {
+            var texts = new List<string>();
+            using (var t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        texts.Add((string)m.GetType().GetField("msgbox_text", Any).GetValue(m));
+                        m.DialogResult = DialogResult.OK;
+                    }
+                };
+                t.Start();
+                form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+            }
+            return texts;
+        }
+
+        /// <summary>Opens the form in Add mode and fills borrower, lender, rate, amount, dates, a guarantor and the plan.</summary>
+        private static frmJieKuanKH Filled(string htid)
+        {
+            var f = new frmJieKuanKH();
+            f.OptionType = "Add";
+            f.Show();
+            if (htid != null) Field<TextBox>(f, "textBox18_borrowhtid").Text = htid;
+            Field<TextBox>(f, "textBox2").Text = "JK" + htid;
+            Field<TextBox>(f, "textBox1").Text = "借款人";
+            Field<TextBox>(f, "textBox14").Text = "CJ" + htid;
+            Field<TextBox>(f, "textBox13").Text = "出借人";
+            Field<TextBox>(f, "textBox15_kemuid").Text = "1";
+            Field<Label>(f, "label_rateid").Text = "R1";
+            Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox1_borrowsum").InputText = "100000";
+            foreach (var d in new[] { "myDate1_startdate", "myDate4_jixistartedate" }) Field<userctrl.MyDate>(f, d).Date = "2024-01-01";
+            foreach (var d in new[] { "myDate2_enddate", "myDate5_jixienddate" }) Field<userctrl.MyDate>(f, d).Date = "2024-03-01";
+            Field<ComboBox>(f, "comboBox1_jkytu").Text = "经营";
+            Field<ComboBox>(f, "comboBox1_paidway").Text = "现金";
+            f.dataGridView1_danbao.Rows.Add("DB" + htid, "担保人", "自然人", "连带责任", "2024-01-01", "2024-03-01", "", "个人", "未婚");
+            var plan = Field<DataGridView>(f, "dataGridView1_backplan");
+            plan.Rows.Add("1", "2024-02-01", "0", "500", "500", "");
+            plan.Rows.Add("2", "2024-03-01", "100000", "500", "100500", "");
+            plan.Rows.Add("", "合 计：", "100000", "1000", "101000", "");
+            return f;
+        }
+
+        [Fact]
+        public void NewInvestmentIsSavedWithPlanAndGuarantorAndListed()
+        {
+            var f = Filled("BT1");
+            Click(f, "toolStripButton2_Click");
+
+            Assert.Equal(1, Count("select * from tb_borrowkaihu where borrowhtid='BT1' and csjieruid='JKBT1' and csjiechuid='CJBT1' and borrowsum=100000 and state='提交待审核'"));
+            Assert.Equal(2, Count("select * from tb_borrowbackplan where htid='BT1'"));
+            Assert.Equal(1, Count("select * from tb_danbaoinfo where htid='BT1' and danbaocustomerid='DBBT1'"));
+            using (var list = new frmJieKuanKHList())
+            {
+                list.Show();
+                Assert.Contains(Field<DataGridView>(list, "dataGridView1").Rows.Cast<DataGridViewRow>(),
+                    r => Convert.ToString(r.Cells[0].Value) == "BT1");
+            }
+            foreach (Form open in Application.OpenForms.Cast<Form>().ToList()) open.Close();
+        }
+
+        [Fact]
+        public void ContractNumberAlreadyRegisteredIsRefused()
+        {
+            new DataAccess.DbObjectSql().ExcuteSuccess("insert into tb_borrowkaihu(borrowhtid, borrowstate, state) values('BT2', '登记', '提交待审核')");
+            var f = Filled("BT2");
+            var said = Click(f, "toolStripButton2_Click");
+
+            Assert.Contains("登记流水号已经存在,请使用其他的流水号！", said);
+            Assert.Equal(1, Count("select * from tb_borrowkaihu where borrowhtid='BT2'"));
+            Assert.Equal(0, Count("select * from tb_borrowbackplan where htid='BT2'"));
+            f.Close();
+        }
+    }
+}

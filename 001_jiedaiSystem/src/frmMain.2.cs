@@ -746,6 +746,15 @@ namespace jiedaiSystem {
             re.ShowDialog();
         }
 
+        private void 数据备份toolStripMenuItem1_Click(object sender, EventArgs e) {
+            jiedaiSystem.SystemManage.frmDataRe re = new jiedaiSystem.SystemManage.frmDataRe();
+            re.Text = "数据备份";
+            re.ShowInTaskbar = false;
+            this.InsertIntoMenuWindow(re);
+            re.FormClosed += new FormClosedEventHandler(this.WindowFormClose);
+            re.ShowDialog();
+        }
+
         private void 系统锁定toolStripMenuItem2_Click(object sender, EventArgs e) {
             this.Locked();
         }

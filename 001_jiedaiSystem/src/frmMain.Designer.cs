@@ -112,7 +112,7 @@ namespace jiedaiSystem
             this.网络连接toolStripMenuItem1 = NewMenuItem("网络连接", this.网络连接toolStripMenuItem1_Click);
             this.系统角色设置ToolStripMenuItem1 = NewMenuItem("系统角色设置", this.系统角色设置ToolStripMenuItem1_Click);
             this.审批流程置ToolStripMenuItem = NewMenuItem("审批流程设置", this.审批流程置ToolStripMenuItem_Click);
-            this.数据备份toolStripMenuItem1 = NewMenuItem("数据备份", null);
+            this.数据备份toolStripMenuItem1 = NewMenuItem("数据备份", this.数据备份toolStripMenuItem1_Click);
             this.数据恢复toolStripMenuItem6 = NewMenuItem("数据恢复", this.数据恢复toolStripMenuItem6_Click);
             this.数据清除toolStripMenuItem1 = NewMenuItem("数据清除", this.数据清除toolStripMenuItem1_Click);
             this.数据更新toolStripMenuItem2 = NewMenuItem("数据更新", this.数据更新toolStripMenuItem2_Click);

@@ -4,13 +4,13 @@ using System.Windows.Forms;
 namespace jiedaiSystem.BusinessCenter
 {
     /// <summary>
-    /// 会员注册 (screen still to fill: it holds only the members its callers use)
+    /// 会员注册：网络商务平台的页面。平台的服务器无法连接，窗体只说明它所代表的页面。
     /// </summary>
     public partial class frmHuiyuanZhuce : Form
     {
         public frmHuiyuanZhuce()
         {
-            this.Text = "会员注册";
+            InitializeComponent();
         }
     }
 }

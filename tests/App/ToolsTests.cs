@@ -1,0 +1,33 @@
+using System.Reflection;
+using System.Windows.Forms;
+using jiedaiSystem.BasicInfo;
+using Xunit;
+
+namespace jiedaiSystem.Tests
+{
+    /// <summary>
+    /// 利息计算器 (Tools.frmRateCalc) as the user fills it and clicks 计算.
+    /// </summary>
+    public class ToolsTests
+    {
+        [Fact]
+        public void InterestCalculatorGivesTheInterestOfBusinessCalcRate()
+        {
+            using (var f = new Tools.frmRateCalc())
+            {
+                f.Show();
+                LendTests.Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox1_borrowsum").InputText = "10000";
+                LendTests.Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox2_rate").InputText = "5";
+                LendTests.Field<ComboBox>(f, "comboBox1_ratekind").SelectedItem = "按月";
+                LendTests.Field<userctrl.MyDate>(f, "myDate1_startdate").Date = "2024-01-01";
+                LendTests.Field<userctrl.MyDate>(f, "myDate2_enddate").Date = "2024-04-01";
+                f.GetType().GetMethod("button1_calc_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, System.EventArgs.Empty });
+
+                Rate expected = new Business().CalcRate(10000, "2024-01-01", "2024-04-01", "2024-04-01", new RateSet { Rate = 5, Ratekind = "按月" });
+                Assert.Equal(expected.Backlixi.ToString(), LendTests.Field<TextBox>(f, "textBox1_lixi").Text);
+                Assert.Equal(expected.Backbenxi.ToString(), LendTests.Field<TextBox>(f, "textBox2_benxi").Text);
+                Assert.Equal("150", LendTests.Field<TextBox>(f, "textBox1_lixi").Text);
+            }
+        }
+    }
+}

@@ -80,7 +80,12 @@ namespace jiedaiSystem.Tests
         [Fact]
         public void NewInvestmentIsSavedWithPlanAndGuarantorAndListed()
         {
+            var db = new DataAccess.DbObjectSql();
+            db.ExcuteSuccess("insert into tb_customerinfo(customerid, customername) values('JKBT1', '借款人')");
+            db.ExcuteSuccess("insert into tb_rateset(rateid, ratename, rate, yuqirate, ratekind) values('R1', '月息', 5, 6, '按月')");
+            int kemuid = db.IndertData("insert into tb_kemukind(kemukind) values('投资')");
             var f = Filled("BT1");
+            Field<TextBox>(f, "textBox15_kemuid").Text = kemuid.ToString();
             Click(f, "toolStripButton2_Click");
 
             Assert.Equal(1, Count("select * from tb_borrowkaihu where borrowhtid='BT1' and csjieruid='JKBT1' and csjiechuid='CJBT1' and borrowsum=100000 and state='提交待审核'"));

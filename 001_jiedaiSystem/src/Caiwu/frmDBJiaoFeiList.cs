@@ -1,16 +1,17 @@
 using System;
-using System.Windows.Forms;
+using CommFunctions;
 
 namespace jiedaiSystem.Caiwu
 {
     /// <summary>
-    /// 担保费缴费信息 (screen still to fill: it holds only the members its callers use)
+    /// 窗体名称 frmDBJiaoFeiList
+    /// 功能介绍 担保费缴费信息（列表与操作见 frmJiaoFeiList）
     /// </summary>
-    public partial class frmDBJiaoFeiList : Form
+    public partial class frmDBJiaoFeiList : frmJiaoFeiList
     {
         public frmDBJiaoFeiList()
+            : base("担保费", CommDefine.danbaofeijiaofei)
         {
-            this.Text = "担保费缴费信息";
         }
     }
 }

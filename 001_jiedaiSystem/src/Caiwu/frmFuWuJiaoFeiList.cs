@@ -1,16 +1,17 @@
 using System;
-using System.Windows.Forms;
+using CommFunctions;
 
 namespace jiedaiSystem.Caiwu
 {
     /// <summary>
-    /// 服务费缴费信息 (screen still to fill: it holds only the members its callers use)
+    /// 窗体名称 frmFuWuJiaoFeiList
+    /// 功能介绍 服务费缴费信息（列表与操作见 frmJiaoFeiList）
     /// </summary>
-    public partial class frmFuWuJiaoFeiList : Form
+    public partial class frmFuWuJiaoFeiList : frmJiaoFeiList
     {
         public frmFuWuJiaoFeiList()
+            : base("服务费", CommDefine.Lfuwufeijiaofei, CommDefine.Bfuwufeijiaofei)
         {
-            this.Text = "服务费缴费信息";
         }
     }
 }

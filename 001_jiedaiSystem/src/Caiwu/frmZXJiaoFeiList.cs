@@ -1,16 +1,17 @@
 using System;
-using System.Windows.Forms;
+using CommFunctions;
 
 namespace jiedaiSystem.Caiwu
 {
     /// <summary>
-    /// 咨询费缴费信息 (screen still to fill: it holds only the members its callers use)
+    /// 窗体名称 frmZXJiaoFeiList
+    /// 功能介绍 咨询费缴费信息（列表与操作见 frmJiaoFeiList）
     /// </summary>
-    public partial class frmZXJiaoFeiList : Form
+    public partial class frmZXJiaoFeiList : frmJiaoFeiList
     {
         public frmZXJiaoFeiList()
+            : base("咨询费", CommDefine.zixunfeijiaofei)
         {
-            this.Text = "咨询费缴费信息";
         }
     }
 }

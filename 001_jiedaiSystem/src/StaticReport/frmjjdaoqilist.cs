@@ -1,19 +1,22 @@
 using System;
-using System.Windows.Forms;
+using System.Data;
 
 namespace jiedaiSystem.StaticReport
 {
     /// <summary>
-    /// 即将到期信息 (screen still to fill: it holds only the members its callers use)
+    /// 即将到期信息：Business.havebjijiangdaoqi（LoadDataType 为 Borrow）/ haveljijiangdaoqi（Lend）
     /// </summary>
-    public partial class frmjjdaoqilist : Form
+    public partial class frmjjdaoqilist : frmlistbase
     {
-        public string OptionType { get; set; }
-        public string LoadDataType { get; set; }
-
         public frmjjdaoqilist()
         {
             this.Text = "即将到期信息";
+        }
+
+        protected override DataSet LoadData()
+        {
+            Business mybus = new Business();
+            return IsLend ? mybus.haveljijiangdaoqi() : mybus.havebjijiangdaoqi();
         }
     }
 }

@@ -1,19 +1,22 @@
 using System;
-using System.Windows.Forms;
+using System.Data;
 
 namespace jiedaiSystem.StaticReport
 {
     /// <summary>
-    /// 逾期信息 (screen still to fill: it holds only the members its callers use)
+    /// 逾期信息：Business.havebyuqi（LoadDataType 为 Borrow）/ havelyuqi（Lend）
     /// </summary>
-    public partial class frmyuqilist : Form
+    public partial class frmyuqilist : frmlistbase
     {
-        public string OptionType { get; set; }
-        public string LoadDataType { get; set; }
-
         public frmyuqilist()
         {
             this.Text = "逾期信息";
+        }
+
+        protected override DataSet LoadData()
+        {
+            Business mybus = new Business();
+            return IsLend ? mybus.havelyuqi() : mybus.havebyuqi();
         }
     }
 }

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommFunctions;
+using DataUsing;
+using jiedaiSystem.BorrowBusiness;
+using jiedaiSystem.StaticReport;
+using Xunit;
+
+namespace jiedaiSystem.Tests
+{
+    /// <summary>
+    /// The due-date lists and warnings over registered investments, and a post-loan supervision
+    /// confirmed from the 事后监管 list.
+    /// </summary>
+    [Collection("Database")]
+    public class ListsTests
+    {
+        public ListsTests(DatabaseFixture db)
+        {
+            frmMain.Powers = "系统管理员";
+            frmMain.TrueName = "管理员";
+        }
+
+        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        /// <summary>An approved investment with borrower, subject and rate, its one instalment due on the end date.</summary>
+        private static void Register(string htid, int enddays)
+        {
+            string end = DateTime.Today.AddDays(enddays).ToString("yyyy-MM-dd");
+            DbManageSql.CustomerInfo_add("JK" + htid, "借款人" + htid, "个人", "男", "身份证", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "", "管理员", "", 0, "正常");
+            DbManageSql.kemukind_add("科目" + htid, "", "", "", "", "");
+            DbManageSql.rateset_add("R" + htid, "利率" + htid, 0.01, 0.02, "月利率");
+            int kemuid = Convert.ToInt32(DbManageSql.SearchData("select id from tb_kemukind where kemukind='科目" + htid + "'").Tables[0].Rows[0][0]);
+            DbManageSql.borrowkaihu_add(kemuid, htid, "R" + htid, "CJ" + htid, "JK" + htid, "2024-01-01", end, 100000, "经营", "现金", "", "", "到期还本付息",
+                "2024-01-01", end, "", "2024-01-01", "", "登记", "正常", "正常", "管理员", "审核通过", "", "");
+            DbManageSql.borrowbackplan_add(htid, 1, 500, 100000, 100500, end, "", "否");
+        }
+
+        private static List<string> Rows(frmlistbase list, string column)
+        {
+            list.Show();
+            var grid = (DataGridView)typeof(frmlistbase).GetField("dataGridView1", Any).GetValue(list);
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
+        }
+
+        [Fact]
+        public void LoanDueTodayIsListedAndCountedInTheWarnings()
+        {
+            int before = new Business().getdangtiancount();
+            Register("LS1", 0);
+
+            using (var list = new frmdangtianlist { OptionType = "View", LoadDataType = "Borrow" })
+                Assert.Contains("LS1", Rows(list, "借款合同编号"));
+            Assert.Equal(before + 1, new Business().getdangtiancount());
+            using (var warn = new frmYuJing { OptionType = "all" })
+            {
+                var kinds = Rows(warn, "预警类型");
+                Assert.Equal("当天到期", kinds[Rows(warn, "登记流水号").IndexOf("LS1")]);
+            }
+        }
+
+        [Fact]
+        public void OverdueLoanIsListedAsOverdueOnly()
+        {
+            Register("LS2", -3);
+
+            using (var list = new frmyuqilist { OptionType = "View", LoadDataType = "Borrow" })
+                Assert.Contains("LS2", Rows(list, "借款合同编号"));
+            using (var list = new frmdangtianlist { OptionType = "View", LoadDataType = "Borrow" })
+                Assert.DoesNotContain("LS2", Rows(list, "借款合同编号"));
+        }
+
+        /// <summary>Clicks 监管确认; the dialog it opens is confirmed and every message box answered OK.</summary>
+        private static List<string> Confirm(frmJianGuan list)
+        {
+            var texts = new List<string>();
+            bool confirmed = false;
+            using (var t = new Timer { Interval = 100 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (m.GetType().Name.Contains("MessageBox"))
+                        {
+                            texts.Add((string)m.GetType().GetField("msgbox_text", Any).GetValue(m));
+                            m.DialogResult = DialogResult.OK;
+                        }
+                        else if (m is frmjianguan && !confirmed)
+                        {
+                            confirmed = true;
+                            // Outside the tick, so that the timer goes on answering the boxes the click shows.
+                            m.BeginInvoke((Action)(() =>
+                            {
+                                m.GetType().GetMethod("button1_ok_Click", Any).Invoke(m, new object[] { null, EventArgs.Empty });
+                                m.Close();
+                            }));
+                        }
+                    }
+                };
+                t.Start();
+                list.GetType().GetMethod("toolStripButton5_jgok_Click", Any).Invoke(list, new object[] { null, EventArgs.Empty });
+            }
+            return texts;
+        }
+
+        [Fact]
+        public void SupervisionConfirmedFromTheTaskListIsRecordedOnce()
+        {
+            Register("LS3", 30);
+            DbManageSql.customerdch_add("DLS3", "LS3", "JKLS3", "贷后检查", "经营正常", "正常", "管理员", "2024-02-01");
+            new workflowctrlform().shenpiafter("tb_borrowkaihu", "borrowhtid", "LS3", CommDefine.borrowfangkuanfuhe);
+
+            using (var list = new frmJianGuan())
+            {
+                var grid = (DataGridView)typeof(frmlistbase).GetField("dataGridView1", Any).GetValue(list);
+                Assert.Contains("LS3", Rows(list, "信息编号"));
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["信息编号"].Value) == "LS3").Cells[0];
+
+                Assert.Contains("监管确认成功！", Confirm(list));
+                Assert.Equal(1, DbManageSql.SearchData("select * from tb_bsjianguan where djid='LS3' and jianguanids='DLS3' and jianguanmen='管理员'").Tables[0].Rows.Count);
+
+                // The survey is confirmed already, so a second confirmation has nothing to record.
+                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["信息编号"].Value) == "LS3").Cells[0];
+                Assert.Contains("监管确认失败！", Confirm(list));
+                Assert.Equal(1, DbManageSql.SearchData("select * from tb_bsjianguan where djid='LS3'").Tables[0].Rows.Count);
+            }
+        }
+    }
+}

@@ -13,7 +13,7 @@ cp "$RUNNER"/* tests/bin/
 cp out/*.so tests/bin/ 2>/dev/null || true
 LOG=$(mktemp)
 set +e
-xvfb-run -a mono tests/bin/xunit.console.exe tests/bin/jiedaiSystem.Tests.dll -noshadow -parallel none </dev/null 2>&1 | tee "$LOG"
+timeout 2400 xvfb-run -a mono tests/bin/xunit.console.exe tests/bin/jiedaiSystem.Tests.dll -noshadow -parallel none </dev/null 2>&1 | tee "$LOG"
 RC=${PIPESTATUS[0]}
 set -e
 TOTAL=$(grep -o 'Total: [0-9]*' "$LOG" | tail -1 | grep -o '[0-9]*')

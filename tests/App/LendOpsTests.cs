@@ -19,7 +19,7 @@ namespace jiedaiSystem.Tests
         {
             frmMain.TrueName = "测试员";
             frmMain.HTPower["融资登记"] = "融资登记";
-            if (DbManageSql.paidway_select().Tables[0].Rows.Count == 0) DbManageSql.paidway_add("银行转账");
+            if (DbManageSql.paidway_select().Tables[0].Select("支付方式='银行转账'").Length == 0) DbManageSql.paidway_add("银行转账");
             if (DbManageSql.yongtu_select().Tables[0].Rows.Count == 0) DbManageSql.yongtu_add("经营");
         }
 
@@ -94,7 +94,7 @@ namespace jiedaiSystem.Tests
             DataGridView plan = LendTests.Field<DataGridView>(f, "dataGridView2_backplan");
             plan.CurrentCell = plan.Rows[0].Cells[0];
             Invoke(f, "dataGridView2_backplan_CellClick", new DataGridViewCellEventArgs(0, 0));
-            LendTests.Field<ComboBox>(f, "comboBox1_paidway").SelectedIndex = 0;
+            LendTests.Field<ComboBox>(f, "comboBox1_paidway").Text = "银行转账";
             Invoke(f, "button1_back_Click", EventArgs.Empty);
             return f;
         }

@@ -1,16 +1,13 @@
-using System;
-using System.Windows.Forms;
-
 namespace jiedaiSystem.BasicInfo
 {
     /// <summary>
-    /// 信誉评定标准 (screen still to fill: it holds only the members its callers use)
+    /// 信誉评定标准（tb_xinybzh 中 kind 为“信誉”的行），与信用评定标准同一窗体。
     /// </summary>
-    public partial class frmbzhxinyu : Form
+    public partial class frmbzhxinyu : frmbzhxinyong
     {
         public frmbzhxinyu()
+            : base("信誉", "信誉评定标准")
         {
-            this.Text = "信誉评定标准";
         }
     }
 }

@@ -1,16 +1,15 @@
-using System;
-using System.Windows.Forms;
+using DataUsing;
 
 namespace jiedaiSystem.BasicInfo
 {
     /// <summary>
-    /// 调查目的 (screen still to fill: it holds only the members its callers use)
+    /// 调查目的（tb_dchmudi）：与支付方式一样的单列列表，只换表的方法。
     /// </summary>
-    public partial class frmdchmudi : Form
+    public partial class frmdchmudi : frmPaidWay
     {
         public frmdchmudi()
+            : base("调查目的", DbManageSql.dchmudi_select, DbManageSql.dchmudi_add, DbManageSql.dchmudi_delete)
         {
-            this.Text = "调查目的";
         }
     }
 }

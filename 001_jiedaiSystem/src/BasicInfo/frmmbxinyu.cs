@@ -1,16 +1,13 @@
-using System;
-using System.Windows.Forms;
-
 namespace jiedaiSystem.BasicInfo
 {
     /// <summary>
-    /// 信誉评定模板 (screen still to fill: it holds only the members its callers use)
+    /// 信誉评定模板（tb_xinymoban 中 kind 为“信誉”的行），与信用评定模板同一窗体。
     /// </summary>
-    public partial class frmmbxinyu : Form
+    public partial class frmmbxinyu : frmmbxinyong
     {
         public frmmbxinyu()
+            : base("信誉", "信誉评定模板")
         {
-            this.Text = "信誉评定模板";
         }
     }
 }

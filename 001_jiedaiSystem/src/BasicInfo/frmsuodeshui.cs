@@ -1,10 +1,12 @@
 using System;
+using System.Data.SqlClient;
 using System.Windows.Forms;
+using DataUsing;
 
 namespace jiedaiSystem.BasicInfo
 {
     /// <summary>
-    /// 所得税设置 (screen still to fill: it holds only the members its callers use)
+    /// 所得税设置（tb_suodeshui）：结算利息时按此百分比计所得税。
     /// </summary>
     public partial class frmsuodeshui : Form
     {
@@ -12,7 +14,44 @@ namespace jiedaiSystem.BasicInfo
 
         public frmsuodeshui()
         {
-            this.Text = "所得税设置";
+            InitializeComponent();
+        }
+
+        private void frmsuodeshui_Load(object sender, EventArgs e)
+        {
+            FormControl.SetFormIcon(this);
+            try
+            {
+                SqlDataReader dr = DbManageSql.suodeshui_select_dr();
+                if (dr.Read())
+                {
+                    textBox1_suodeshui.Text = dr["suodeshui"].ToString();
+                }
+                dr.Close();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("操作错误：" + ex.Message);
+            }
+        }
+
+        private void button1_save_Click(object sender, EventArgs e)
+        {
+            double suodeshui;
+            if (!double.TryParse(textBox1_suodeshui.Text.Trim(), out suodeshui))
+            {
+                MessageBox.Show("所得税率必须是数字！");
+                return;
+            }
+            try
+            {
+                DbManageSql.suodeshui_update(suodeshui);
+                MessageBox.Show("所得税设置保存成功！");
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("操作错误：" + ex.Message);
+            }
         }
     }
 }

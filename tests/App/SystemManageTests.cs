@@ -152,5 +152,33 @@ namespace jiedaiSystem.Tests
             File.Delete(file);
             Assert.True(IdOptions.UserValidate("sunqi", "sq"));
         }
+
+        [Fact]
+        public void DataUpdateBringsTheChangedTemplateAndLetsTheUserPrint()
+        {
+            string trueName = frmMain.TrueName;
+            frmMain.TrueName = "李四";
+            byte[] text = System.Text.Encoding.UTF8.GetBytes("合同编号：{borrowhtid} 新版");
+            using (var cn = new DataAccess.DbObjectSql().CreateConnection())
+            {
+                cn.Open();
+                var cmd = new System.Data.SqlClient.SqlCommand("insert into tb_htmoban(kind, htname, htfilepath) values(@kind, @htname, @htfilepath)", cn);
+                cmd.Parameters.AddWithValue("@kind", "投资");
+                cmd.Parameters.AddWithValue("@htname", "更新测试合同.doc");
+                cmd.Parameters.Add("@htfilepath", System.Data.SqlDbType.Image, text.Length).Value = text;
+                cmd.ExecuteNonQuery();
+            }
+            Assert.False(new Comm().HTMBIsUpdate("李四"));
+
+            using (var f = new SystemManage.frmdataupdate())
+            {
+                f.Show();
+                Click(f, "button1_update");
+            }
+            frmMain.TrueName = trueName;
+
+            Assert.True(new Comm().HTMBIsUpdate("李四"));
+            Assert.Equal(text, File.ReadAllBytes(Path.Combine(Application.StartupPath, "HTMB", "更新测试合同.doc")));
+        }
     }
 }

@@ -28,7 +28,7 @@ namespace jiedaiSystem.SystemManage
             this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(20, 20);
             this.label1.Name = "label1";
-            this.label1.Text = "按风险分类设置重新计算全部业务的风险状态（与系统自动计帐相同）。";
+            this.label1.Text = "按风险分类设置重新计算全部业务的风险状态（与系统自动计帐相同），并更新本地合同模板。";
             // 
             // label2_msg
             // 

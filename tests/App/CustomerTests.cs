@@ -117,10 +117,8 @@ namespace jiedaiSystem.Tests
             Assert.Equal("6222000011112222", Column(DbManageSql.customerbankid_select_bycsid(id), "bankid"));
         }
 
-        [Fact]
-        public void NewCompanyCustomerIsSaved()
+        private static string SaveNewCompany(string name)
         {
-            string name = Unique("某某公司");
             using (var f = new frmCustomerCom { OptionType = "Add" })
             {
                 f.Show();
@@ -149,8 +147,33 @@ namespace jiedaiSystem.Tests
                 Text(f, "textBox22_othertel", "010-87654321");
                 Text(f, "textBox23_address", "北京市");
                 Click(f, "toolStripButton2_save");
-                Assert.Equal(name, Column(DbManageSql.CustomerInfoCom_select_byCustomerId(id), "comname"));
+                return id;
             }
+        }
+
+        [Fact]
+        public void NewCompanyCustomerIsSaved()
+        {
+            string name = Unique("某某公司");
+            string id = SaveNewCompany(name);
+            Assert.Equal(name, Column(DbManageSql.CustomerInfoCom_select_byCustomerId(id), "comname"));
+        }
+
+        [Fact]
+        public void EditingACompanyCustomerKeepsItsVisits()
+        {
+            string id = SaveNewCompany(Unique("某某公司"));
+            string lfdjid = Unique("LF");
+            new DataAccess.DbObjectSql().ExcuteSuccess("insert into tb_laifangdj(lfdjid, xm, lfdate) values('" + lfdjid + "', '王五', '2024-01-01')");
+            DbManageSql.cslaifangdj_add(id, lfdjid);
+            using (var f = new frmCustomerCom { InfoId = id, OptionType = "Edit" })
+            {
+                f.Show();
+                Text(f, "textBox2_csname", "改名公司" + lfdjid);
+                Click(f, "toolStripButton2_save");
+            }
+            Assert.Equal("改名公司" + lfdjid, Column(DbManageSql.CustomerInfoCom_select_byCustomerId(id), "comname"));
+            Assert.Equal(lfdjid, Column(DbManageSql.cslaifangdj_select_bycsid(id), "cslaifangdjid"));
         }
 
         [Fact]

@@ -135,7 +135,7 @@ namespace jiedaiSystem.CustomerManage
                 label1_state.Text = dr["state"].ToString();
             }
             dr.Close();
-            GetCustomerLaiFang(InfoId);
+            GetCustomerLaiFang(dataGridView1_laifang, InfoId);
             GetCustomerBankId(InfoId);
             //客户资料列表
             dataGridView2_ziliao.Rows.Clear();
@@ -143,10 +143,10 @@ namespace jiedaiSystem.CustomerManage
             GetCustomerZiliao(InfoId);
         }
 
-        //取得客户的来访登记列表
-        private void GetCustomerLaiFang(string CustomerId)
+        //取得客户的来访登记列表（企业客户的表单也用它）
+        internal static void GetCustomerLaiFang(DataGridView dataGridView1_laifang, string CustomerId)
         {
-            dr = DbManageSql.cslaifangdj_select_bycsid(CustomerId);
+            SqlDataReader dr = DbManageSql.cslaifangdj_select_bycsid(CustomerId);
             while (dr.Read())
             {
                 dataGridView1_laifang.Rows.Add(1);

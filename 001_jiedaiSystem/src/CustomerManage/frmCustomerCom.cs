@@ -230,7 +230,7 @@ namespace jiedaiSystem.CustomerManage
 
 		/// <summary>
 		/// When no row matches, the form is left as it was and the mode is not changed, but the
-		/// shareholder, bank and document lists are still queried.
+		/// shareholder, bank, visit and document lists are still queried.
 		/// </summary>
 		private void GetCustomerInfo(string InfoId)
 		{
@@ -308,6 +308,7 @@ namespace jiedaiSystem.CustomerManage
 			dr.Close();
 			GetCustomerGudong(InfoId);
 			GetCustomerBankId(InfoId);
+			frmCustomer.GetCustomerLaiFang(dataGridView1_laifang, InfoId);
 			//客户资料列表
 			GetZiliaoSet(comboBox1_leixing.Text,csxingzhi);
 			GetCustomerZiliao(InfoId);

@@ -249,7 +249,7 @@ namespace SqlServerStandIn
                     if (v is bool) return v;
                     return TSql.TryNumber(v, out d) ? d != 0 : (object)(TSql.Text(v).Trim().ToLowerInvariant() == "true");
                 case TdsKind.DateTime:
-                    if (!TSql.TryDate(v, out dt)) throw new SqlError(241, "Conversion failed when converting date and/or time from character string.");
+                    if (!TSql.TryDate(v, out dt)) throw new SqlError(241, TSql.DateFailure);
                     return dt;
                 case TdsKind.VarBinary:
                     return v is byte[] ? v : Encoding.UTF8.GetBytes(TSql.Text(v));

@@ -72,13 +72,7 @@ namespace SqlServerStandIn
             return null;
         }
 
-        public static object DateOrFail(object v)
-        {
-            DateTime d;
-            if (IsNull(v)) return null;
-            if (TryDate(v, out d)) return Canon(d);
-            return Fail("Conversion failed when converting date and/or time from character string.");
-        }
+        public const string DateFailure = "Conversion failed when converting date and/or time from character string.";
 
         public static bool TryNumber(object v, out double d)
         {
@@ -104,7 +98,9 @@ namespace SqlServerStandIn
                 case "year": case "yy": case "yyyy": return "y";
                 case "quarter": case "qq": case "q": return "q";
                 case "month": case "mm": case "m": return "m";
-                case "dayofyear": case "dy": case "y": case "day": case "dd": case "d": case "weekday": case "dw": case "w": return "d";
+                case "dayofyear": case "dy": case "y": return "dy";
+                case "day": case "dd": case "d": return "d";
+                case "weekday": case "dw": case "w": return "dw";
                 case "week": case "wk": case "ww": return "wk";
                 case "hour": case "hh": return "h";
                 case "minute": case "mi": case "n": return "mi";
@@ -120,13 +116,13 @@ namespace SqlServerStandIn
             string part = Part(p);
             if (part == null) return Fail("'" + p + "' is not a recognized datediff option.");
             if (IsNull(a) || IsNull(b)) return null;
-            if (!TryDate(a, out x) || !TryDate(b, out y)) return DateOrFail(TryDate(a, out x) ? b : a);
+            if (!TryDate(a, out x) || !TryDate(b, out y)) return Fail(DateFailure);
             switch (part)
             {
                 case "y": return (long)(y.Year - x.Year);
                 case "q": return (long)((y.Year - x.Year) * 4 + (y.Month - 1) / 3 - (x.Month - 1) / 3);
                 case "m": return (long)((y.Year - x.Year) * 12 + y.Month - x.Month);
-                case "d": return (long)(y.Date - x.Date).TotalDays;
+                case "dy": case "d": case "dw": return (long)(y.Date - x.Date).TotalDays;
                 case "wk": return (long)(Math.Floor(((y.Date - Zero).TotalDays + 1) / 7) - Math.Floor(((x.Date - Zero).TotalDays + 1) / 7));
                 case "h": return (long)(Trunc(y, TimeSpan.TicksPerHour) - Trunc(x, TimeSpan.TicksPerHour));
                 case "mi": return (long)(Trunc(y, TimeSpan.TicksPerMinute) - Trunc(x, TimeSpan.TicksPerMinute));
@@ -143,7 +139,7 @@ namespace SqlServerStandIn
             string part = Part(p);
             if (part == null) return Fail("'" + p + "' is not a recognized dateadd option.");
             if (IsNull(a) || IsNull(n)) return null;
-            if (!TryDate(a, out x)) return DateOrFail(a);
+            if (!TryDate(a, out x)) return Fail(DateFailure);
             if (!TryNumber(n, out k)) return Fail("Conversion failed when converting the varchar value '" + n + "' to data type int.");
             int i = (int)k;
             switch (part)
@@ -151,7 +147,7 @@ namespace SqlServerStandIn
                 case "y": x = x.AddYears(i); break;
                 case "q": x = x.AddMonths(3 * i); break;
                 case "m": x = x.AddMonths(i); break;
-                case "d": x = x.AddDays(i); break;
+                case "dy": case "d": case "dw": x = x.AddDays(i); break;
                 case "wk": x = x.AddDays(7 * i); break;
                 case "h": x = x.AddHours(i); break;
                 case "mi": x = x.AddMinutes(i); break;
@@ -165,20 +161,20 @@ namespace SqlServerStandIn
         {
             DateTime x;
             if (IsNull(a)) return null;
-            if (!TryDate(a, out x)) return DateOrFail(a);
-            switch (Convert.ToString(p, Inv).ToLowerInvariant())
+            if (!TryDate(a, out x)) return Fail(DateFailure);
+            switch (Part(p))
             {
-                case "year": case "yy": case "yyyy": return (long)x.Year;
-                case "quarter": case "qq": case "q": return (long)((x.Month - 1) / 3 + 1);
-                case "month": case "mm": case "m": return (long)x.Month;
-                case "dayofyear": case "dy": case "y": return (long)x.DayOfYear;
-                case "day": case "dd": case "d": return (long)x.Day;
-                case "weekday": case "dw": case "w": return (long)x.DayOfWeek + 1;
-                case "week": case "wk": case "ww": return (long)((x.DayOfYear + (int)new DateTime(x.Year, 1, 1).DayOfWeek - 1) / 7 + 1);
-                case "hour": case "hh": return (long)x.Hour;
-                case "minute": case "mi": case "n": return (long)x.Minute;
-                case "second": case "ss": case "s": return (long)x.Second;
-                case "millisecond": case "ms": return (long)x.Millisecond;
+                case "y": return (long)x.Year;
+                case "q": return (long)((x.Month - 1) / 3 + 1);
+                case "m": return (long)x.Month;
+                case "dy": return (long)x.DayOfYear;
+                case "d": return (long)x.Day;
+                case "dw": return (long)x.DayOfWeek + 1;
+                case "wk": return (long)((x.DayOfYear + (int)new DateTime(x.Year, 1, 1).DayOfWeek - 1) / 7 + 1);
+                case "h": return (long)x.Hour;
+                case "mi": return (long)x.Minute;
+                case "s": return (long)x.Second;
+                case "ms": return (long)x.Millisecond;
             }
             return Fail("'" + p + "' is not a recognized datepart option.");
         }
@@ -204,7 +200,7 @@ namespace SqlServerStandIn
                     if (!TryNumber(v, out num) || (v is string && ((string)v).Trim() == "")) return Fail("Error converting data type varchar to numeric.");
                     return Math.Round(num, tm.Groups[3].Success ? int.Parse(tm.Groups[3].Value, Inv) : 0, MidpointRounding.AwayFromZero);
                 case "datetime": case "smalldatetime": case "date": case "datetime2":
-                    if (!TryDate(v, out d)) return DateOrFail(v);
+                    if (!TryDate(v, out d)) return Fail(DateFailure);
                     return Canon(t == "date" ? d.Date : d);
                 case "char": case "varchar": case "nchar": case "nvarchar": case "text": case "ntext":
                     string s;

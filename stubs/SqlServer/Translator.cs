@@ -170,7 +170,7 @@ namespace SqlServerStandIn
             foreach (var t in tree)
             {
                 if (t.Kind == K.Semi) { if (cur.Count > 0) all.Add(cur); cur = new List<Tok>(); continue; }
-                if (cur.Count > 0 && t.Kind == K.Word && Starters.Any(w => t.Is(w)) && StartsNew(cur, t)) { all.Add(cur); cur = new List<Tok>(); }
+                if (cur.Count > 0 && t.Is(Starters) && StartsNew(cur, t)) { all.Add(cur); cur = new List<Tok>(); }
                 cur.Add(t);
             }
             if (cur.Count > 0) all.Add(cur);
@@ -218,7 +218,7 @@ namespace SqlServerStandIn
                         string target = st[at].Text, identity;
                         var cols = catalog.Columns(target, out identity);
                         if (st[at + 1].Kind != K.Group && cols.Count > 0)
-                            st.Insert(at + 1, Tok.Group(Tokenize(string.Join(", ", cols.Select(c => "[" + c.Replace("]", "]]") + "]")))));
+                            st.Insert(at + 1, Tok.Group(Join(cols.Select(c => new List<Tok> { new Tok(K.Name, c) }))));
                         else if (identity != null && st[at + 1].Kind == K.Group && st[at + 1].Items.Any(t => (t.Kind == K.Word || t.Kind == K.Name) && t.Text.Equals(identity, StringComparison.OrdinalIgnoreCase)) && !catalog.IdentityInsert(target))
                             throw new SqlError(544, "Cannot insert explicit value for identity column in table '" + target + "' when IDENTITY_INSERT is set to OFF.");
                     }
@@ -345,9 +345,11 @@ namespace SqlServerStandIn
 
         static readonly string[] Boundaries = { "SELECT", "FROM", "WHERE", "AND", "OR", "NOT", "AS", "ON", "WHEN", "THEN", "ELSE", "END", "CASE", "IS", "IN", "LIKE", "BETWEEN", "ESCAPE", "ORDER", "GROUP", "BY", "HAVING", "UNION", "ALL", "EXCEPT", "INTERSECT", "DISTINCT", "SET", "VALUES", "INTO", "JOIN", "INNER", "OUTER", "CROSS", "ASC", "DESC", "LIMIT", "EXISTS", "UPDATE", "INSERT", "DELETE", "DEFAULT", "CHECK", "COLLATE" };
 
+        static readonly string[] Comparisons = { "=", "<", ">", "<=", ">=", "<>", "!=", "!<", "!>" };
+
         static bool IsBoundary(Tok t)
         {
-            return t.Kind == K.Comma || t.Kind == K.Semi || (t.Kind == K.Op && "= < > <= >= <> != !< !>".Split(' ').Contains(t.Text)) || Boundaries.Any(w => t.Is(w));
+            return t.Kind == K.Comma || t.Kind == K.Semi || (t.Kind == K.Op && Comparisons.Contains(t.Text)) || t.Is(Boundaries);
         }
 
         /// <summary>Binary + becomes tsql_add(a, b), which concatenates strings and adds numbers as T-SQL does.</summary>
@@ -583,7 +585,7 @@ namespace SqlServerStandIn
         {
             switch (kind)
             {
-                case "dt": return "Conversion failed when converting date and/or time from character string.";
+                case "dt": return TSql.DateFailure;
                 case "char": case "nchar": case "bin": return "String or binary data would be truncated.";
                 case "dec": return "Error converting data type varchar to numeric.";
                 case "float": return "Error converting data type varchar to " + tname + ".";

@@ -26,10 +26,11 @@ static char *unix_path(const char *p)
     return s;
 }
 
-static void add_line(lines_t *l, const char *s, size_t len)
+static void insert_line(lines_t *l, int i, char *s)
 {
     l->v = realloc(l->v, sizeof(char *) * (l->n + 1));
-    l->v[l->n] = strndup(s, len);
+    memmove(l->v + i + 1, l->v + i, sizeof(char *) * (l->n - i));
+    l->v[i] = s;
     l->n++;
 }
 
@@ -52,7 +53,7 @@ static lines_t load(const char *file)
     while (*p) {
         char *e = strchr(p, '\n');
         size_t len = e ? (size_t)(e - p) : strlen(p);
-        add_line(&l, p, len > 0 && p[len - 1] == '\r' ? len - 1 : len);
+        insert_line(&l, l.n, strndup(p, len > 0 && p[len - 1] == '\r' ? len - 1 : len));
         if (!e) break;
         p = e + 1;
     }
@@ -82,14 +83,6 @@ static void remove_line(lines_t *l, int i)
     free(l->v[i]);
     memmove(l->v + i, l->v + i + 1, sizeof(char *) * (l->n - i - 1));
     l->n--;
-}
-
-static void insert_line(lines_t *l, int i, char *s)
-{
-    l->v = realloc(l->v, sizeof(char *) * (l->n + 1));
-    memmove(l->v + i + 1, l->v + i, sizeof(char *) * (l->n - i));
-    l->v[i] = s;
-    l->n++;
 }
 
 /* Start and length of s without surrounding blanks. */
@@ -255,7 +248,7 @@ int WritePrivateProfileString(const char *app, const char *key, const char *valu
                 }
                 /* After the section's last key, before its trailing blank lines. */
                 while (end > start + 1 && l.v[end - 1][0] == 0) end--;
-                insert_line(&l, start < 0 ? l.n : end, line);
+                insert_line(&l, end, line);
             }
         }
     }

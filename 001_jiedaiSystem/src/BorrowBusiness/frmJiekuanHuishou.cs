@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using DataUsing;
 using CommFunctions;
@@ -93,11 +92,7 @@ namespace jiedaiSystem.BorrowBusiness
                 double benjin = Convert.ToDouble(row.Cells[3].Value);
                 double lixi = Convert.ToDouble(row.Cells[4].Value);
                 double heji = benjin + lixi + weiyue;
-                // 所得税为利息乘以所得税率（百分比）
-                double suodeshui = 0;
-                SqlDataReader dr = DbManageSql.suodeshui_select_dr();
-                while (dr.Read()) { suodeshui = lixi * Convert.ToDouble(dr["suodeshui"]) / 100; }
-                dr.Close();
+                double suodeshui = frmRateCalcDo.GetSuodeshui(lixi);
                 string lshid = "S" + new CommDefine().strDateTimeNow;
                 string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 string remark = textBox6_remark.Text.Trim();

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using CommFunctions;
 using DataUsing;
@@ -90,11 +89,7 @@ namespace jiedaiSystem.LendBusiness
                 double benjin = Convert.ToDouble(myNumberTextBox1_benjin.InputText);
                 double lixi = Convert.ToDouble(myNumberTextBox2_lixi.InputText);
                 double weiyue = Convert.ToDouble(myNumberTextBox3_weiyue.InputText);
-                //所得税按设定的比率(%)从利息计
-                double suodeshui = 0;
-                SqlDataReader dr = DbManageSql.suodeshui_select_dr();
-                while (dr.Read()) { suodeshui = lixi * Convert.ToDouble(dr["suodeshui"]) / 100; }
-                dr.Close();
+                double suodeshui = frmRateCalcDo.GetSuodeshui(lixi);
                 CommDefine cd = new CommDefine();
                 int i = DbManageSql.borrowhuishou_add("Lend", "F" + cd.strDateTimeNow, textBox1_lendhtid.Text, Convert.ToInt32(textBox2_qihao.Text),
                     benjin, benjin + lixi + weiyue, lixi, weiyue, DateTime.Now.ToString(), textBox3_caozuoren.Text, textBox4_remark.Text.Trim(),

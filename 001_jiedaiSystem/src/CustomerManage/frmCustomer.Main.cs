@@ -201,10 +201,6 @@ namespace jiedaiSystem.CustomerManage
                     }
                 }
                 if (k < 0) continue;
-                if (isExist)
-                {
-                    dataGridView2_ziliao.Rows[k].Cells[1].Value = dr["num"].ToString();
-                }
                 dataGridView2_ziliao.Rows[k].Cells[2].Value = dr["pagenum"].ToString();
                 dataGridView2_ziliao.Rows[k].Cells[3].Value = dr["remark"].ToString();
                 //扫描件

@@ -78,6 +78,16 @@ namespace jiedaiSystem.Hetong
         }
 
         /// <summary>
+        /// 把模板放入本机模板目录（数据更新时也用它）。
+        /// </summary>
+        internal static void SaveLocal(string name, byte[] data)
+        {
+            string folder = Application.StartupPath + CommDefine.HTMBFILEFOLDER;
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(folder + "\\" + Path.GetFileName(name), data);
+        }
+
+        /// <summary>
         /// 把模板文件存入该行并放入本机模板目录，本用户随之记为已更新。
         /// </summary>
         private void SaveTemplate(int id, string file)
@@ -91,13 +101,7 @@ namespace jiedaiSystem.Hetong
                 cmd.Parameters.Add("@id", SqlDbType.Int).Value = id;
                 cmd.ExecuteNonQuery();
             }
-            string folder = Application.StartupPath + CommDefine.HTMBFILEFOLDER;
-            string local = folder + "\\" + Path.GetFileName(file);
-            Directory.CreateDirectory(folder);
-            if (Path.GetFullPath(local.Replace('\\', Path.DirectorySeparatorChar)) != Path.GetFullPath(file.Replace('\\', Path.DirectorySeparatorChar)))
-            {
-                File.Copy(file, local, true);
-            }
+            SaveLocal(file, data);
             DbManageSql.htmobanupdate_delete();
             DbManageSql.htmobanupdate_add(frmMain.TrueName);
         }

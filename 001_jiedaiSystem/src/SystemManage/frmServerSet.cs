@@ -1,7 +1,5 @@
 using System;
-using System.Text;
 using System.Windows.Forms;
-using CommFunctions;
 
 namespace jiedaiSystem.SystemManage
 {
@@ -25,9 +23,7 @@ namespace jiedaiSystem.SystemManage
         {
             for (int i = 0; i < keys.Length; i++)
             {
-                StringBuilder temp = new StringBuilder(256);
-                OperatorIniFile.GetPrivateProfileString(keys[i], keys[i], "", temp, temp.Capacity, CommDefine.INIFILEPATH);
-                boxes[i].Text = temp.ToString();
+                boxes[i].Text = frmSystemSet.ReadIni(keys[i]);
             }
         }
 
@@ -35,7 +31,7 @@ namespace jiedaiSystem.SystemManage
         {
             for (int i = 0; i < keys.Length; i++)
             {
-                OperatorIniFile.WritePrivateProfileString(keys[i], keys[i], boxes[i].Text.Trim(), CommDefine.INIFILEPATH);
+                frmSystemSet.WriteIni(keys[i], boxes[i].Text.Trim());
             }
             MessageBox.Show("网络连接设置保存成功！");
             this.DialogResult = DialogResult.OK;

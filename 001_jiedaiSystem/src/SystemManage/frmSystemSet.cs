@@ -17,14 +17,14 @@ namespace jiedaiSystem.SystemManage
             InitializeComponent();
         }
 
-        private static string ReadIni(string key)
+        internal static string ReadIni(string key)
         {
             StringBuilder temp = new StringBuilder(256);
             OperatorIniFile.GetPrivateProfileString(key, key, "", temp, temp.Capacity, CommDefine.INIFILEPATH);
             return temp.ToString();
         }
 
-        private static void WriteIni(string key, string value)
+        internal static void WriteIni(string key, string value)
         {
             OperatorIniFile.WritePrivateProfileString(key, key, value, CommDefine.INIFILEPATH);
         }

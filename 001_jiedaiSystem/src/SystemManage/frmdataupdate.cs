@@ -1,8 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using System.IO;
 using System.Windows.Forms;
-using CommFunctions;
 using DataUsing;
 
 namespace jiedaiSystem.SystemManage
@@ -23,15 +21,13 @@ namespace jiedaiSystem.SystemManage
             new Business().BRiskUpdate();
 
             //更新本地合同模板
-            string folder = Application.StartupPath + CommDefine.HTMBFILEFOLDER;
-            Directory.CreateDirectory(folder);
             SqlDataReader dr = DbManageSql.htmoban_select_dr();
             while (dr.Read())
             {
                 byte[] data = dr["htfilepath"] as byte[];
                 if (data != null && data.Length > 0)
                 {
-                    File.WriteAllBytes(folder + "\\" + Path.GetFileName(dr["htname"].ToString()), data);
+                    Hetong.frmHtMoban.SaveLocal(dr["htname"].ToString(), data);
                 }
             }
             dr.Close();

@@ -1,4 +1,8 @@
+using System;
 using System.Data;
+using System.Data.SqlClient;
+using System.Globalization;
+using DataAccess;
 using DataUsing;
 
 namespace jiedaiSystem
@@ -55,5 +59,72 @@ namespace jiedaiSystem
         {
             return DbManageSql.SearchData(sql);
         }
+
+        /// <summary>
+        /// 执行带参数的查询，参数按 名称, 值 成对给出（各列表、审批、缴费和消息窗口共用）
+        /// </summary>
+        internal static DataSet Query(string sql, params object[] nameValues)
+        {
+            DataSet ds = new DataSet();
+            using (SqlConnection conn = new DbObjectSql().CreateConnection())
+            {
+                SqlCommand cmd = new SqlCommand(sql, conn);
+                for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                {
+                    cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
+                }
+                new SqlDataAdapter(cmd).Fill(ds);
+            }
+            return ds;
+        }
+
+        #region 列表筛选（DataView.RowFilter 条件，各列表共用）
+        internal static string Equal(string column, string value)
+        {
+            return "[" + column + "] = '" + value.Replace("'", "''") + "'";
+        }
+
+        internal static string Like(string column, string value)
+        {
+            string v = value.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
+            return "Convert([" + column + "], 'System.String') LIKE '%" + v + "%'";
+        }
+
+        internal static string And(string a, string b)
+        {
+            if (a == "") return b;
+            if (b == "") return a;
+            return a + " and " + b;
+        }
+
+        /// <summary>
+        /// 查询字段（列名或列名开头）上的条件；值为空或没有该列时不加条件。
+        /// </summary>
+        internal static string KeyFilter(DataTable dt, string key, string value, string op)
+        {
+            if (string.IsNullOrEmpty(key) || value == null || value.Trim() == "")
+            {
+                return "";
+            }
+            foreach (DataColumn c in dt.Columns)
+            {
+                if (!c.ColumnName.StartsWith(key))
+                {
+                    continue;
+                }
+                if (c.DataType == typeof(double) || c.DataType == typeof(int) || c.DataType == typeof(decimal))
+                {
+                    double d;
+                    if (!double.TryParse(value.Trim(), out d))
+                    {
+                        return "false";
+                    }
+                    return "[" + c.ColumnName + "] " + (string.IsNullOrEmpty(op) ? "=" : op) + " " + d.ToString(CultureInfo.InvariantCulture);
+                }
+                return Like(c.ColumnName, value.Trim());
+            }
+            return "";
+        }
+        #endregion
     }
 }

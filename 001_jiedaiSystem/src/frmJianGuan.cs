@@ -26,16 +26,14 @@ namespace jiedaiSystem
 
         protected override DataSet LoadData()
         {
-            const string cols = "任务编号,项目编号,信息编号,数据库表,审批流程,审批角色,申请人,申请时间,处理状态";
-            return Query("select " + cols + ",max(jianguantime) as 最近监管日期 from view_tasktome_no left join tb_bsjianguan "
-                + "on view_tasktome_no.信息编号=tb_bsjianguan.djid where 审批流程 like '%事后监管%'" + RoleFilter()
-                + " group by " + cols + " order by 申请时间 desc", "@powers", frmMain.Powers ?? "", "@truename", frmMain.TrueName ?? "");
+            return Search.Query(TaskSql("", "审批流程 like '%事后监管%'") + " order by 申请时间 desc",
+                "@powers", frmMain.Powers ?? "", "@truename", frmMain.TrueName ?? "");
         }
 
         //该业务尚未监管确认的客户调查、信用评定编号，以 | 分隔
         private static string GetJianGuanIds(string djid)
         {
-            DataSet ds = Query("select dchid from tb_customerdch where djid=@djid and dchid not in (select jianguanids from tb_bsjianguan where djid=@djid) "
+            DataSet ds = Search.Query("select dchid from tb_customerdch where djid=@djid and dchid not in (select jianguanids from tb_bsjianguan where djid=@djid) "
                 + "union select xinyongid from tb_xinyjieguo where djid=@djid and xinyongid not in (select jianguanids from tb_bsjianguan where djid=@djid)", "@djid", djid);
             string ids = "";
             foreach (DataRow row in ds.Tables[0].Rows)

@@ -23,26 +23,22 @@ namespace jiedaiSystem
             set { myfrmMain = value; }
         }
 
-        private const string cols = "任务编号,项目编号,信息编号,数据库表,审批流程,审批角色,申请人,申请时间,处理状态";
-
         //距申请（未监管过时）或监管之日的天数与提醒天数相比：今日监管用 =，逾期用 >
         private static string JianGuanSql(string kind, string op)
         {
-            return "select N'" + kind + "' as 预警类型," + cols + ",max(jianguantime) as 最近监管日期 from view_tasktome_no left join "
-                + "tb_bsjianguan on view_tasktome_no.信息编号=tb_bsjianguan.djid where ("
+            return TaskSql("N'" + kind + "' as 预警类型,", "("
                 + "(@ljg=1 and 审批流程=@lflow and ((DATEDIFF(d,申请时间,getdate())" + op + "@ldays and jianguantime is null) or DATEDIFF(d,jianguantime,getdate())" + op + "@ldays)) or "
-                + "(@bjg=1 and 审批流程=@bflow and ((DATEDIFF(d,申请时间,getdate())" + op + "@bdays and jianguantime is null) or DATEDIFF(d,jianguantime,getdate())" + op + "@bdays)))"
-                + RoleFilter() + " group by " + cols;
+                + "(@bjg=1 and 审批流程=@bflow and ((DATEDIFF(d,申请时间,getdate())" + op + "@bdays and jianguantime is null) or DATEDIFF(d,jianguantime,getdate())" + op + "@bdays)))");
         }
 
         protected override DataSet LoadData()
         {
             WarmingSet mywarmingset = new Comm().GetWarmingSet();
             string sql = JianGuanSql("今日监管", "=") + " union all " + JianGuanSql("逾期监管", ">")
-                + " union all select N'停用项目' as 预警类型," + cols + ",null from view_tasktome_no,view_bussiness "
+                + " union all select N'停用项目' as 预警类型," + TaskCols + ",null from view_tasktome_no,view_bussiness "
                 + "where view_tasktome_no.信息编号=view_bussiness.流水号 and 业务状态='已结' "
                 + "and view_bussiness.流水号 not in (select htid from tb_borrowbackplan where state='待复核') and 审批流程 like '%事后监管%'" + RoleFilter();
-            DataSet ds = Query(sql, "@ljg", mywarmingset.LJGTiXing ? 1 : 0, "@bjg", mywarmingset.BJGTiXing ? 1 : 0,
+            DataSet ds = Search.Query(sql, "@ljg", mywarmingset.LJGTiXing ? 1 : 0, "@bjg", mywarmingset.BJGTiXing ? 1 : 0,
                 "@lflow", CommDefine.Lend() + "事后监管", "@bflow", CommDefine.Borrow() + "事后监管",
                 "@ldays", mywarmingset.Jgtixinglend, "@bdays", mywarmingset.Jgtixingborrow, "@powers", frmMain.Powers ?? "", "@truename", frmMain.TrueName ?? "");
             //主窗体的监管预警数随之刷新

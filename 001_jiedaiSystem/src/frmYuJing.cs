@@ -53,7 +53,7 @@ namespace jiedaiSystem
                 + "and DATEDIFF(d,getdate(),backdate)>0 and ((类别=@borrow and DATEDIFF(d,getdate(),backdate)<=@bdays) "
                 + "or (类别=@lend and DATEDIFF(d,getdate(),backdate)<=@ldays))) as tempx" + where
                 + " union all select N'逾期'," + cols + " from view_bussinessyuqi" + where;
-            DataSet ds = Query(sql, "@borrow", CommDef.Borrow(), "@lend", CommDef.Lend(), "@truename", frmMain.TrueName ?? "",
+            DataSet ds = Search.Query(sql, "@borrow", CommDef.Borrow(), "@lend", CommDef.Lend(), "@truename", frmMain.TrueName ?? "",
                 "@bdays", mywarmingset.Jijdaoqiborrow, "@ldays", mywarmingset.Jijdaoqilend);
             //主窗体的预警数随之刷新
             if (myfrmMain != null)

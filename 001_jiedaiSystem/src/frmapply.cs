@@ -1,8 +1,5 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataAccess;
 using CommFunctions;
 
 namespace jiedaiSystem
@@ -31,14 +28,7 @@ namespace jiedaiSystem
                 string sql = "select wf_xm.xmid as 项目编号,wf_xm.infoid as 信息编号,wf_xm.tablename as 数据库表,wf_xm.workflowname as 审批流程,"
                     + "wf_xm.applytime as 申请时间,wf_xm.xmstate as 状态,wf_task.taskid as 任务编号,wf_task.stepmenid as 当前审批角色 "
                     + "from wf_xm left join wf_task on wf_task.xmid=wf_xm.xmid where wf_xm.applyerxm=@xm order by wf_xm.applytime desc";
-                DataSet ds = new DataSet();
-                using (SqlConnection conn = new DbObjectSql().CreateConnection())
-                {
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.Parameters.AddWithValue("@xm", frmMain.TrueName ?? "");
-                    new SqlDataAdapter(cmd).Fill(ds);
-                }
-                dataGridView1.DataSource = ds.Tables[0].DefaultView;
+                dataGridView1.DataSource = Search.Query(sql, "@xm", frmMain.TrueName ?? "").Tables[0].DefaultView;
             }
             catch (Exception ex)
             {

@@ -1,8 +1,5 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataAccess;
 using CommFunctions;
 
 namespace jiedaiSystem
@@ -78,14 +75,7 @@ namespace jiedaiSystem
                         + "where view_bussiness.流水号=tb_borrowbackplan.htid and 类别=@leibie and 业务状态<>'已结' and 业务状态<>'终止' "
                         + "and 审批状态='审核通过' and tb_borrowbackplan.isback='否' order by tb_borrowbackplan.backdate";
                 }
-                DataSet ds = new DataSet();
-                using (SqlConnection conn = new DbObjectSql().CreateConnection())
-                {
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.Parameters.AddWithValue("@leibie", leibie);
-                    new SqlDataAdapter(cmd).Fill(ds);
-                }
-                dataGridView1.DataSource = ds.Tables[0].DefaultView;
+                dataGridView1.DataSource = Search.Query(sql, "@leibie", leibie).Tables[0].DefaultView;
             }
             catch (Exception ex)
             {

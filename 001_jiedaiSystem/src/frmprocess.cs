@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataAccess;
 using CommFunctions;
 
 namespace jiedaiSystem
@@ -41,15 +39,7 @@ namespace jiedaiSystem
                 + "wf_taskhistory.result as 处理结果,wf_taskhistory.remark as 处理意见,wf_taskhistory.domenxm as 处理人,wf_taskhistory.dotime as 处理时间,"
                 + "wf_xm.xmstate as 项目状态 from wf_taskhistory,wf_xm where wf_taskhistory.xmid=wf_xm.xmid" + condition
                 + " order by wf_taskhistory.dotime desc";
-            DataSet ds = new DataSet();
-            using (SqlConnection conn = new DbObjectSql().CreateConnection())
-            {
-                SqlCommand cmd = new SqlCommand(sql, conn);
-                cmd.Parameters.AddWithValue("@powers", frmMain.Powers ?? "");
-                cmd.Parameters.AddWithValue("@xm", frmMain.TrueName ?? "");
-                new SqlDataAdapter(cmd).Fill(ds);
-            }
-            return ds.Tables[0];
+            return Search.Query(sql, "@powers", frmMain.Powers ?? "", "@xm", frmMain.TrueName ?? "").Tables[0];
         }
 
         private void button1_view_Click(object sender, EventArgs e)

@@ -88,14 +88,7 @@ namespace jiedaiSystem
             DataView view = table.DefaultView;
             if (key != "" && value != "" && table.Columns.Contains(key))
             {
-                System.Text.StringBuilder v = new System.Text.StringBuilder();
-                foreach (char c in value)
-                {
-                    if ("[]*%".IndexOf(c) >= 0) v.Append('[').Append(c).Append(']');
-                    else if (c == '\'') v.Append("''");
-                    else v.Append(c);
-                }
-                view.RowFilter = "[" + key + "] like '%" + v + "%'";
+                view.RowFilter = Search.Like(key, value);
             }
             return view;
         }

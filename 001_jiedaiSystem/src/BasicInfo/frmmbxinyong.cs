@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataAccess;
 using DataUsing;
 
 namespace jiedaiSystem.BasicInfo
@@ -45,13 +44,7 @@ namespace jiedaiSystem.BasicInfo
         private void GetMobanList()
         {
             //DbManageSql 只能按编号查模板，列表按类别查
-            DataSet ds = new DataSet();
-            using (SqlConnection cn = new DbObjectSql().CreateConnection())
-            {
-                SqlDataAdapter da = new SqlDataAdapter("select xinymbid as 模板编号,xinymbname as 模板名称,lavel_A as A级,lavel_AA as AA级,lavel_AAA as AAA级,remark as 备注 from tb_xinymoban where kind=@kind order by id desc", cn);
-                da.SelectCommand.Parameters.AddWithValue("@kind", kind);
-                da.Fill(ds);
-            }
+            DataSet ds = Search.Query("select xinymbid as 模板编号,xinymbname as 模板名称,lavel_A as A级,lavel_AA as AA级,lavel_AAA as AAA级,remark as 备注 from tb_xinymoban where kind=@kind order by id desc", "@kind", kind);
             dataGridView1.DataSource = ds.Tables[0].DefaultView;
         }
 

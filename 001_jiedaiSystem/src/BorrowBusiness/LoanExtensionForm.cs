@@ -1,8 +1,5 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataAccess;
 using CommFunctions;
 
 namespace jiedaiSystem.BorrowBusiness
@@ -44,15 +41,8 @@ namespace jiedaiSystem.BorrowBusiness
                 textBox1_htid.Text = borrowhtid;
                 textBox2_borrowsum.Text = jk == null ? "" : jk.Borrowsum.ToString();
                 textBox3_enddate.Text = jk == null ? "" : Convert.ToDateTime(jk.Enddate).ToString("yyyy-MM-dd");
-                DataSet ds = new DataSet();
-                using (SqlConnection conn = new DbObjectSql().CreateConnection())
-                {
-                    SqlCommand cmd = new SqlCommand("select id as 编号,htid as 登记流水号,shqdate as 申请日期,enddate as 延期日期,"
-                        + "borrowenddate as 原截止日期,caozuoren as 操作员,remark as 备注 from tb_borrowyanqi where htid=@htid order by id", conn);
-                    cmd.Parameters.AddWithValue("@htid", borrowhtid);
-                    new SqlDataAdapter(cmd).Fill(ds);
-                }
-                dataGridView1.DataSource = ds.Tables[0].DefaultView;
+                dataGridView1.DataSource = Search.Query("select id as 编号,htid as 登记流水号,shqdate as 申请日期,enddate as 延期日期,"
+                    + "borrowenddate as 原截止日期,caozuoren as 操作员,remark as 备注 from tb_borrowyanqi where htid=@htid order by id", "@htid", borrowhtid).Tables[0].DefaultView;
             }
             catch (Exception ex)
             {

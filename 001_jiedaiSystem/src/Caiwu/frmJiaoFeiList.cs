@@ -1,10 +1,8 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataAccess;
 using DataUsing;
 using CommFunctions;
+using jiedaiSystem.StaticReport;
 
 namespace jiedaiSystem.Caiwu
 {
@@ -47,14 +45,7 @@ namespace jiedaiSystem.Caiwu
                 string sql = "select danjuid as 单据编号,cashid as 收据号,djid as 登记编号,customerid as 客户编号,customername as 客户名称,"
                     + "rjmoney as 应缴金额,shfmoney as 实缴金额,shkprintts as 缴款日期,shoukren as 收款人,state as 状态 "
                     + "from tb_jiaofei where kind=@kind order by id desc";
-                DataSet ds = new DataSet();
-                using (SqlConnection conn = new DbObjectSql().CreateConnection())
-                {
-                    SqlCommand cmd = new SqlCommand(sql, conn);
-                    cmd.Parameters.AddWithValue("@kind", kind);
-                    new SqlDataAdapter(cmd).Fill(ds);
-                }
-                dataGridView1.DataSource = ds.Tables[0].DefaultView;
+                dataGridView1.DataSource = Search.Query(sql, "@kind", kind).Tables[0].DefaultView;
             }
             catch (Exception ex)
             {

@@ -2,9 +2,9 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataAccess;
 using DataUsing;
 using CommFunctions;
+using jiedaiSystem.StaticReport;
 
 namespace jiedaiSystem.Caiwu
 {
@@ -67,15 +67,7 @@ namespace jiedaiSystem.Caiwu
         /// </summary>
         internal static DataTable Query(string sql, string htid, string qihao)
         {
-            DataSet ds = new DataSet();
-            using (SqlConnection conn = new DbObjectSql().CreateConnection())
-            {
-                SqlCommand cmd = new SqlCommand(sql, conn);
-                cmd.Parameters.AddWithValue("@htid", htid ?? "");
-                cmd.Parameters.AddWithValue("@qihao", Convert.ToInt32(qihao));
-                new SqlDataAdapter(cmd).Fill(ds);
-            }
-            return ds.Tables[0];
+            return Search.Query(sql, "@htid", htid ?? "", "@qihao", Convert.ToInt32(qihao)).Tables[0];
         }
 
         private void button1_shenhe_Click(object sender, EventArgs e)

@@ -22,7 +22,7 @@ namespace jiedaiSystem.Caiwu
 
         protected override DataSet LoadData()
         {
-            return Query("select 流水号 as 登记流水号,出借客户,借款客户,借款总额,count(tb_borrowhuishou.id) as 还款次数,"
+            return Search.Query("select 流水号 as 登记流水号,出借客户,借款客户,借款总额,count(tb_borrowhuishou.id) as 还款次数,"
                 + "sum(tb_borrowhuishou.guihaibenjin) as 归还本金,sum(tb_borrowhuishou.borrowlixi) as 归还利息,sum(tb_borrowhuishou.yuqilixi) as 违约金,"
                 + "sum(tb_borrowhuishou.hejibenxi) as 合计,sum(tb_borrowhuishou.suodeshui) as 所得税 from view_bussiness,tb_borrowhuishou "
                 + "where view_bussiness.流水号=tb_borrowhuishou.htid and 类别=@leibie group by 流水号,出借客户,借款客户,借款总额 order by 流水号", "@leibie", Leibie);

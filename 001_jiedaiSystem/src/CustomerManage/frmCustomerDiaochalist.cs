@@ -69,10 +69,10 @@ namespace jiedaiSystem.CustomerManage
                 string filter = BaseFilter();
                 if (radioButton1_cur.Checked)
                 {
-                    filter = frmCustomerManage.And(filter, frmCustomerManage.Equal("客户编号", textBox1_csid.Text));
+                    filter = Search.And(filter, Search.Equal("客户编号", textBox1_csid.Text));
                     if (textBox3_djid.Text != "")
                     {
-                        filter = frmCustomerManage.And(filter, frmCustomerManage.Equal("业务编号", textBox3_djid.Text));
+                        filter = Search.And(filter, Search.Equal("业务编号", textBox3_djid.Text));
                     }
                 }
                 dt.DefaultView.RowFilter = filter;
@@ -122,7 +122,7 @@ namespace jiedaiSystem.CustomerManage
             try
             {
                 DataTable dt = DbManageSql.SearchData(BusinessSql).Tables[0];
-                dt.DefaultView.RowFilter = frmCustomerManage.Equal("出借客户编号", textBox1_csid.Text) + " or " + frmCustomerManage.Equal("借款客户编号", textBox1_csid.Text);
+                dt.DefaultView.RowFilter = Search.Equal("出借客户编号", textBox1_csid.Text) + " or " + Search.Equal("借款客户编号", textBox1_csid.Text);
                 Form f = new Form();
                 f.Text = "选择业务 - " + textBox2_csname.Text;
                 f.StartPosition = FormStartPosition.CenterParent;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Globalization;
 using System.Windows.Forms;
 using DataUsing;
 using CommFunctions;
@@ -49,7 +48,7 @@ namespace jiedaiSystem.CustomerManage
                 }
                 dr.Close();
                 root.Expand();
-                treeView1.SelectedNode = root;
+                TreeNode selected = root;
                 if (OptionType == "Find")
                 {
                     // 调用窗体给出的类型名（如“出借”“借款”）选中含它的类型节点，单选按钮和查询字段照它给的名称选
@@ -57,7 +56,7 @@ namespace jiedaiSystem.CustomerManage
                     {
                         if (CurrentNodeName != null && node.Text.Contains(CurrentNodeName))
                         {
-                            treeView1.SelectedNode = node;
+                            selected = node;
                             break;
                         }
                     }
@@ -75,7 +74,8 @@ namespace jiedaiSystem.CustomerManage
                     button3_delete.Visible = false;
                     button5_select.Visible = true;
                 }
-                SearchCustomers(treeView1.SelectedNode.Text, comboBox1_key.Text, textBox1_keyvalue.Text);
+                //选中节点即按它列出客户（treeView1_AfterSelect）
+                treeView1.SelectedNode = selected;
             }
             catch (Exception ex)
             {
@@ -99,13 +99,13 @@ namespace jiedaiSystem.CustomerManage
                 else
                 {
                     dt = DbManageSql.SearchData(ComCustomerSql).Tables[0];
-                    filter = Equal("客户性质", radioButton2_qyfr.Checked ? "企业法人" : "个体工商");
+                    filter = Search.Equal("客户性质", radioButton2_qyfr.Checked ? "企业法人" : "个体工商");
                 }
                 if (node != RootNodeName)
                 {
-                    filter = And(filter, Equal("客户类型", node));
+                    filter = Search.And(filter, Search.Equal("客户类型", node));
                 }
-                filter = And(filter, KeyFilter(dt, key, value, OptionType == "Find" ? CaoZuoFu : null));
+                filter = Search.And(filter, Search.KeyFilter(dt, key, value, OptionType == "Find" ? CaoZuoFu : null));
                 dt.DefaultView.RowFilter = filter;
                 dataGridView1.DataSource = dt.DefaultView;
                 label2_count.Text = "当前记录 " + dt.DefaultView.Count + " 条";
@@ -115,55 +115,6 @@ namespace jiedaiSystem.CustomerManage
                 MessageBox.Show("操作错误：" + ex.Message);
             }
         }
-
-        #region 列表筛选（客户来访、客户调查、信用评定列表共用）
-        internal static string Equal(string column, string value)
-        {
-            return "[" + column + "] = '" + value.Replace("'", "''") + "'";
-        }
-
-        internal static string Like(string column, string value)
-        {
-            string v = value.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
-            return "Convert([" + column + "], 'System.String') LIKE '%" + v + "%'";
-        }
-
-        internal static string And(string a, string b)
-        {
-            if (a == "") return b;
-            if (b == "") return a;
-            return a + " and " + b;
-        }
-
-        /// <summary>
-        /// 查询字段（列名或列名开头）上的条件；值为空或没有该列时不加条件。
-        /// </summary>
-        internal static string KeyFilter(DataTable dt, string key, string value, string op)
-        {
-            if (string.IsNullOrEmpty(key) || value == null || value.Trim() == "")
-            {
-                return "";
-            }
-            foreach (DataColumn c in dt.Columns)
-            {
-                if (!c.ColumnName.StartsWith(key))
-                {
-                    continue;
-                }
-                if (c.DataType == typeof(double) || c.DataType == typeof(int) || c.DataType == typeof(decimal))
-                {
-                    double d;
-                    if (!double.TryParse(value.Trim(), out d))
-                    {
-                        return "false";
-                    }
-                    return "[" + c.ColumnName + "] " + (string.IsNullOrEmpty(op) ? "=" : op) + " " + d.ToString(CultureInfo.InvariantCulture);
-                }
-                return Like(c.ColumnName, value.Trim());
-            }
-            return "";
-        }
-        #endregion
 
         private void Research()
         {

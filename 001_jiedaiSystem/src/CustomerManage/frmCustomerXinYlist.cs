@@ -36,7 +36,7 @@ namespace jiedaiSystem.CustomerManage
 
         protected override string BaseFilter()
         {
-            return frmCustomerManage.Equal("评定类型", kind);
+            return Search.Equal("评定类型", kind);
         }
 
         protected override Form DetailForm(string optionType, string id)

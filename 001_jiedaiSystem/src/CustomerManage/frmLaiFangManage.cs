@@ -41,7 +41,7 @@ namespace jiedaiSystem.CustomerManage
             try
             {
                 DataTable dt = DbManageSql.laifangdj_select().Tables[0];
-                dt.DefaultView.RowFilter = frmCustomerManage.KeyFilter(dt, key, value, null);
+                dt.DefaultView.RowFilter = Search.KeyFilter(dt, key, value, null);
                 dataGridView1.DataSource = dt.DefaultView;
                 label2_count.Text = "当前记录 " + dt.DefaultView.Count + " 条";
             }

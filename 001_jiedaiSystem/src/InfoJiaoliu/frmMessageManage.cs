@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataAccess;
 using DataUsing;
 using CommFunctions;
 
@@ -62,14 +61,7 @@ namespace jiedaiSystem.InfoJiaoliu
         //当前用户（@xm）的消息
         private static DataTable Query(string sql)
         {
-            DataSet ds = new DataSet();
-            using (SqlConnection conn = new DbObjectSql().CreateConnection())
-            {
-                SqlCommand cmd = new SqlCommand(sql, conn);
-                cmd.Parameters.AddWithValue("@xm", frmMain.TrueName ?? "");
-                new SqlDataAdapter(cmd).Fill(ds);
-            }
-            return ds.Tables[0];
+            return Search.Query(sql, "@xm", frmMain.TrueName ?? "").Tables[0];
         }
 
         //显示消息内容；收到的未读消息标为已读

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DataUsing;
+using jiedaiSystem.CustomerManage;
 
 namespace jiedaiSystem.LendBusiness
 {
@@ -171,13 +172,7 @@ namespace jiedaiSystem.LendBusiness
                 string filter = RowFilter();
                 if (strKey != "")
                 {
-                    //关键字中的通配符和引号按字面查
-                    string v = "";
-                    foreach (char c in KeyValue)
-                    {
-                        v += (c == '*' || c == '%' || c == '[' || c == ']') ? "[" + c + "]" : (c == '\'' ? "''" : c.ToString());
-                    }
-                    filter = (filter == "" ? "" : filter + " and ") + "Convert([" + strKey + "],'System.String') like '%" + v + "%'";
+                    filter = Search.And(filter, Search.Like(strKey, KeyValue));
                 }
                 ds = DbManageSql.lenddengji_select();
                 ds.Tables[0].DefaultView.RowFilter = filter;

@@ -15,7 +15,7 @@ namespace jiedaiSystem.StaticReport
 
         protected override DataSet LoadData()
         {
-            return Query("select tb_borrowyanqi.htid as 登记流水号,出借客户,借款客户,借款总额,tb_borrowyanqi.shqdate as 申请日期,"
+            return Search.Query("select tb_borrowyanqi.htid as 登记流水号,出借客户,借款客户,借款总额,tb_borrowyanqi.shqdate as 申请日期,"
                 + "tb_borrowyanqi.borrowenddate as 原截止日期,tb_borrowyanqi.enddate as 延期截止日期,tb_borrowyanqi.caozuoren as 操作员,"
                 + "tb_borrowyanqi.remark as 备注 from tb_borrowyanqi,view_bussiness "
                 + "where view_bussiness.流水号=tb_borrowyanqi.htid and 类别=@leibie order by tb_borrowyanqi.shqdate desc", "@leibie", Leibie);

@@ -15,7 +15,7 @@ namespace jiedaiSystem.StaticReport
 
         protected override DataSet LoadData()
         {
-            return Query("select tb_borrowbackyanqi.htid as 登记流水号,出借客户,借款客户,tb_borrowbackyanqi.qihao as 期号,"
+            return Search.Query("select tb_borrowbackyanqi.htid as 登记流水号,出借客户,借款客户,tb_borrowbackyanqi.qihao as 期号,"
                 + "tb_borrowbackyanqi.backdate as 应还款日,tb_borrowbackyanqi.yanqidate as 延期还款日,tb_borrowbackyanqi.hejibenxi as 合计,"
                 + "tb_borrowbackyanqi.yqhejibenxi as 延期合计,tb_borrowbackyanqi.jbren as 经办人,tb_borrowbackyanqi.jbtime as 经办时间,"
                 + "tb_borrowbackyanqi.remark as 备注 from tb_borrowbackyanqi,view_bussiness "

@@ -18,7 +18,7 @@ namespace jiedaiSystem.StaticReport
         {
             if (IsLend)
             {
-                return Query(Search.lendyuqi + " and DATEDIFF(d, tb_lenddengji.enddate,getdate()) = 0");
+                return Search.Query(Search.lendyuqi + " and DATEDIFF(d, tb_lenddengji.enddate,getdate()) = 0");
             }
             return new Business().havebdangtiandaoqi();
         }

@@ -1,10 +1,9 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
-using DataAccess;
 using CommFunctions;
 using jiedaiSystem.BorrowBusiness;
+using jiedaiSystem.CustomerManage;
 using jiedaiSystem.LendBusiness;
 
 namespace jiedaiSystem.StaticReport
@@ -58,29 +57,25 @@ namespace jiedaiSystem.StaticReport
         }
 
         /// <summary>
-        /// 执行带参数的查询，参数按 名称, 值 成对给出
-        /// </summary>
-        protected static DataSet Query(string sql, params object[] nameValues)
-        {
-            DataSet ds = new DataSet();
-            using (SqlConnection conn = new DbObjectSql().CreateConnection())
-            {
-                SqlCommand cmd = new SqlCommand(sql, conn);
-                for (int i = 0; i + 1 < nameValues.Length; i += 2)
-                {
-                    cmd.Parameters.AddWithValue((string)nameValues[i], nameValues[i + 1]);
-                }
-                new SqlDataAdapter(cmd).Fill(ds);
-            }
-            return ds;
-        }
-
-        /// <summary>
         /// 事后监管任务的审批角色条件（系统管理员看全部），与 workflowctrlform.getjianguan_no_num 相同；参数 @powers、@truename
         /// </summary>
         protected static string RoleFilter()
         {
             return frmMain.Powers == "系统管理员" ? "" : " and (审批角色=@powers or 审批角色=@truename) ";
+        }
+
+        /// <summary>
+        /// 事后监管任务的列
+        /// </summary>
+        protected const string TaskCols = "任务编号,项目编号,信息编号,数据库表,审批流程,审批角色,申请人,申请时间,处理状态";
+
+        /// <summary>
+        /// 事后监管任务及其最近监管日期，每个任务一行：head 加在各列之前，where 为条件，其后接审批角色条件
+        /// </summary>
+        protected static string TaskSql(string head, string where)
+        {
+            return "select " + head + TaskCols + ",max(jianguantime) as 最近监管日期 from view_tasktome_no left join tb_bsjianguan "
+                + "on view_tasktome_no.信息编号=tb_bsjianguan.djid where " + where + RoleFilter() + " group by " + TaskCols;
         }
 
         //绑定数据到DataGridView
@@ -129,8 +124,7 @@ namespace jiedaiSystem.StaticReport
                 dv.RowFilter = "";
                 return;
             }
-            keyvalue = keyvalue.Replace("'", "''").Replace("[", "[[]").Replace("*", "[*]").Replace("%", "[%]");
-            dv.RowFilter = "Convert([" + toolStripComboBox1_key.Text + "], 'System.String') like '%" + keyvalue + "%'";
+            dv.RowFilter = Search.Like(toolStripComboBox1_key.Text, keyvalue);
         }
 
         private void toolStripTextBox1_keyvalue_KeyUp(object sender, KeyEventArgs e)

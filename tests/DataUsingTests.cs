@@ -33,12 +33,7 @@ namespace jiedaiSystem.Tests
             dr.Close();
             Assert.Equal("系统管理员", powers);
 
-            int modules = 0;
-            dr = DbManageSql.userpowermodule_select_bypowers(powers);
-            while (dr.Read())
-                modules++;
-            dr.Close();
-            Assert.Equal(64, modules);
+            Assert.Equal(64, Forms.Count(DbManageSql.userpowermodule_select_bypowers(powers)));
         }
 
         [Fact]

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataUsing;
 using jiedaiSystem.BasicInfo;
 using jiedaiSystem.LendBusiness;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -20,49 +20,13 @@ namespace jiedaiSystem.Tests
         {
         }
 
-        private static FieldInfo FieldOf(Type t, string name)
-        {
-            for (; t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return f;
-            }
-            return null;
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)FieldOf(form.GetType(), name).GetValue(form);
-        }
-
-        /// <summary>Calls the form's handler as the user's click on it would.</summary>
-        private static void Handler(Form form, string name, object sender, EventArgs e)
-        {
-            form.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { sender, e });
-        }
-
-        /// <summary>Clicks the button; every message box it shows is answered with OK, as the user would.</summary>
-        private static void Click(Form form, string button)
-        {
-            using (var ok = new Timer { Interval = 200 })
-            {
-                ok.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        f.DialogResult = DialogResult.OK;
-                };
-                ok.Start();
-                Field<Button>(form, button).PerformClick();
-            }
-        }
-
         /// <summary>Clicks the grid row whose cell in the column holds the value.</summary>
         private static void ClickRow(Form form, string column, string value)
         {
             DataGridView grid = Field<DataGridView>(form, "dataGridView1");
             DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.ToString() == value);
             grid.CurrentCell = row.Cells[column];
-            Handler(form, "dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row.Index));
+            Call(form, "dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, row.Index));
         }
 
         private static List<string> PaidWays()
@@ -79,17 +43,17 @@ namespace jiedaiSystem.Tests
             {
                 f.Show();
                 Field<TextBox>(f, "textBox1_name").Text = "商业汇票";
-                Click(f, "button1_add");
+                Press(f, "button1_add");
                 Assert.Contains("商业汇票", PaidWays());
 
                 ClickRow(f, "支付方式", "商业汇票");
                 Field<TextBox>(f, "textBox1_name").Text = "银行承兑汇票";
-                Click(f, "button2_edit");
+                Press(f, "button2_edit");
                 Assert.Contains("银行承兑汇票", PaidWays());
                 Assert.DoesNotContain("商业汇票", PaidWays());
 
                 ClickRow(f, "支付方式", "银行承兑汇票");
-                Click(f, "button3_delete");
+                Press(f, "button3_delete");
                 Assert.DoesNotContain("银行承兑汇票", PaidWays());
             }
         }
@@ -115,7 +79,7 @@ namespace jiedaiSystem.Tests
                         Assert.Equal("7", Field<TextBox>(f, "textBox3_jijdaoqiborrow").Text);
                         Field<TextBox>(f, "textBox1_userdanwei").Text = "测试担保公司";
                         Field<TextBox>(f, "textBox3_jijdaoqiborrow").Text = "10";
-                        Click(f, "button1_save");
+                        Press(f, "button1_save");
                     }
                     var bus = new Business();
                     Assert.True(bus.getjjdaoqicount() > before);
@@ -136,23 +100,17 @@ namespace jiedaiSystem.Tests
             DbManageSql.rateset_add("BIRB1", CommDef.Borrow() + "月息9厘", 9, 13, "按月");
             List<string> listed = null;
             using (var lend = new frmLenddj { OptionType = "Add" })
-            using (var pick = new Timer { Interval = 300 })
             {
                 lend.Show();
-                pick.Tick += (s, e) =>
+                Answering(Field<Button>(lend, "button3_jiekuankind").PerformClick, onDialog: f =>
                 {
-                    frmRateSet f = Application.OpenForms.OfType<frmRateSet>().FirstOrDefault();
-                    if (f == null) return;
-                    pick.Stop();
                     DataGridView grid = Field<DataGridView>(f, "dataGridView1");
                     listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["利率编号"].Value.ToString()).ToList();
                     if (listed.Contains("BIRL1"))
-                        Handler(f, "dataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, listed.IndexOf("BIRL1")));
+                        Call(f, "dataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, listed.IndexOf("BIRL1")));
                     else
                         f.Close();
-                };
-                pick.Start();
-                Field<Button>(lend, "button3_jiekuankind").PerformClick();
+                });
                 Assert.Contains("BIRL1", listed);
                 Assert.DoesNotContain("BIRB1", listed);
                 Assert.Equal("BIRL1", Field<Label>(lend, "label_rateid").Text);
@@ -174,7 +132,7 @@ namespace jiedaiSystem.Tests
                     Field<ComboBox>(f, "comboBox1_ratekind").Text = "按天";
                     Field<TextBox>(f, "textBox3_rate").Text = "0.5";
                     Field<TextBox>(f, "textBox4_yuqirate").Text = "1";
-                    Click(f, "button1_add");
+                    Press(f, "button1_add");
                 }
             }
             Assert.Equal("日息5厘", new Comm().GetRateSetByRateid("BIRD1").Ratename);

@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataUsing;
 using jiedaiSystem.BorrowBusiness;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -16,58 +16,16 @@ namespace jiedaiSystem.Tests
     [Collection("Database")]
     public class BorrowOpsTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
         public BorrowOpsTests(DatabaseFixture db)
         {
             frmMain.TrueName = "测试员";
             if (DbManageSql.paidway_select().Tables[0].Select("支付方式='现金'").Length == 0) DbManageSql.paidway_add("现金");
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
-        }
-
-        private static int Count(string sql)
-        {
-            return DbManageSql.SearchData(sql).Tables[0].Rows.Count;
-        }
-
-        /// <summary>Runs a click; message boxes are answered OK (their texts kept), other dialogs go to onDialog.</summary>
-        private static List<string> Click(object form, string handler, Action<Form> onDialog = null)
-        {
-            var texts = new List<string>();
-            var seen = new HashSet<Form>();
-            using (var t = new Timer { Interval = 100 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.Modal && seen.Add(x)).ToList())
-                    {
-                        if (m.GetType().Name.Contains("MessageBox"))
-                        {
-                            texts.Add((string)m.GetType().GetField("msgbox_text", Any).GetValue(m));
-                            m.DialogResult = DialogResult.OK;
-                        }
-                        else if (onDialog != null) onDialog(m);
-                    }
-                };
-                t.Start();
-                Call(form, handler);
-            }
-            return texts;
-        }
-
-        private static void Call(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>An approved investment of two instalments, past its end date, with its borrower.</summary>
         private static string Loan()
         {
-            string htid = "B" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            string htid = Unique("B", 10);
             var db = new DataAccess.DbObjectSql();
             db.ExcuteSuccess("insert into tb_customerinfo(customerid, customername, kind, marrystate) values('JK" + htid + "', '借款人丙', '个人', '未婚')");
             db.ExcuteSuccess("insert into tb_borrowkaihu(kemuid, borrowhtid, rateid, csjiechuid, csjieruid, borrowdate, enddate, borrowsum, borrowstate, state, jixistartedate, jixienddate, caozuoren) "
@@ -88,11 +46,11 @@ namespace jiedaiSystem.Tests
                 var paidway = Field<ComboBox>(f, "comboBox1_paidway");
                 paidway.SelectedIndex = paidway.Items.IndexOf("现金");
                 var plan = Field<DataGridView>(f, "dataGridView1");
-                plan.CurrentCell = plan.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "1").Cells[0];
+                Select(plan, "期号", "1");
                 Assert.Contains("回收成功！", Click(f, "button2_huishou_Click"));
 
                 // the same instalment a second time is refused
-                plan.CurrentCell = plan.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "1").Cells[0];
+                Select(plan, "期号", "1");
                 Assert.Contains("该期已经归还！", Click(f, "button2_huishou_Click"));
             }
             Assert.Equal(1, Count("select * from tb_borrowhuishou where htid='" + htid + "' and qihao=1 and hejibenxi=500 and paidway='现金'"));
@@ -110,7 +68,7 @@ namespace jiedaiSystem.Tests
                 f.Show();
                 f.ObjJieKuanKH = new Comm().GetJieKuanKH(htid);
                 Form dialog = null;
-                var said = Click(f, "button2_add_Click", d =>
+                var said = Click(f, "button2_add_Click", onDialog: d =>
                 {
                     dialog = d;
                     ((BorrowExtensionOperationForm)d).myDate1.Date = "2024-06-01";
@@ -137,7 +95,7 @@ namespace jiedaiSystem.Tests
             {
                 f.Show();
                 var mbs = Field<DataGridView>(f, "dataGridView1");
-                mbs.CurrentCell = mbs.Rows.Cast<DataGridViewRow>().First(r => r.Cells[1].Value.ToString() == "投资借款合同.doc").Cells[0];
+                Select(mbs, "合同名称", "投资借款合同.doc");
                 Assert.Contains("合同生成成功！", Click(f, "button1_create_Click"));
                 Assert.Equal(1, Field<DataGridView>(f, "dataGridView2").RowCount);
             }
@@ -170,7 +128,7 @@ namespace jiedaiSystem.Tests
         [Fact]
         public void DocumentCheckListsWhatIsMissingAndSkipsSpouseDocumentsForTheUnmarried()
         {
-            string kind = "K" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string kind = Unique("K");
             DbManageSql.ziliaoset_add(kind, "自然人", "身份证", 2, "");
             DbManageSql.ziliaoset_add(kind, "自然人", "户口簿", 1, "");
             DbManageSql.ziliaoset_add(kind, "自然人", "配偶身份证", 1, "");

@@ -1,10 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using jiedaiSystem.BorrowBusiness;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -17,38 +16,6 @@ namespace jiedaiSystem.Tests
         public BorrowTests(DatabaseFixture db)
         {
             frmMain.TrueName = "管理员";
-        }
-
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, Any).GetValue(form);
-        }
-
-        private static int Count(string sql)
-        {
-            return DataUsing.DbManageSql.SearchData(sql).Tables[0].Rows.Count;
-        }
-
-        /// <summary>Runs a click; every message box it shows is answered OK and its text kept.</summary>
-        private static List<string> Click(object form, string handler)
-        {
-            var texts = new List<string>();
-            using (var t = new Timer { Interval = 100 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
-                    {
-                        texts.Add((string)m.GetType().GetField("msgbox_text", Any).GetValue(m));
-                        m.DialogResult = DialogResult.OK;
-                    }
-                };
-                t.Start();
-                form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
-            }
-            return texts;
         }
 
         /// <summary>Opens the form in Add mode and fills borrower, lender, rate, amount, dates, a guarantor and the plan.</summary>

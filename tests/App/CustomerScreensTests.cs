@@ -1,11 +1,11 @@
 using System;
 using System.Data.SqlClient;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataUsing;
 using jiedaiSystem.CustomerManage;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -24,70 +24,18 @@ namespace jiedaiSystem.Tests
             frmMain.TrueName = "测试员";
             frmMain.HTPower["客户档案"] = "客户档案";
             frmMain.HTPower["客户来访"] = "客户来访";
-            SqlDataReader dr = DbManageSql.customerkind_select_bycustomerkind(Kind);
-            bool exists = dr.Read();
-            dr.Close();
-            if (!exists)
+            if (Count(DbManageSql.customerkind_select_bycustomerkind(Kind)) == 0)
                 DbManageSql.customerKind_add(Kind, "JK");
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Text(Form form, string name, string text)
-        {
-            Field<Control>(form, name).Text = text;
-        }
-
-        /// <summary>Calls a click handler as the button would, closing the message boxes it shows.</summary>
-        private static void Click(Form form, string handler)
-        {
-            using (var closer = new Timer { Interval = 200 })
-            {
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        f.Close();
-                };
-                closer.Start();
-                form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { form, EventArgs.Empty });
-            }
         }
 
         /// <summary>Clicks a button that opens a dialog of type T, fills that dialog with <paramref name="use"/> and closes it.</summary>
         private static void ClickOpening<T>(Form form, string handler, Action<T> use) where T : Form
         {
-            using (var opener = new Timer { Interval = 200 })
+            Click(form, handler, close: true, onDialog: dialog =>
             {
-                opener.Tick += (s, e) =>
-                {
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                    if (dialog == null) return;
-                    opener.Stop();
-                    use(dialog);
-                    dialog.Close();
-                };
-                opener.Start();
-                Click(form, handler);
-            }
-        }
-
-        private static bool Lists(DataGridView grid, string column, string value)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Any(r => r.Cells[column].Value.ToString() == value);
-        }
-
-        private static void Select(DataGridView grid, string column, string value)
-        {
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.ToString() == value).Cells[0];
-        }
-
-        private static string Unique(string name)
-        {
-            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
+                use((T)dialog);
+                dialog.Close();
+            });
         }
 
         [Fact]
@@ -100,16 +48,8 @@ namespace jiedaiSystem.Tests
                 m.Show();
                 ClickOpening<frmCustomer>(m, "button1_add_Click", f =>
                 {
-                    Text(f, "comboBox1_leixing1", Kind);
-                    id = Field<TextBox>(f, "textBox1_id").Text;
-                    Text(f, "textBox2_xm", name);
-                    Text(f, "comboBox1_cardname", "身份证");
-                    Text(f, "textBox1_cardid", "11010519491231002X");
-                    Text(f, "textBox3_movetel", "13800138000");
-                    Text(f, "textBox3_othertel", "010-12345678");
-                    Text(f, "textBox4_address", "北京市");
-                    Text(f, "textBox1_djmoney", "10");
-                    Click(f, "toolStripButton2_save_Click");
+                    id = FillPersonalCustomer(f, Kind, name);
+                    Click(f, "toolStripButton2_save_Click", close: true);
                 });
                 Assert.True(Lists(Field<DataGridView>(m, "dataGridView1"), "客户名称", name));
             }
@@ -123,7 +63,7 @@ namespace jiedaiSystem.Tests
                 m.Show();
                 DataGridView grid = Field<DataGridView>(m, "dataGridView1");
                 Select(grid, "客户编号", id);
-                Click(m, "button5_select_Click");
+                Click(m, "button5_select_Click", close: true);
                 Assert.Equal(id, lender.textBox1_zhdcsid.Text);
             }
             using (var m = new frmCustomerManage { OptionType = "Find", CurrentNodeName = "借款", FindKeyName = "最近来访登记资金", CaoZuoFu = "<=" })
@@ -144,19 +84,8 @@ namespace jiedaiSystem.Tests
                 m.Show();
                 ClickOpening<frmLaiFang>(m, "button1_add_Click", f =>
                 {
-                    lfdjid = Field<TextBox>(f, "textBox1_lfdjid").Text;
-                    f.textBox2_xm.Text = "孙八";
-                    f.textBox4_linktel.Text = "13800138000";
-                    f.textBox6_workplace.Text = "某单位";
-                    f.textBox7_address.Text = "北京市";
-                    f.textBox8_csname.Text = csname;
-                    f.comboBox4_cskind.Text = Kind;
-                    f.comboBox5_csxingzhi.Text = "自然人";
-                    Text(f, "textBox9_djmoney", "5");
-                    f.textBox10_yuanyin.Text = "咨询借款";
-                    f.comboBox7_bkind.SelectedIndex = 0;
-                    f.comboBox6_csmanager.Text = "测试员";
-                    Click(f, "toolStripButton2_save_Click");
+                    lfdjid = FillVisit(f, Kind, "孙八", csname);
+                    Click(f, "toolStripButton2_save_Click", close: true);
                 });
                 Assert.True(Lists(Field<DataGridView>(m, "dataGridView1"), "来访登记号", lfdjid));
             }
@@ -170,7 +99,7 @@ namespace jiedaiSystem.Tests
                     m.textBox1_keyvalue.Text = csname;
                     m.Show();
                     Select(Field<DataGridView>(m, "dataGridView1"), "来访登记号", lfdjid);
-                    Click(m, "button5_select_Click");
+                    Click(m, "button5_select_Click", close: true);
                 }
             }
             Assert.Equal(lfdjid, customer.textBox1_lfdjid.Text);
@@ -198,7 +127,7 @@ namespace jiedaiSystem.Tests
                 items.Rows[0].Cells[0].Value = true;
                 items.Rows[1].Cells[0].Value = true;
                 Assert.Equal("AA", Field<TextBox>(f, "textBox6_dengji").Text);
-                Click(f, "button1_save_Click");
+                Click(f, "button1_save_Click", close: true);
             }
             SqlDataReader dr = DbManageSql.xinyjieguo_select_dr(xyid);
             Assert.True(dr.Read());

@@ -1,11 +1,9 @@
-using System;
 using System.Data.SqlClient;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DataUsing;
 using jiedaiSystem.CustomerManage;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -25,38 +23,8 @@ namespace jiedaiSystem.Tests
             frmMain.UserDanwei = "";
             frmMain.HTPower["客户档案"] = "客户档案";
             frmMain.HTPower["客户来访"] = "客户来访";
-            SqlDataReader dr = DbManageSql.customerkind_select_bycustomerkind(Kind);
-            bool exists = dr.Read();
-            dr.Close();
-            if (!exists)
+            if (Count(DbManageSql.customerkind_select_bycustomerkind(Kind)) == 0)
                 DbManageSql.customerKind_add(Kind, "JK");
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        private static void Text(Form form, string name, string text)
-        {
-            Field<Control>(form, name).Text = text;
-        }
-
-        /// <summary>Clicks an enabled toolbar button; the message boxes the save shows are closed as the user would.</summary>
-        private static void Click(Form form, string button)
-        {
-            ToolStripItem item = Field<ToolStripItem>(form, button);
-            Assert.True(item.Enabled, button + " is disabled");
-            using (var closer = new Timer { Interval = 200 })
-            {
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        f.Close();
-                };
-                closer.Start();
-                item.PerformClick();
-            }
         }
 
         private static string Column(SqlDataReader dr, string column)
@@ -68,11 +36,6 @@ namespace jiedaiSystem.Tests
             return value;
         }
 
-        private static string Unique(string name)
-        {
-            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
         [Fact]
         public void NewPersonalCustomerIsSavedAndThenEdited()
         {
@@ -80,24 +43,16 @@ namespace jiedaiSystem.Tests
             using (var f = new frmCustomer { OptionType = "Add" })
             {
                 f.Show();
-                Text(f, "comboBox1_leixing1", Kind);
-                string id = Field<TextBox>(f, "textBox1_id").Text;
+                string id = FillPersonalCustomer(f, Kind, name);
                 Assert.StartsWith("JK", id);
-                Text(f, "textBox2_xm", name);
-                Text(f, "comboBox1_cardname", "身份证");
-                Text(f, "textBox1_cardid", "11010519491231002X");
-                Text(f, "textBox3_movetel", "13800138000");
-                Text(f, "textBox3_othertel", "010-12345678");
-                Text(f, "textBox4_address", "北京市");
-                Text(f, "textBox1_djmoney", "10");
-                Click(f, "toolStripButton2_save");
+                PressTool(f, "toolStripButton2_save");
                 Assert.Equal(name, Column(DbManageSql.CustomerInfo_select_byCustomerId(id), "customername"));
 
                 // After the first save the same form updates the row instead of adding another.
                 Text(f, "textBox4_address", "上海市");
-                Click(f, "toolStripButton2_save");
+                PressTool(f, "toolStripButton2_save");
                 Assert.Equal("上海市", Column(DbManageSql.CustomerInfo_select_byCustomerId(id), "address"));
-                Assert.Equal(1, DbManageSql.SearchData("select * from tb_customerinfo where customerid='" + id + "'").Tables[0].Rows.Count);
+                Assert.Equal(1, Count("select * from tb_customerinfo where customerid='" + id + "'"));
             }
         }
 
@@ -112,7 +67,7 @@ namespace jiedaiSystem.Tests
             {
                 f.Show();
                 Assert.Equal("北京市", Field<TextBox>(f, "textBox4_address").Text);
-                Click(f, "toolStripButton2_save");
+                PressTool(f, "toolStripButton2_save");
             }
             Assert.Equal("6222000011112222", Column(DbManageSql.customerbankid_select_bycsid(id), "bankid"));
         }
@@ -146,7 +101,7 @@ namespace jiedaiSystem.Tests
                 Text(f, "textBox21_movetel", "13800138000");
                 Text(f, "textBox22_othertel", "010-87654321");
                 Text(f, "textBox23_address", "北京市");
-                Click(f, "toolStripButton2_save");
+                PressTool(f, "toolStripButton2_save");
                 return id;
             }
         }
@@ -170,7 +125,7 @@ namespace jiedaiSystem.Tests
             {
                 f.Show();
                 Text(f, "textBox2_csname", "改名公司" + lfdjid);
-                Click(f, "toolStripButton2_save");
+                PressTool(f, "toolStripButton2_save");
             }
             Assert.Equal("改名公司" + lfdjid, Column(DbManageSql.CustomerInfoCom_select_byCustomerId(id), "comname"));
             Assert.Equal(lfdjid, Column(DbManageSql.cslaifangdj_select_bycsid(id), "cslaifangdjid"));
@@ -184,20 +139,9 @@ namespace jiedaiSystem.Tests
             using (var f = new frmLaiFang())
             {
                 f.Show();
-                lfdjid = Field<TextBox>(f, "textBox1_lfdjid").Text;
+                lfdjid = FillVisit(f, Kind, "赵六", csname);
                 Assert.StartsWith("F", lfdjid);
-                f.textBox2_xm.Text = "赵六";
-                f.textBox4_linktel.Text = "13800138000";
-                f.textBox6_workplace.Text = "某单位";
-                f.textBox7_address.Text = "北京市";
-                f.textBox8_csname.Text = csname;
-                f.comboBox4_cskind.Text = Kind;
-                f.comboBox5_csxingzhi.Text = "自然人";
-                Text(f, "textBox9_djmoney", "5");
-                f.textBox10_yuanyin.Text = "咨询借款";
-                f.comboBox7_bkind.SelectedIndex = 0;
-                f.comboBox6_csmanager.Text = "测试员";
-                Click(f, "toolStripButton2_save");
+                PressTool(f, "toolStripButton2_save");
             }
             using (var f = new frmLaiFang { InfoId = lfdjid, OptionType = "Edit" })
             {

@@ -79,7 +79,7 @@ namespace jiedaiSystem.Tests
         [Fact]
         public void ZiliaoIsOKOnlyWhenEveryRequiredDocumentIsSigned()
         {
-            string kind = "K" + Guid.NewGuid().ToString("N").Substring(0, 8), csid = "C" + kind;
+            string kind = Forms.Unique("K", 8), csid = "C" + kind;
             DbManageSql.ziliaoset_add(kind, "自然人", "身份证", 1, "");
             DbManageSql.ziliaoset_add(kind, "自然人", "配偶身份证", 1, "");
             Comm c = new Comm();

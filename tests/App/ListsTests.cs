@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CommFunctions;
 using DataUsing;
-using jiedaiSystem.BorrowBusiness;
 using jiedaiSystem.StaticReport;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -23,8 +22,6 @@ namespace jiedaiSystem.Tests
             frmMain.Powers = "系统管理员";
             frmMain.TrueName = "管理员";
         }
-
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>An approved investment with borrower, subject and rate, its one instalment due on the end date.</summary>
         private static void Register(string htid, int enddays)
@@ -42,7 +39,7 @@ namespace jiedaiSystem.Tests
         private static List<string> Rows(frmlistbase list, string column)
         {
             list.Show();
-            var grid = (DataGridView)typeof(frmlistbase).GetField("dataGridView1", Any).GetValue(list);
+            var grid = Field<DataGridView>(list, "dataGridView1");
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToList();
         }
 
@@ -76,35 +73,12 @@ namespace jiedaiSystem.Tests
         /// <summary>Clicks 监管确认; the dialog it opens is confirmed and every message box answered OK.</summary>
         private static List<string> Confirm(frmJianGuan list)
         {
-            var texts = new List<string>();
-            bool confirmed = false;
-            using (var t = new Timer { Interval = 100 })
+            // Outside the tick, so that the timer goes on answering the boxes the click shows.
+            return Click(list, "toolStripButton5_jgok_Click", onDialog: m => m.BeginInvoke((Action)(() =>
             {
-                t.Tick += (s, e) =>
-                {
-                    foreach (Form m in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (m.GetType().Name.Contains("MessageBox"))
-                        {
-                            texts.Add((string)m.GetType().GetField("msgbox_text", Any).GetValue(m));
-                            m.DialogResult = DialogResult.OK;
-                        }
-                        else if (m is frmjianguan && !confirmed)
-                        {
-                            confirmed = true;
-                            // Outside the tick, so that the timer goes on answering the boxes the click shows.
-                            m.BeginInvoke((Action)(() =>
-                            {
-                                m.GetType().GetMethod("button1_ok_Click", Any).Invoke(m, new object[] { null, EventArgs.Empty });
-                                m.Close();
-                            }));
-                        }
-                    }
-                };
-                t.Start();
-                list.GetType().GetMethod("toolStripButton5_jgok_Click", Any).Invoke(list, new object[] { null, EventArgs.Empty });
-            }
-            return texts;
+                Call(m, "button1_ok_Click");
+                m.Close();
+            })));
         }
 
         [Fact]
@@ -116,17 +90,17 @@ namespace jiedaiSystem.Tests
 
             using (var list = new frmJianGuan())
             {
-                var grid = (DataGridView)typeof(frmlistbase).GetField("dataGridView1", Any).GetValue(list);
+                var grid = Field<DataGridView>(list, "dataGridView1");
                 Assert.Contains("LS3", Rows(list, "信息编号"));
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["信息编号"].Value) == "LS3").Cells[0];
+                Select(grid, "信息编号", "LS3");
 
                 Assert.Contains("监管确认成功！", Confirm(list));
-                Assert.Equal(1, DbManageSql.SearchData("select * from tb_bsjianguan where djid='LS3' and jianguanids='DLS3' and jianguanmen='管理员'").Tables[0].Rows.Count);
+                Assert.Equal(1, Count("select * from tb_bsjianguan where djid='LS3' and jianguanids='DLS3' and jianguanmen='管理员'"));
 
                 // The survey is confirmed already, so a second confirmation has nothing to record.
-                grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["信息编号"].Value) == "LS3").Cells[0];
+                Select(grid, "信息编号", "LS3");
                 Assert.Contains("监管确认失败！", Confirm(list));
-                Assert.Equal(1, DbManageSql.SearchData("select * from tb_bsjianguan where djid='LS3'").Tables[0].Rows.Count);
+                Assert.Equal(1, Count("select * from tb_bsjianguan where djid='LS3'"));
             }
         }
     }

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DataUsing;
 using Xunit;
-using static jiedaiSystem.Tests.LendTests;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -30,7 +30,7 @@ namespace jiedaiSystem.Tests
             {
                 f.Show();
                 Field<ComboBox>(f, "comboBox1_paidway").SelectedIndex = 0;
-                Click(f, "toolStripButton1_do");
+                PressTool(f, "toolStripButton1_do");
                 Assert.Equal(1, Field<TabControl>(f, "tabControl1").SelectedIndex);
             }
             Assert.Equal(1, Count(DbManageSql.borrowhuishou_select_drbyhtidqihao(htid, 1)));

@@ -1,7 +1,6 @@
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -15,34 +14,22 @@ namespace jiedaiSystem.Tests
         {
         }
 
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         private static DialogResult Login(string user, string pwd)
         {
             using (var login = new SystemManage.frmUserChange())
-            using (var closer = new Timer { Interval = 200 })
             {
-                // A refused login shows a message box; close it as the user would.
-                closer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        f.Close();
-                };
-                closer.Start();
                 login.Show();
                 Field<TextBox>(login, "textBox1_userid").Text = user;
                 Field<TextBox>(login, "textBox2_pwd").Text = pwd;
-                Field<Button>(login, "button1_ok").PerformClick();
+                // A refused login shows a message box; close it as the user would.
+                Press(login, "button1_ok", close: true);
                 return login.DialogResult;
             }
         }
 
         private static int LoginRecords(string user)
         {
-            return DataUsing.DbManageSql.SearchData("select * from tb_logininfo where userid='" + user + "'").Tables[0].Rows.Count;
+            return Count("select * from tb_logininfo where userid='" + user + "'");
         }
 
         [Fact]

@@ -1,9 +1,8 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -15,26 +14,6 @@ namespace jiedaiSystem.Tests
     {
         public SystemManageTests(DatabaseFixture db)
         {
-        }
-
-        private static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
-        /// <summary>Clicks the button; every message box it shows is answered with OK, as the user would.</summary>
-        private static void Click(Form form, string button)
-        {
-            using (var ok = new Timer { Interval = 200 })
-            {
-                ok.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name.Contains("MessageBox")).ToList())
-                        f.DialogResult = DialogResult.OK;
-                };
-                ok.Start();
-                Field<Button>(form, button).PerformClick();
-            }
         }
 
         private static void AddUser(string userid, string pwd, string powers)
@@ -52,7 +31,7 @@ namespace jiedaiSystem.Tests
                 Field<TextBox>(f, "textBox2_pwd").Text = "zs123";
                 Field<TextBox>(f, "textBox3_xm").Text = "张三";
                 Field<ComboBox>(f, "comboBox1_powers").SelectedItem = "系统管理员";
-                Click(f, "button1_add");
+                Press(f, "button1_add");
             }
             Assert.True(IdOptions.UserValidate("zhangsan", "zs123"));
         }
@@ -68,7 +47,7 @@ namespace jiedaiSystem.Tests
                 Field<TextBox>(f, "textBox2_pwd").Text = "second";
                 Field<TextBox>(f, "textBox3_xm").Text = "李四二";
                 Field<ComboBox>(f, "comboBox1_powers").SelectedItem = "系统管理员";
-                Click(f, "button1_add");
+                Press(f, "button1_add");
             }
             Assert.False(IdOptions.UserValidate("lisi", "second"));
             Assert.True(IdOptions.UserValidate("lisi", "first"));
@@ -83,7 +62,7 @@ namespace jiedaiSystem.Tests
                 Field<TextBox>(f, "textBox1_oldpwd").Text = oldpwd;
                 Field<TextBox>(f, "textBox2_newpwd").Text = newpwd;
                 Field<TextBox>(f, "textBox3_newpwd2").Text = newpwd;
-                Click(f, "button1_ok");
+                Press(f, "button1_ok");
             }
         }
 
@@ -112,11 +91,11 @@ namespace jiedaiSystem.Tests
             {
                 f.Show();
                 Field<TextBox>(f, "textBox1_stepmenid").Text = "出纳";
-                Click(f, "button1_add");
+                Press(f, "button1_add");
                 var modules = Field<CheckedListBox>(f, "checkedListBox1_module");
                 modules.SetItemChecked(modules.Items.IndexOf("支付方式"), true);
                 modules.SetItemChecked(modules.Items.IndexOf("利率设置"), true);
-                Click(f, "button3_save");
+                Press(f, "button3_save");
             }
             AddUser("chuna", "cn", "出纳");
             frmMain.UserName = "chuna";
@@ -146,7 +125,7 @@ namespace jiedaiSystem.Tests
                         DataUsing.DbManageSql.usersinfo_delete("sunqi");
                         Assert.False(IdOptions.UserValidate("sunqi", "sq"));
                     }
-                    Click(f, text == "数据备份" ? "button2_back" : "button3_re");
+                    Press(f, text == "数据备份" ? "button2_back" : "button3_re");
                 }
             }
             File.Delete(file);
@@ -173,7 +152,7 @@ namespace jiedaiSystem.Tests
             using (var f = new SystemManage.frmdataupdate())
             {
                 f.Show();
-                Click(f, "button1_update");
+                Press(f, "button1_update");
             }
             frmMain.TrueName = trueName;
 

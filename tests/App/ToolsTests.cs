@@ -1,7 +1,7 @@
-using System.Reflection;
 using System.Windows.Forms;
 using jiedaiSystem.BasicInfo;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -16,17 +16,17 @@ namespace jiedaiSystem.Tests
             using (var f = new Tools.frmRateCalc())
             {
                 f.Show();
-                LendTests.Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox1_borrowsum").InputText = "10000";
-                LendTests.Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox2_rate").InputText = "5";
-                LendTests.Field<ComboBox>(f, "comboBox1_ratekind").SelectedItem = "按月";
-                LendTests.Field<userctrl.MyDate>(f, "myDate1_startdate").Date = "2024-01-01";
-                LendTests.Field<userctrl.MyDate>(f, "myDate2_enddate").Date = "2024-04-01";
-                f.GetType().GetMethod("button1_calc_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f, new object[] { null, System.EventArgs.Empty });
+                Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox1_borrowsum").InputText = "10000";
+                Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox2_rate").InputText = "5";
+                Field<ComboBox>(f, "comboBox1_ratekind").SelectedItem = "按月";
+                Field<userctrl.MyDate>(f, "myDate1_startdate").Date = "2024-01-01";
+                Field<userctrl.MyDate>(f, "myDate2_enddate").Date = "2024-04-01";
+                Call(f, "button1_calc_Click");
 
                 Rate expected = new Business().CalcRate(10000, "2024-01-01", "2024-04-01", "2024-04-01", new RateSet { Rate = 5, Ratekind = "按月" });
-                Assert.Equal(expected.Backlixi.ToString(), LendTests.Field<TextBox>(f, "textBox1_lixi").Text);
-                Assert.Equal(expected.Backbenxi.ToString(), LendTests.Field<TextBox>(f, "textBox2_benxi").Text);
-                Assert.Equal("150", LendTests.Field<TextBox>(f, "textBox1_lixi").Text);
+                Assert.Equal(expected.Backlixi.ToString(), Field<TextBox>(f, "textBox1_lixi").Text);
+                Assert.Equal(expected.Backbenxi.ToString(), Field<TextBox>(f, "textBox2_benxi").Text);
+                Assert.Equal("150", Field<TextBox>(f, "textBox1_lixi").Text);
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CommFunctions;
 using DataUsing;
@@ -8,6 +7,7 @@ using jiedaiSystem.Caiwu;
 using jiedaiSystem.InfoJiaoliu;
 using jiedaiSystem.LendBusiness;
 using Xunit;
+using static jiedaiSystem.Tests.Forms;
 
 namespace jiedaiSystem.Tests
 {
@@ -26,51 +26,25 @@ namespace jiedaiSystem.Tests
             frmMain.HTPower.Clear();
         }
 
-        private static void Invoke(object form, string handler, params object[] args)
-        {
-            MethodInfo m = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            m.Invoke(form, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        /// <summary>Runs a click and answers every message box it shows with OK.</summary>
-        private static void Answer(Action click)
-        {
-            using (var t = new Timer { Interval = 100 })
-            {
-                t.Tick += (s, e) =>
-                {
-                    foreach (Form m in Application.OpenForms.Cast<Form>().Where(x => x.GetType().Name.Contains("MessageBox")).ToList())
-                        m.DialogResult = DialogResult.OK;
-                };
-                t.Start();
-                click();
-            }
-        }
-
         /// <summary>Opens from 业务审核 the pending task of a record, as a double click on its row does.</summary>
         private static T OpenPendingTask<T>(frmshenhe shenhe, string infoid) where T : Form
         {
-            DataGridView todo = LendTests.Field<DataGridView>(shenhe, "dataGridView1_no");
+            DataGridView todo = Field<DataGridView>(shenhe, "dataGridView1_no");
             DataGridViewRow row = todo.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["信息编号"].Value.ToString() == infoid);
             todo.CurrentCell = row.Cells[0];
-            Invoke(shenhe, "dataGridView_CellDoubleClick", todo, new DataGridViewCellEventArgs(0, row.Index));
+            Call(shenhe, "dataGridView_CellDoubleClick", todo, new DataGridViewCellEventArgs(0, row.Index));
             return Application.OpenForms.OfType<T>().Single();
         }
 
         private static bool Listed(frmshenhe shenhe, string grid, string infoid)
         {
-            return LendTests.Field<DataGridView>(shenhe, grid).Rows.Cast<DataGridViewRow>().Any(r => r.Cells["信息编号"].Value.ToString() == infoid);
-        }
-
-        private static int Count(string sql)
-        {
-            return DbManageSql.SearchData(sql).Tables[0].Rows.Count;
+            return Lists(Field<DataGridView>(shenhe, grid), "信息编号", infoid);
         }
 
         [Fact]
         public void RegistrationApprovedFromTheApproversListMovesToItsNextStep()
         {
-            string htid = LendTests.RegisterLoan();
+            string htid = RegisterLoan();
             var wf = new workflowctrl();
             wf.infostate_update("tb_lenddengji", "lendhtid", htid, "提交待审核");
             workflowmen first = wf.getFirstworkflowmen(CommDefine.lenddjshenpi);
@@ -81,9 +55,9 @@ namespace jiedaiSystem.Tests
             {
                 shenhe.Show();
                 frmLenddjInfo info = OpenPendingTask<frmLenddjInfo>(shenhe, htid);
-                LendTests.Field<ComboBox>(info, "comboBox1_result").SelectedItem = "审核通过";
-                LendTests.Field<TextBox>(info, "textBox1_advice").Text = "同意";
-                Answer(() => Invoke(info, "toolStripButton1_shenhe_Click"));
+                Field<ComboBox>(info, "comboBox1_result").SelectedItem = "审核通过";
+                Field<TextBox>(info, "textBox1_advice").Text = "同意";
+                Click(info, "toolStripButton1_shenhe_Click");
                 info.Close();
 
                 Assert.False(Listed(shenhe, "dataGridView1_no", htid));
@@ -99,16 +73,16 @@ namespace jiedaiSystem.Tests
         {
             if (new workflowctrl().getFirstworkflowmen(CommDefine.zixunfeijiaofei).Stepmenid == null)
                 DbManageSql.workflow_add(CommDefine.zixunfeijiaofei, 1, "系统管理员");
-            string lfid = "LF" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string lfid = Unique("LF", 8);
             string danjuid;
             using (var fee = new frmJiaoFei { OptionType = "Add", Workflowname = CommDefine.zixunfeijiaofei })
             {
                 fee.Show();
-                LendTests.Field<TextBox>(fee, "textBox3_cashid").Text = "SJ" + lfid;
-                LendTests.Field<TextBox>(fee, "textBox4_djid").Text = lfid;
-                LendTests.Field<TextBox>(fee, "textBox7_rjmoney").Text = "200";
-                LendTests.Field<TextBox>(fee, "textBox8_shfmoney").Text = "200";
-                Answer(() => Invoke(fee, "button2_submit_Click"));
+                Field<TextBox>(fee, "textBox3_cashid").Text = "SJ" + lfid;
+                Field<TextBox>(fee, "textBox4_djid").Text = lfid;
+                Field<TextBox>(fee, "textBox7_rjmoney").Text = "200";
+                Field<TextBox>(fee, "textBox8_shfmoney").Text = "200";
+                Click(fee, "button2_submit_Click");
                 danjuid = fee.textBox2_danjuid.Text;
             }
 
@@ -120,10 +94,10 @@ namespace jiedaiSystem.Tests
                 {
                     v.textBox1_id.Text = lfid;
                     v.Show();
-                    LendTests.Field<TextBox>(v, "textBox2_cashid").Text = "SJ" + lfid;
-                    Answer(() => Invoke(v, "button1_ok_Click"));
+                    Field<TextBox>(v, "textBox2_cashid").Text = "SJ" + lfid;
+                    Click(v, "button1_ok_Click");
                 }
-                return LendTests.Field<bool>(lenddj, "myJiaoFeiValidate");
+                return Field<bool>(lenddj, "myJiaoFeiValidate");
             };
             Assert.False(check());
 
@@ -131,9 +105,9 @@ namespace jiedaiSystem.Tests
             {
                 shenhe.Show();
                 frmJiaoFei approval = OpenPendingTask<frmJiaoFei>(shenhe, danjuid);
-                LendTests.Field<ComboBox>(approval, "comboBox1_result").SelectedItem = "审核通过";
-                LendTests.Field<TextBox>(approval, "textBox1_advice").Text = "已收款";
-                Answer(() => Invoke(approval, "button2_submit_Click"));
+                Field<ComboBox>(approval, "comboBox1_result").SelectedItem = "审核通过";
+                Field<TextBox>(approval, "textBox1_advice").Text = "已收款";
+                Click(approval, "button2_submit_Click");
                 approval.Close();
             }
             Assert.True(check());
@@ -150,14 +124,14 @@ namespace jiedaiSystem.Tests
         [Fact]
         public void MessageSentReachesTheReceiverAndIsReadThere()
         {
-            string receiver = "接收人" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string receiver = Unique("接收人");
             using (var f = new frmMessageManage())
             {
                 f.Show();
-                LendTests.Field<ComboBox>(f, "comboBox1_jieshouren").Text = receiver;
-                LendTests.Field<TextBox>(f, "textBox2_title").Text = "通知";
-                LendTests.Field<TextBox>(f, "textBox3_content").Text = "明天开会";
-                Answer(() => Invoke(f, "button1_send_Click"));
+                Field<ComboBox>(f, "comboBox1_jieshouren").Text = receiver;
+                Field<TextBox>(f, "textBox2_title").Text = "通知";
+                Field<TextBox>(f, "textBox3_content").Text = "明天开会";
+                Click(f, "button1_send_Click");
             }
             Assert.Equal(1, Unread(receiver));
 
@@ -165,10 +139,10 @@ namespace jiedaiSystem.Tests
             using (var f = new frmMessageManage())
             {
                 f.Show();
-                DataGridView inbox = LendTests.Field<DataGridView>(f, "dataGridView1_jsh");
+                DataGridView inbox = Field<DataGridView>(f, "dataGridView1_jsh");
                 Assert.Equal(1, inbox.RowCount);
-                Invoke(f, "dataGridView1_jsh_CellClick", inbox, new DataGridViewCellEventArgs(0, 0));
-                Assert.Equal("明天开会", LendTests.Field<TextBox>(f, "textBox1_content").Text);
+                Call(f, "dataGridView1_jsh_CellClick", inbox, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal("明天开会", Field<TextBox>(f, "textBox1_content").Text);
             }
             Assert.Equal(0, Unread(receiver));
         }

@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using FileClient;
 using CommFunctions;
 using System.IO;
-// using jiedaiSystem.PublicInfoManage; (not shipped, nothing of it is used)
 using jiedaiSystem.CustomerManage;
 using DataUsing;
 using jiedaiSystem.SystemManage;

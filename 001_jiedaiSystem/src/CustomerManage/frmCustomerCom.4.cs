@@ -6,11 +6,9 @@ using System.Drawing.Drawing2D ;
 using System.Drawing.Imaging ;
 using System.Drawing.Printing;
 
-// using jiedaiSystem.OverallSettings; (not shipped, nothing of it is used)
 using DataUsing;
 using jiedaiSystem;
 using CommFunctions;
-// using jiedaiSystem.UserManage; (not shipped, nothing of it is used)
 using jiedaiSystem.CustomerManage;
 
 namespace jiedaiSystem.CustomerManage

@@ -40,6 +40,30 @@ namespace jiedaiSystem.Tests
         }
 
         [Fact]
+        public void LateInstalmentChargesOverdueInterestOnItsPrincipalAndOnTimeNone()
+        {
+            string htid = RegisterLoan();
+            if (Count(DbManageSql.rateset_select_byid("RCD1")) == 0) DbManageSql.rateset_add("RCD1", "日息", 0, 0.5, "按天");
+            new DataAccess.DbObjectSql().ExcuteSuccess("update tb_lenddengji set rateid='RCD1' where lendhtid='" + htid + "'");
+            DbManageSql.borrowbackplan_add(htid, 3, 100, 500, 600, System.DateTime.Today.AddDays(5).ToString("yyyy-MM-dd"), "第3期", "否");
+            // Instalment 2: principal 100000 * 0.5/1000 per day late since 2024-03-01; instalment 3 is not yet due.
+            double late = 50.0 * (System.DateTime.Today - new System.DateTime(2024, 3, 1)).Days;
+            foreach (var q in new[] { new { qihao = "2", weiyue = late, heji = 100500 + late }, new { qihao = "3", weiyue = 0.0, heji = 600.0 } })
+                using (var f = new frmRateCalcDo { OptionType = "Lend", BorrowhtId = htid, Qihao = q.qihao, BackType = "Normal" })
+                {
+                    f.Show();
+                    DataGridViewRow row = Field<DataGridView>(f, "dataGridView1").Rows[0];
+                    Assert.Equal(q.weiyue, System.Convert.ToDouble(row.Cells[5].Value), 2);
+                    Assert.Equal(q.heji, System.Convert.ToDouble(row.Cells[6].Value), 2);
+                    Field<ComboBox>(f, "comboBox1_paidway").SelectedIndex = 0;
+                    PressTool(f, "toolStripButton1_do");
+                    DataRow saved = DbManageSql.SearchData("select * from tb_borrowhuishou where htid='" + htid + "' and qihao=" + q.qihao).Tables[0].Rows[0];
+                    Assert.Equal(q.weiyue, System.Convert.ToDouble(saved["yuqilixi"]), 2);
+                    Assert.Equal(q.heji, System.Convert.ToDouble(saved["hejibenxi"]), 2);
+                }
+        }
+
+        [Fact]
         public void WorkListShowsTheUnpaidInstalmentsOfApprovedLoans()
         {
             string htid = RegisterLoan();

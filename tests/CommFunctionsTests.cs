@@ -36,7 +36,7 @@ namespace jiedaiSystem.Tests
             }
             finally
             {
-                OperatorIniFile.WritePrivateProfileString("Borrow", null, null, CommDefine.INIFILEPATH);
+                OperatorIniFile.WritePrivateProfileString("Borrow", "Borrow", "投资", CommDefine.INIFILEPATH);
             }
         }
 

@@ -1434,6 +1434,59 @@ namespace jiedaiSystem
 			return rateall;
 		}
 		/// <summary>
+		/// 按还款方式(按季时按季付息)计算还款计划，填入还款计划表格：各期在前，末行为合计
+		/// </summary>
+		/// <param name="myRateCalc"></param>
+		/// <param name="dgv">还款计划表格(期号 还款日期 归还本金 归还利息 本息合计 备注)</param>
+		public void CalcBackPlan(RateCalc myRateCalc,DataGridView dgv)
+		{
+			//利率设置的类别“按月”“一年”即月利率、年利率
+			if(myRateCalc.Borrowratekind=="按月")
+			{
+				myRateCalc.Borrowratekind="月利率";
+			}
+			else if(myRateCalc.Borrowratekind=="一年")
+			{
+				myRateCalc.Borrowratekind="年利率";
+			}
+			System.Collections.Hashtable rateall=new System.Collections.Hashtable();
+			if(myRateCalc.Backway=="按季")
+			{
+				rateall=CalcRateByJi(myRateCalc,false);
+			}
+			else if(myRateCalc.Backway=="按月付息到期还本")
+			{
+				rateall=CalcRateByYue(myRateCalc);
+			}
+			else if(myRateCalc.Backway=="等额本金还本付息")
+			{
+				rateall=CalcRateByDengE(myRateCalc,false);
+			}
+			else if(myRateCalc.Backway=="利随本清")
+			{
+				rateall=CalcRateByYueqing(myRateCalc,false);
+			}
+			else if(myRateCalc.Backway=="自由还款")
+			{
+				rateall=CalcRateByFree(myRateCalc,false);
+			}
+			dgv.Rows.Clear();
+			if(rateall.Count==0)
+			{
+				return;
+			}
+			double benjin=0,lixi=0,benxi=0;
+			for(int i=0;i<rateall.Count;i++)
+			{
+				Rate rateone=(Rate)rateall[i];
+				dgv.Rows.Add(rateone.Qihao.ToString(),rateone.Backdate,rateone.Backbenjin.ToString(),rateone.Backlixi.ToString(),rateone.Backbenxi.ToString(),rateone.Remark);
+				benjin=benjin+rateone.Backbenjin;
+				lixi=lixi+rateone.Backlixi;
+				benxi=benxi+rateone.Backbenxi;
+			}
+			dgv.Rows.Add("","合 计：",string.Format("{0:0.##}",benjin),string.Format("{0:0.##}",lixi),string.Format("{0:0.##}",benxi),"");
+		}
+		/// <summary>
 		/// 逾期信息
 		/// </summary>
 		/// <returns>逾期信息</returns>

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using System.Linq;
 using System.Windows.Forms;
 using DataUsing;
 using jiedaiSystem.BasicInfo;
@@ -25,27 +26,36 @@ namespace jiedaiSystem.Tests
             if (DbManageSql.yongtu_select().Tables[0].Rows.Count == 0) DbManageSql.yongtu_add("经营");
         }
 
-        [Fact]
-        public void RegisteredFinancingIsStoredWithItsPlan()
+        /// <summary>Opens a new registration filled with lender, borrower, a monthly 8‰ rate, 10 万元 from 2024-01-15..2024-04-15.</summary>
+        private static frmLenddj Filled()
         {
-            using (var f = new frmLenddj { OptionType = "Add" })
+            var f = new frmLenddj { OptionType = "Add" };
+            f.Show();
+            Field<TextBox>(f, "textBox2_customerid").Text = "CJ001";
+            Field<TextBox>(f, "textBox14").Text = "JK001";
+            f.ObjRateSet = new RateSet { Rateid = "R1", Ratename = "月息", Rate = 8, Ratekind = "按月" };
+            Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox1_borrowsum").InputText = "10";
+            foreach (string d in new[] { "myDate1_startdate", "myDate4_jixistartedate" }) Field<userctrl.MyDate>(f, d).Date = "2024-01-15";
+            foreach (string d in new[] { "myDate2_enddate", "myDate5_jixienddate" }) Field<userctrl.MyDate>(f, d).Date = "2024-04-15";
+            Field<ComboBox>(f, "comboBox1_backway").Text = "按月付息到期还本";
+            Field<TextBox>(f, "textBox1_fuxiday").Text = "15";
+            Field<ComboBox>(f, "comboBox1_jkytu").SelectedIndex = 0;
+            return f;
+        }
+
+        [Fact]
+        public void RegisteredFinancingIsStoredWithItsComputedPlan()
+        {
+            using (var f = Filled())
             {
-                f.Show();
                 string htid = Field<TextBox>(f, "textBox18_lendhtid").Text;
                 Assert.StartsWith("L", htid);
-                Field<TextBox>(f, "textBox2_customerid").Text = "CJ001";
-                Field<TextBox>(f, "textBox14").Text = "JK001";
-                f.ObjRateSet = new RateSet { Rateid = "R1", Ratename = "月息", Rate = 8, Ratekind = "按月" };
-                Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox1_borrowsum").InputText = "10";
-                foreach (string d in new[] { "myDate1_startdate", "myDate4_jixistartedate" }) Field<userctrl.MyDate>(f, d).Date = "2024-01-01";
-                foreach (string d in new[] { "myDate2_enddate", "myDate5_jixienddate" }) Field<userctrl.MyDate>(f, d).Date = "2024-03-01";
-                Field<ComboBox>(f, "comboBox1_backway").Text = "按月付息到期还本";
-                Field<TextBox>(f, "textBox1_fuxiday").Text = "20";
-                Field<ComboBox>(f, "comboBox1_jkytu").SelectedIndex = 0;
+                Click(f, "button6_backplan_Click");
+                // 100000 x 8‰ a month over 91 days = 2426.67, paid in three equal parts on the 15th; the principal at the end.
                 DataGridView plan = Field<DataGridView>(f, "dataGridView1_backplan");
-                plan.Rows.Add("1", "2024-02-01", "0", "500", "500", "第1期");
-                plan.Rows.Add("2", "2024-03-01", "100000", "500", "100500", "第2期");
-                plan.Rows.Add("", "合 计：", "100000", "1000", "101000", "");
+                Assert.Equal(new[] { "808.89", "808.89", "808.89", "0" }, Enumerable.Range(0, 4).Select(i => plan.Rows[i].Cells[3].Value.ToString()));
+                Assert.Equal("100000", plan.Rows[3].Cells[2].Value.ToString());
+                Assert.Equal(new object[] { "合 计：", "100000", "2426.67", "102426.67" }, Enumerable.Range(1, 4).Select(c => plan.Rows[4].Cells[c].Value));
                 PressTool(f, "toolStripButton1");
 
                 SqlDataReader dr = DbManageSql.lenddengji_select_bylendhtid(htid);
@@ -53,7 +63,21 @@ namespace jiedaiSystem.Tests
                 Assert.Equal("保存", dr["state"].ToString());
                 Assert.Equal("JK001", dr["csjieruid"].ToString());
                 dr.Close();
-                Assert.Equal(2, Count(DbManageSql.borrowbackplan_select_dr(htid)));
+                Assert.Equal(4, Count(DbManageSql.borrowbackplan_select_dr(htid)));
+            }
+        }
+
+        [Fact]
+        public void LettersForTheAmountAreRefused()
+        {
+            using (var f = Filled())
+            {
+                var sum = Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox1_borrowsum");
+                sum.InputText = "abc";
+                Call(sum, "textBox_Leave");
+                PressTool(f, "toolStripButton1");
+                Assert.Equal("借款总额不能为空!", Field<ErrorProvider>(f, "errorProvider1").GetError(sum));
+                Assert.Equal(0, Count(DbManageSql.lenddengji_select_bylendhtid(Field<TextBox>(f, "textBox18_lendhtid").Text)));
             }
         }
 

@@ -97,6 +97,7 @@ namespace jiedaiSystem.BorrowBusiness
             textBox31_caozuoren.Text = frmMain.TrueName;
             toolStripStatusLabel2.Text = "新增";
             comboBox1_backway.SelectedIndex = 0;
+            comboBox1_backzhouqi.SelectedIndex = 0;
         }
 
         void GetJieKuanKHInfo(string Borrowhtid)
@@ -361,6 +362,122 @@ namespace jiedaiSystem.BorrowBusiness
                 {
                     MessageBox.Show("操作错误：" + error.Message);
                 }
+            }
+        }
+
+        //生成还款计划
+        private void button6_backplan_Click(object sender, EventArgs e)
+        {
+            if (!CheckInput()) { return; }
+            RateCalc myRateCalc = new RateCalc();
+            // 还款周期按季时按季付息
+            myRateCalc.Backway = comboBox1_backzhouqi.Text == "按季" ? "按季" : comboBox1_backway.Text;
+            myRateCalc.Borrowsum = Convert.ToDouble(myNumberTextBox1_borrowsum.InputText);
+            RateSet objRateSet = new Comm().GetRateSetByRateid(label_rateid.Text);
+            myRateCalc.Borrowrate = objRateSet.Rate;
+            myRateCalc.Borrowratekind = objRateSet.Ratekind;
+            myRateCalc.Ratestartdate = myDate4_jixistartedate.Date;
+            myRateCalc.Rateenddate = myDate5_jixienddate.Date;
+            // 首次收息日的日即每期收息日
+            myRateCalc.Fuxidate = Convert.ToDateTime(myDate3_shouxixidate.Date).Day;
+            int qishu;
+            int.TryParse(textBox1_qishu.Text, out qishu);
+            myRateCalc.Backqishu = qishu;
+            new Business().CalcBackPlan(myRateCalc, dataGridView1_backplan);
+        }
+
+        // 担保方式：勾选的或已填了行的担保(随即勾上)的文字，以逗号相连；勾选而未填行时提示，返回 null
+        string DanbaoText()
+        {
+            string strdanbao = "";
+            CheckBox[] boxes = { checkBox1_bzhdb, checkBox2_zhydb, checkBox3_diyadb };
+            DataGridView[] grids = { dataGridView1_danbao, dataGridView2_zhiya, dataGridView3_diya };
+            string[] kinds = { "保证", "质押", "抵押" };
+            for (int k = 0; k < 3; k++)
+            {
+                if (boxes[k].Checked && grids[k].RowCount <= 1)
+                {
+                    MessageBox.Show("请填写" + kinds[k] + "担保信息!");
+                    tabControl1.SelectedIndex = 1;
+                    tabControl2.SelectedIndex = k;
+                    return null;
+                }
+                if (grids[k].RowCount > 1)
+                {
+                    boxes[k].Checked = true;
+                }
+                if (boxes[k].Checked)
+                {
+                    strdanbao = strdanbao == "" ? boxes[k].Text : strdanbao + "," + boxes[k].Text;
+                }
+            }
+            return strdanbao;
+        }
+
+        //保存
+        private void toolStripButton1_Click(object sender, EventArgs e)
+        {
+            if (!CheckInput()) { return; }
+            string strdanbao = DanbaoText();
+            if (strdanbao == null) { return; }
+            if (dataGridView1_backplan.RowCount <= 2)
+            {
+                MessageBox.Show("请先生成还款计划！");
+                tabControl1.SelectedIndex = 2;
+                return;
+            }
+            try
+            {
+                int i = 0;
+                string htid = textBox18_borrowhtid.Text.Trim();
+                if (strOptionType == "Add")
+                {
+                    if (IdOptions.BorrowHTIdValidate(htid) == false)
+                    {
+                        MessageBox.Show("登记流水号已经存在,请使用其他的流水号！");
+                        return;
+                    }
+                    i = DbManageSql.borrowkaihu_add(Convert.ToInt32(textBox15_kemuid.Text.Trim()), htid, label_rateid.Text,
+                        textBox14.Text.Trim(), textBox2.Text.Trim(), myDate1_startdate.Date, myDate2_enddate.Date,
+                        Convert.ToDouble(myNumberTextBox1_borrowsum.InputText), comboBox1_jkytu.Text.Trim(), comboBox1_paidway.Text,
+                        comboBox1_bankzhhjk.Text.Trim(), comboBox2_bankzhhchj.Text.Trim(), comboBox1_backway.Text,
+                        myDate4_jixistartedate.Date, myDate5_jixienddate.Date, strdanbao, DateTime.Now.ToString(),
+                        textBox19_remark.Text.Trim(), "登记", "正常", "正常", textBox31_caozuoren.Text, "保存",
+                        textBox19_chjrenlfid.Text.Trim(), textBox16_jkrenlfid.Text.Trim());
+                }
+                else if (strOptionType == "Edit")
+                {
+                    i = DbManageSql.borrowkaihu_update(Convert.ToInt32(textBox15_kemuid.Text.Trim()), htid, label_rateid.Text,
+                        textBox14.Text.Trim(), textBox2.Text.Trim(), myDate1_startdate.Date, myDate2_enddate.Date,
+                        Convert.ToDouble(myNumberTextBox1_borrowsum.InputText), comboBox1_jkytu.Text.Trim(), comboBox1_paidway.Text,
+                        comboBox1_bankzhhjk.Text.Trim(), comboBox2_bankzhhchj.Text.Trim(), comboBox1_backway.Text,
+                        myDate4_jixistartedate.Date, myDate5_jixienddate.Date, strdanbao, DateTime.Now.ToString(),
+                        textBox19_remark.Text.Trim(), "登记", "正常", "正常", textBox31_caozuoren.Text, "保存",
+                        textBox19_chjrenlfid.Text.Trim(), textBox16_jkrenlfid.Text.Trim());
+                }
+                if (i > 0)
+                {
+                    savedanbaoinfo();
+                    DbManageSql.borrowbackplan_delete(htid);
+                    // 各期在前，其后为合计行与新行
+                    for (int j = 0; j < dataGridView1_backplan.RowCount - 2; j++)
+                    {
+                        DataGridViewCellCollection c = dataGridView1_backplan.Rows[j].Cells;
+                        DbManageSql.borrowbackplan_add(htid, Convert.ToInt32(c[0].Value.ToString()), Convert.ToDouble(c[3].Value.ToString()),
+                            Convert.ToDouble(c[2].Value.ToString()), Convert.ToDouble(c[4].Value.ToString()), c[1].Value.ToString(), CellText(c[5], ""), "否");
+                    }
+                    MessageBox.Show("保存成功！");
+                    toolStripStatusLabel2.Text = "保存";
+                    strOptionType = "Edit";
+                    if (myfrmbkaihulist != null)
+                    {
+                        myfrmbkaihulist.SearchData(myfrmbkaihulist.comboBox1_key.Text, myfrmbkaihulist.textBox1_keyvalue.Text);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                if (CommDefine.Debug()) MessageBox.Show("操作错误！" + ex.Message);
             }
         }
 

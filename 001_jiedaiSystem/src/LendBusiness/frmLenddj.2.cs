@@ -856,5 +856,24 @@ namespace jiedaiSystem.LendBusiness
             myfrmdanbao.Benddate = myDate2_enddate.Date;
             myfrmdanbao.ShowDialog();
         }
+
+        //生成还款计划
+        private void button6_backplan_Click(object sender, EventArgs e)
+        {
+            if (!CheckInput()) { return; }
+            BasicInfo.RateCalc myRateCalc = new BasicInfo.RateCalc();
+            myRateCalc.Backway = comboBox1_backway.Text;
+            myRateCalc.Borrowsum = Convert.ToDouble(myNumberTextBox1_borrowsum.InputText);
+            myRateCalc.Borrowrate = Convert.ToDouble(textBox24_rate.Text);
+            myRateCalc.Borrowratekind = textBox15_ratekind.Text;
+            myRateCalc.Ratestartdate = myDate4_jixistartedate.Date;
+            myRateCalc.Rateenddate = myDate5_jixienddate.Date;
+            // 未填付息日时以计息开始日为付息日
+            myRateCalc.Fuxidate = textBox1_fuxiday.Text.Trim() == "" ? Convert.ToDateTime(myDate4_jixistartedate.Date).Day : Convert.ToInt32(textBox1_fuxiday.Text);
+            int qishu;
+            int.TryParse(textBox1_qishu.Text, out qishu);
+            myRateCalc.Backqishu = qishu;
+            new Business().CalcBackPlan(myRateCalc, dataGridView1_backplan);
+        }
     }
 }

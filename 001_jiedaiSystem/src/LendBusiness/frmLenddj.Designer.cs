@@ -170,6 +170,7 @@ namespace jiedaiSystem.LendBusiness
             this.Column23 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column24 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridView1_backplan = new System.Windows.Forms.DataGridView();
+            this.button6_backplan = new System.Windows.Forms.Button();
             this.Column25 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column26 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column27 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -349,6 +350,7 @@ namespace jiedaiSystem.LendBusiness
             this.tabPage2.Text = "担保信息";
             this.tabPage2.UseVisualStyleBackColor = true;
             this.tabPage3.Controls.Add(this.dataGridView1_backplan);
+            this.tabPage3.Controls.Add(this.button6_backplan);
             this.tabPage3.Name = "tabPage3";
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "还款计划";
@@ -990,6 +992,12 @@ namespace jiedaiSystem.LendBusiness
             this.dataGridView1_backplan.TabIndex = 0;
             this.dataGridView1_backplan.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView1_backplan.RowTemplate.Height = 23;
+            this.button6_backplan.Name = "button6_backplan";
+            this.button6_backplan.TabIndex = 1;
+            this.button6_backplan.Text = "生成还款计划";
+            this.button6_backplan.Dock = System.Windows.Forms.DockStyle.Top;
+            this.button6_backplan.Size = new System.Drawing.Size(100, 25);
+            this.button6_backplan.Click += new System.EventHandler(this.button6_backplan_Click);
             this.Column25.HeaderText = "期号";
             this.Column25.Name = "Column25";
             this.Column26.HeaderText = "还款日期";
@@ -1205,6 +1213,7 @@ namespace jiedaiSystem.LendBusiness
         private System.Windows.Forms.DataGridViewTextBoxColumn Column23;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column24;
         private System.Windows.Forms.DataGridView dataGridView1_backplan;
+        private System.Windows.Forms.Button button6_backplan;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column25;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column26;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column27;

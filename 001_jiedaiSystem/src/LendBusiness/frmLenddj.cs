@@ -560,16 +560,15 @@ namespace jiedaiSystem.LendBusiness
                     hejibenxi_all = hejibenxi_all + Convert.ToDouble(dr["hejibenxi"].ToString());
                 }
                 dr.Close();
-                // The totals row is added after the reader loop and written at RowCount - 1. The
-                // plan rows use RowCount - 2, so this row lands in a different slot from them. The
-                // totals only count rows read from the reader; an empty plan gives a totals row of
-                // 0, 0, 0.
+                // The totals row is added after the reader loop, in the slot after the plan rows
+                // (RowCount - 2, before the new-row placeholder). The totals only count rows read
+                // from the reader; an empty plan gives a totals row of 0, 0, 0.
                 dataGridView1_backplan.Rows.Add(1);
                 i = dataGridView1_backplan.RowCount;
-                dataGridView1_backplan.Rows[i - 1].Cells[1].Value = "合 计：";
-                dataGridView1_backplan.Rows[i - 1].Cells[2].Value = backbenjin_all.ToString();
-                dataGridView1_backplan.Rows[i - 1].Cells[3].Value = backlixi_all.ToString();
-                dataGridView1_backplan.Rows[i - 1].Cells[4].Value = hejibenxi_all.ToString();
+                dataGridView1_backplan.Rows[i - 2].Cells[1].Value = "合 计：";
+                dataGridView1_backplan.Rows[i - 2].Cells[2].Value = backbenjin_all.ToString();
+                dataGridView1_backplan.Rows[i - 2].Cells[3].Value = backlixi_all.ToString();
+                dataGridView1_backplan.Rows[i - 2].Cells[4].Value = hejibenxi_all.ToString();
       
             }
             catch (Exception error)

@@ -27,12 +27,13 @@ namespace jiedaiSystem.userctrl
             Controls.Add(label);
             Height = textBox.Height;
             TextBoxInputType = InputType.Float;
+            FloatNumber = 2;
         }
 
         public InputType TextBoxInputType { get; set; }
 
         /// <summary>
-        /// 小数位数（Float 时）
+        /// 小数位数（Float 时），默认 2：零写作 0.00
         /// </summary>
         public int FloatNumber { get; set; }
 

@@ -283,6 +283,21 @@ namespace jiedaiSystem
             dr.Close();
         }
 
+        /// <summary>
+        /// 保存业务 djid 的借据：业务已有借据时按原借据编号修改其余各项，没有时添加。返回更改的记录数。
+        /// </summary>
+        public static int SaveJieju(string djid, string jiejueid, string chujudate, string jiandu, string khjli, string fuhe, string caozuoyuan)
+        {
+            string oldid = "";
+            SqlDataReader dr = DbManageSql.jieju_select_bydjid(djid);
+            while (dr.Read())
+                oldid = dr["jiejueid"].ToString();
+            dr.Close();
+            if (oldid != "")
+                return DbManageSql.jiejulist_update(djid, oldid, chujudate, jiandu, khjli, fuhe, caozuoyuan);
+            return DbManageSql.jiejulist_add(djid, jiejueid, chujudate, jiandu, khjli, fuhe, caozuoyuan);
+        }
+
         public static void GetCustomerKind(ComboBox cb)
         {
             FillCombo(cb, DbManageSql.customerkind_select(), "customerkind");

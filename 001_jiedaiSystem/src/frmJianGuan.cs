@@ -31,7 +31,7 @@ namespace jiedaiSystem
         }
 
         //该业务尚未监管确认的客户调查、信用评定编号，以 | 分隔
-        private static string GetJianGuanIds(string djid)
+        internal static string GetJianGuanIds(string djid)
         {
             DataSet ds = Search.Query("select dchid from tb_customerdch where djid=@djid and dchid not in (select jianguanids from tb_bsjianguan where djid=@djid) "
                 + "union select xinyongid from tb_xinyjieguo where djid=@djid and xinyongid not in (select jianguanids from tb_bsjianguan where djid=@djid)", "@djid", djid);

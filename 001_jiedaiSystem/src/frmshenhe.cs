@@ -177,6 +177,14 @@ namespace jiedaiSystem
                 MessageBox.Show(action + "意见不能为空！");
                 return false;
             }
+            return Shenpi(action, shenpi);
+        }
+
+        /// <summary>
+        /// 确认后执行审核（shenpi 返回大于 0 为成功），并提示结果；放款、复核这类不填结果和意见的操作直接用它。
+        /// </summary>
+        internal static bool Shenpi(string action, Func<int> shenpi)
+        {
             if (MessageBox.Show("您确定要进行" + action + "吗?" + action + "后数据将不可更改！", "系统提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
             {
                 return false;

@@ -481,6 +481,32 @@ namespace jiedaiSystem
         }
 
         /// <summary>
+        /// 终止业务：记录终止单（单据流水号 "Z" 加时间），在任务历史中记下终止，业务状态（statekey 列）改为[终止]，
+        /// 并结束当前任务（liucheng 为任务所在的审批流程）。返回终止单的添加结果。
+        /// </summary>
+        public int stop(string taskid, string strtable, string keyid, string statekey, string infoid, string domenxm, string liucheng)
+        {
+            int state = 0;
+            try
+            {
+                workflowctrl workFlowCtrl = new workflowctrl();
+                CommDefine comdefine = new CommDefine();
+                state = DbManageSql.bsstop_add(infoid, "Z" + comdefine.strDateTimeNow, domenxm, System.DateTime.Now.ToString());
+                if (state > 0)
+                {
+                    shenpi("终止", taskid, strtable, keyid, infoid, domenxm, "终止业务", liucheng);//只写任务历史
+                    workFlowCtrl.xmstate_update(workFlowCtrl.getxmidbyinfoid(liucheng, infoid), "终止");
+                    workFlowCtrl.infokey_update(strtable, statekey, "终止", keyid, infoid);
+                    workFlowCtrl.task_delete(taskid);
+                }
+            }
+            catch
+            {
+            }
+            return state;
+        }
+
+        /// <summary>
         /// Starts the workflow that follows a completed approval. Lend chain: registration
         /// approval, then loan release, then release review, then supervision. Borrow chain:
         /// account-opening approval, then loan release, then release review, then supervision. Any

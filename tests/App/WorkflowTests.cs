@@ -1,8 +1,10 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CommFunctions;
 using DataUsing;
+using jiedaiSystem.BorrowBusiness;
 using jiedaiSystem.Caiwu;
 using jiedaiSystem.InfoJiaoliu;
 using jiedaiSystem.LendBusiness;
@@ -66,6 +68,87 @@ namespace jiedaiSystem.Tests
             Assert.Equal(1, Count("select * from tb_lenddengji where lendhtid='" + htid + "' and state='审核通过'"));
             // No release step is configured, so the record goes on to post-loan supervision.
             Assert.Equal(1, Count("select * from wf_xm where infoid='" + htid + "' and workflowname='" + CommDefine.lendjianguan + "'"));
+        }
+
+        /// <summary>Gives each workflow one step for 系统管理员 while the action runs, then removes them, so the other tests keep the seeded workflows.</summary>
+        private static void WithSteps(Action action, params string[] workflows)
+        {
+            foreach (string w in workflows) DbManageSql.workflow_add(w, 1, "系统管理员");
+            try { action(); }
+            finally
+            {
+                foreach (DataRow r in DbManageSql.SearchData("select id from wf_workflow where workflowname in ('" + string.Join("','", workflows) + "')").Tables[0].Rows)
+                    DbManageSql.workflow_delete(Convert.ToInt32(r[0]));
+            }
+        }
+
+        [Fact]
+        public void ReleaseFromTheFormSavesVoucherAndNoticeAndHandsTheBusinessToItsCheck()
+        {
+            string htid = RegisterLoan();
+            WithSteps(() =>
+            {
+                new workflowctrlform().shenpiafter("tb_lenddengji", "lendhtid", htid, CommDefine.lenddjshenpi);
+                using (var shenhe = new frmshenhe())
+                {
+                    shenhe.Show();
+                    frmLenddjInfo info = OpenPendingTask<frmLenddjInfo>(shenhe, htid);
+                    Field<ComboBox>(info, "comboBox1_jiandu").Text = "监督员";
+                    Assert.Contains("放款通知书未打印，不能放款确认！", Click(info, "toolStripButton1_fk_Click"));
+                    Click(info, "toolStripButton1_printfk_Click", onDialog: d => d.BeginInvoke(new Action(d.Close)));
+                    Click(info, "toolStripButton1_fk_Click");
+                    info.Close();
+                }
+            }, CommDefine.lendfangkuan, CommDefine.lendfangkuanfuhe);
+            Assert.Equal(1, Count("select * from tb_jiejulist where djid='" + htid + "' and jiandu='监督员' and khjli='测试员' and caozuoyuan='管理员'"));
+            Assert.Equal(1, Count("select * from tb_fangkuanlist where djid='" + htid + "' and cormmen='管理员'"));
+            Assert.Equal(1, Count("select * from tb_lenddengji where lendhtid='" + htid + "' and state='待复核'"));
+            Assert.Equal(1, Count("select * from wf_xm,wf_task where wf_xm.xmid=wf_task.xmid and infoid='" + htid + "' and workflowname='" + CommDefine.lendfangkuanfuhe + "'"));
+        }
+
+        [Fact]
+        public void PaymentCheckFromTheFormHandsTheBusinessToItsSupervisor()
+        {
+            RegisterLoan();
+            string htid = Unique("B", 10);
+            DbManageSql.borrowkaihu_add(0, htid, "R1", "CJ001", "JK001", "2024-01-01", "2024-03-01", 100000, "经营", "银行转账", "", "", "到期还本付息",
+                "2024-01-01", "2024-03-01", "", "2024-01-01", "", "登记", "正常", "正常", "管理员", "已放款", "", "");
+            DbManageSql.jiejulist_add(htid, "JJ" + htid, "2024-01-01", "监督员", "管理员", "复核员", "管理员");
+            WithSteps(() =>
+            {
+                new workflowctrlform().shenpiafter("tb_borrowkaihu", "borrowhtid", htid, CommDefine.borrowfangkuan);
+                using (var shenhe = new frmshenhe())
+                {
+                    shenhe.Show();
+                    frmJieKuanKHInfo info = OpenPendingTask<frmJieKuanKHInfo>(shenhe, htid);
+                    var fuhe = Field<ToolStripDropDownButton>(info, "toolStripDropDownButton1_fuhe");
+                    Answering(() => Call(info, "toolStripDropDownButton1_fuhe_DropDownItemClicked", fuhe, new ToolStripItemClickedEventArgs(fuhe.DropDownItems[0])));
+                    info.Close();
+                }
+            }, CommDefine.borrowfangkuanfuhe);
+            Assert.Equal(1, Count("select * from tb_borrowkaihu where borrowhtid='" + htid + "' and state='审核通过'"));
+            Assert.Equal(1, Count("select * from wf_taskhistory where result='已复核' and remark='银行回单' and xmid in (select xmid from wf_xm where infoid='" + htid + "')"));
+            Assert.Equal(1, Count("select * from wf_xm,wf_task where wf_xm.xmid=wf_task.xmid and infoid='" + htid + "' and workflowname='" + CommDefine.borrowjianguan + "' and stepmenid='监督员'"));
+        }
+
+        [Fact]
+        public void StopFromTheSupervisionTaskStoresItsRecordAndEndsTheBusiness()
+        {
+            string htid = RegisterLoan();
+            new workflowctrlform().shenpiafter("tb_lenddengji", "lendhtid", htid, CommDefine.lendfangkuanfuhe);
+            using (var list = new frmJianGuan())
+            {
+                list.Show();
+                DataGridView grid = Field<DataGridView>(list, "dataGridView1");
+                Select(grid, "信息编号", htid);
+                Field<ToolStripItem>(list, "toolStripButton2_view").PerformClick();
+                frmLenddjInfo info = Application.OpenForms.OfType<frmLenddjInfo>().Single();
+                Click(info, "toolStripButton1_stop_Click", onDialog: d => d.BeginInvoke(new Action(d.Close)));
+                info.Close();
+            }
+            Assert.Equal(1, Count("select * from tb_bsstop where djid='" + htid + "' and stopmen='管理员'"));
+            Assert.Equal(1, Count("select * from tb_lenddengji where lendhtid='" + htid + "' and lendstate='终止'"));
+            Assert.Equal(0, Count("select * from wf_xm,wf_task where wf_xm.xmid=wf_task.xmid and infoid='" + htid + "'"));
         }
 
         [Fact]

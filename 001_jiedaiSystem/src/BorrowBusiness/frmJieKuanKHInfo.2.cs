@@ -396,5 +396,203 @@ namespace jiedaiSystem.BorrowBusiness
         {
             this.Close();
         }
+
+        /// <summary>
+        /// 读出本业务的借据到打印用的各项；没有借据时返回 false。
+        /// </summary>
+        private bool GetJieju()
+        {
+            jiejueid = "";
+            chujudate = "";
+            jiandu = "";
+            khjli = "";
+            fuhe = "";
+            caozuoyuan = "";
+            dr = DbManageSql.jieju_select_bydjid(borrowhtid);
+            while (dr.Read())
+            {
+                jiejueid = dr["jiejueid"].ToString();
+                chujudate = dr["chujudate"].ToString();
+                jiandu = dr["jiandu"].ToString();
+                khjli = dr["khjli"].ToString();
+                fuhe = dr["fuhe"].ToString();
+                caozuoyuan = dr["caozuoyuan"].ToString();
+            }
+            dr.Close();
+            return jiejueid != "";
+        }
+
+        /// <summary>
+        /// 按界面上的借据信息保存本业务的借据，再重新显示。监督必填：监督人接收事后监管任务；借据编号、出据日期、
+        /// 客户经理、经办人未填时依次取 "J" 加时间、当天、登记的操作员、当前用户。
+        /// </summary>
+        private bool SaveJieju()
+        {
+            if (comboBox1_jiandu.Text.Trim() == "")
+            {
+                MessageBox.Show("事后监督不能为空！");
+                tabControl1.SelectedIndex = 0;
+                comboBox1_jiandu.Focus();
+                return false;
+            }
+            if (textBox1_jiejuid.Text.Trim() == "") textBox1_jiejuid.Text = "J" + new CommDefine().strDateTimeNow;
+            if (textBox1_chujudate.Text.Trim() == "") textBox1_chujudate.Text = DateTime.Now.ToString("yyyy-MM-dd");
+            if (textBox2_khjli.Text.Trim() == "") textBox2_khjli.Text = textBox31_caozuoren.Text;
+            if (textBox3_czren.Text.Trim() == "") textBox3_czren.Text = frmMain.TrueName;
+            if (Comm.SaveJieju(borrowhtid, textBox1_jiejuid.Text.Trim(), textBox1_chujudate.Text.Trim(), comboBox1_jiandu.Text.Trim(), textBox2_khjli.Text.Trim(), comboBox2_fuhe.Text.Trim(), textBox3_czren.Text.Trim()) <= 0)
+            {
+                MessageBox.Show("借据保存失败！");
+                return false;
+            }
+            getjiejuinfo(borrowhtid);
+            return true;
+        }
+
+        //打印借款凭证
+        private void toolStripButton2_print_Click(object sender, EventArgs e)
+        {
+            if (label1_state.Text == "保存" || label1_state.Text == "提交待审核" || label1_state.Text == "审核未通过")
+            {
+                MessageBox.Show("审核未通过，不能进行打印！");
+            }
+            else if (!GetJieju())
+            {
+                MessageBox.Show("借款凭证未生成，不能打印");
+            }
+            else
+            {
+                PLenddjPrint plp = new PLenddjPrint();
+                plp.printLenddjInfo(printDocument2, "借款凭证");
+            }
+        }
+
+        //打印放款单：保存借据，记下放款单（已有时沿用其编号），打印借款凭证页（本窗体没有单独的放款通知书页）
+        private void toolStripButton1_printfk_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!SaveJieju())
+                {
+                    return;
+                }
+                GetJieju();
+                FangKuanId = "";
+                if (IdOptions.FangKuanListIsExist(borrowhtid))
+                {
+                    dr = DbManageSql.fangkuanlist_select_bydjid(borrowhtid);
+                    while (dr.Read()) { FangKuanId = dr["fangkuanid"].ToString(); }
+                    dr.Close();
+                }
+                else
+                {
+                    CommDefine cd = new CommDefine();
+                    string strFangkuanId = "F" + cd.strDateTimeNow;
+                    if (DbManageSql.fangkuanlist_add(strFangkuanId, borrowhtid, DateTime.Now.ToString(), frmMain.TrueName) <= 0)
+                    {
+                        MessageBox.Show("数据添加失败！");
+                        return;
+                    }
+                    FangKuanId = strFangkuanId;
+                }
+                PLenddjPrint plp = new PLenddjPrint();
+                plp.printLenddjInfo(printDocument2, "放款单");
+            }
+            catch (Exception e1)
+            {
+                if (CommDefine.Debug())
+                    MessageBox.Show("操作错误：" + e1.Message);
+            }
+        }
+
+        //放款：确认已打印的放款单，通过放款审批任务（下一步为放款复核或事后监管，见 workflowctrlform.shenpiafter）
+        private void toolStripButton1_fk_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                FangKuanId = "";
+                dr = DbManageSql.fangkuanlist_select_bydjid(borrowhtid);
+                while (dr.Read()) { FangKuanId = dr["fangkuanid"].ToString(); }
+                dr.Close();
+                if (FangKuanId == "")
+                {
+                    MessageBox.Show("放款单未打印，不能" + toolStripButton1_fk.Text + "！");
+                    return;
+                }
+                if (frmshenhe.Shenpi(toolStripButton1_fk.Text, () => new workflowctrlform().shenpi("已放款", taskid, "tb_borrowkaihu", "borrowhtid", borrowhtid, frmMain.TrueName, textBox1_advice.Text.Trim(), CommDefine.borrowfangkuan)))
+                {
+                    DbManageSql.fangkuanlist_update(FangKuanId, DateTime.Now.ToString(), frmMain.TrueName);
+                    toolStripButton1_fk.Enabled = false;
+                    frmshenhe.RefreshCaller(mydesk, myfrmshenhe);
+                }
+            }
+            catch (Exception e1)
+            {
+                if (CommDefine.Debug())
+                    MessageBox.Show("操作错误：" + e1.Message);
+            }
+        }
+
+        //复核：以所选的付款方式（银行回单、网银回单、现金支付）通过放款复核任务，之后进入事后监管
+        private void toolStripDropDownButton1_fuhe_DropDownItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+            if (frmshenhe.Shenpi(toolStripDropDownButton1_fuhe.Text, () => new workflowctrlform().shenpi("已复核", taskid, "tb_borrowkaihu", "borrowhtid", borrowhtid, frmMain.TrueName, e.ClickedItem.Text, CommDefine.borrowfangkuanfuhe)))
+            {
+                toolStripDropDownButton1_fuhe.Enabled = false;
+                frmshenhe.RefreshCaller(mydesk, myfrmshenhe);
+            }
+        }
+
+        //担保费、手续费：打开本业务的缴费单
+        private void toolStripButton1_dbfei_Click(object sender, EventArgs e)
+        {
+            Caiwu.frmJiaoFei.Open(CommDefine.danbaofeijiaofei, borrowhtid, textBox2_customerid.Text, textBox3_customername.Text);
+        }
+
+        private void toolStripButton1_shxfei_Click(object sender, EventArgs e)
+        {
+            Caiwu.frmJiaoFei.Open(CommDefine.Bshxfeijiaofei, borrowhtid, textBox2_customerid.Text, textBox3_customername.Text);
+        }
+
+        //终止：记录终止单，业务状态改为[终止]并结束事后监管任务，然后打印业务终止通知书
+        private void toolStripButton1_stop_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (MessageBox.Show("您确定要" + toolStripButton1_stop.Text + "吗?" + toolStripButton1_stop.Text + "后数据将不可更改！", "系统提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                {
+                    return;
+                }
+                if (new workflowctrlform().stop(taskid, "tb_borrowkaihu", "borrowhtid", "borrowstate", borrowhtid, frmMain.TrueName, CommDefine.borrowjianguan) > 0)
+                {
+                    MessageBox.Show(toolStripButton1_stop.Text + "成功！");
+                    toolStripButton1_stop.Enabled = false;
+                    isJianGuan = false;
+                    frmshenhe.RefreshCaller(mydesk, myfrmshenhe);
+                    GetJieju();
+                    PLenddjPrint plp = new PLenddjPrint();
+                    plp.printLenddjInfo(printDocument5, "业务终止通知书");
+                }
+                else
+                {
+                    MessageBox.Show(toolStripButton1_stop.Text + "失败！");
+                }
+            }
+            catch (Exception e1)
+            {
+                if (CommDefine.Debug())
+                    MessageBox.Show("操作错误：" + e1.Message);
+            }
+        }
+
+        //监管确认：在 frmjianguan 中记录对本业务的监管；没有指定监管的编号时取本业务尚未监管确认的调查、评定编号
+        private void toolStripButton1_jgok_Click(object sender, EventArgs e)
+        {
+            frmjianguan frm = new frmjianguan();
+            frm.OptionType = "Add";
+            frm.textBox1_djid.Text = borrowhtid;
+            frm.JianGuanIds = jianGuanIds != "" ? jianGuanIds : frmJianGuan.GetJianGuanIds(borrowhtid);
+            frm.ObjfrmJieKuanKHInfo = this;
+            frm.ShowDialog();
+        }
     }
 }

@@ -233,6 +233,7 @@ namespace jiedaiSystem.BorrowBusiness
             this.toolStripButton1_print.Click += new System.EventHandler(this.toolStripButton1_print_Click);
             this.toolStripButton2_print.Name = "toolStripButton2_print";
             this.toolStripButton2_print.Text = "打印合同";
+            this.toolStripButton2_print.Click += new System.EventHandler(this.toolStripButton2_print_Click);
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripButton2_shenhe.Name = "toolStripButton2_shenhe";
             this.toolStripButton2_shenhe.Text = "审核";
@@ -240,13 +241,17 @@ namespace jiedaiSystem.BorrowBusiness
             this.toolStripSeparator1_printfk.Name = "toolStripSeparator1_printfk";
             this.toolStripButton1_printfk.Name = "toolStripButton1_printfk";
             this.toolStripButton1_printfk.Text = "打印放款单";
+            this.toolStripButton1_printfk.Click += new System.EventHandler(this.toolStripButton1_printfk_Click);
             this.toolStripSeparator4_fk.Name = "toolStripSeparator4_fk";
             this.toolStripButton1_fk.Name = "toolStripButton1_fk";
             this.toolStripButton1_fk.Text = "放款";
+            this.toolStripButton1_fk.Click += new System.EventHandler(this.toolStripButton1_fk_Click);
             this.toolStripButton1_dbfei.Name = "toolStripButton1_dbfei";
             this.toolStripButton1_dbfei.Text = "担保费";
+            this.toolStripButton1_dbfei.Click += new System.EventHandler(this.toolStripButton1_dbfei_Click);
             this.toolStripButton1_shxfei.Name = "toolStripButton1_shxfei";
             this.toolStripButton1_shxfei.Text = "手续费";
+            this.toolStripButton1_shxfei.Click += new System.EventHandler(this.toolStripButton1_shxfei_Click);
             this.toolStripSeparator5_fuhe.Name = "toolStripSeparator5_fuhe";
             this.toolStripDropDownButton1_fuhe.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.银行回单ToolStripMenuItem,
@@ -254,14 +259,17 @@ namespace jiedaiSystem.BorrowBusiness
             this.现金支付ToolStripMenuItem});
             this.toolStripDropDownButton1_fuhe.Name = "toolStripDropDownButton1_fuhe";
             this.toolStripDropDownButton1_fuhe.Text = "复核";
+            this.toolStripDropDownButton1_fuhe.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStripDropDownButton1_fuhe_DropDownItemClicked);
             this.toolStripSeparator2_stop.Name = "toolStripSeparator2_stop";
             this.toolStripButton1_stop.Name = "toolStripButton1_stop";
             this.toolStripButton1_stop.Text = "终止";
+            this.toolStripButton1_stop.Click += new System.EventHandler(this.toolStripButton1_stop_Click);
             this.toolStripSeparator1_jgok.Name = "toolStripSeparator1_jgok";
             this.toolStripSeparator1_jgok.Visible = false;
             this.toolStripButton1_jgok.Name = "toolStripButton1_jgok";
             this.toolStripButton1_jgok.Text = "监管确认";
             this.toolStripButton1_jgok.Visible = false;
+            this.toolStripButton1_jgok.Click += new System.EventHandler(this.toolStripButton1_jgok_Click);
             this.toolStripButton3_close.Name = "toolStripButton3_close";
             this.toolStripButton3_close.Text = "关闭";
             this.toolStripButton3_close.Click += new System.EventHandler(this.toolStripButton3_close_Click);

@@ -53,6 +53,35 @@ namespace jiedaiSystem.Caiwu
             button2_submit.Visible = edit || groupBox1_shh.Visible;
         }
 
+        /// <summary>
+        /// 打开业务 djid 在缴费审批流程 workflowname 下的缴费单：已有时未提交或审核未通过的可修改，其余查看；
+        /// 没有时新增，登记编号和缴费客户已填好。
+        /// </summary>
+        public static void Open(string workflowname, string djid, string customerid, string customername)
+        {
+            frmJiaoFei frm = new frmJiaoFei();
+            frm.Workflowname = workflowname;
+            frm.OptionType = "Add";
+            SqlDataReader dr = DbManageSql.jiaofei_select_bydjid(djid);
+            while (dr.Read())
+            {
+                if (workflowname.Contains(dr["kind"].ToString()))
+                {
+                    string state = dr["state"].ToString();
+                    frm.OptionType = state == "" || state == "保存" || state == "审核未通过" ? "Edit" : "View";
+                    frm.textBox2_danjuid.Text = dr["danjuid"].ToString();
+                }
+            }
+            dr.Close();
+            if (frm.OptionType == "Add")
+            {
+                frm.textBox4_djid.Text = djid;
+                frm.textBox5_customerid.Text = customerid;
+                frm.textBox6_customername.Text = customername;
+            }
+            frm.ShowDialog();
+        }
+
         private void GetJiaoFeiInfo()
         {
             try

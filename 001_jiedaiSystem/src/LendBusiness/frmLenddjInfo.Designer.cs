@@ -273,9 +273,11 @@ namespace jiedaiSystem.LendBusiness
             this.toolStripButton1_fk.Name = "toolStripButton1_fk";
             this.toolStripButton1_fk.Text = "放款确认";
             this.toolStripButton1_fk.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton1_fk.Click += new System.EventHandler(this.toolStripButton1_fk_Click);
             this.toolStripButton1_shxfei.Name = "toolStripButton1_shxfei";
             this.toolStripButton1_shxfei.Text = "手续费";
             this.toolStripButton1_shxfei.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton1_shxfei.Click += new System.EventHandler(this.toolStripButton1_shxfei_Click);
             this.toolStripSeparator5_fuhe.Name = "toolStripSeparator5_fuhe";
             this.toolStripDropDownButton1_fuhe.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.银行回单ToolStripMenuItem,
@@ -284,16 +286,19 @@ namespace jiedaiSystem.LendBusiness
             this.toolStripDropDownButton1_fuhe.Name = "toolStripDropDownButton1_fuhe";
             this.toolStripDropDownButton1_fuhe.Text = "复核";
             this.toolStripDropDownButton1_fuhe.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripDropDownButton1_fuhe.DropDownItemClicked += new System.Windows.Forms.ToolStripItemClickedEventHandler(this.toolStripDropDownButton1_fuhe_DropDownItemClicked);
             this.toolStripSeparator2_stop.Name = "toolStripSeparator2_stop";
             this.toolStripButton1_stop.Name = "toolStripButton1_stop";
             this.toolStripButton1_stop.Text = "终止业务";
             this.toolStripButton1_stop.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButton1_stop.Click += new System.EventHandler(this.toolStripButton1_stop_Click);
             this.toolStripSeparator1_jgok.Name = "toolStripSeparator1_jgok";
             this.toolStripSeparator1_jgok.Visible = false;
             this.toolStripButton1_jgok.Name = "toolStripButton1_jgok";
             this.toolStripButton1_jgok.Text = "监管确认";
             this.toolStripButton1_jgok.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton1_jgok.Visible = false;
+            this.toolStripButton1_jgok.Click += new System.EventHandler(this.toolStripButton1_jgok_Click);
             this.toolStripButton2_close.Name = "toolStripButton2_close";
             this.toolStripButton2_close.Text = "关闭";
             this.toolStripButton2_close.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;

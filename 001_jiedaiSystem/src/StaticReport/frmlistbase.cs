@@ -159,10 +159,10 @@ namespace jiedaiSystem.StaticReport
         /// </summary>
         private void OpenRow(DataGridViewRow row)
         {
-            //事后监管任务：按数据库表分投资 / 融资，流水号为信息编号
+            //事后监管任务：如业务审核一样按任务打开，业务在事后监管阶段（终止、监管确认）
             if (dataGridView1.Columns.Contains("信息编号"))
             {
-                OpenInfo(Convert.ToString(row.Cells["数据库表"].Value) == "tb_lenddengji", Convert.ToString(row.Cells["信息编号"].Value));
+                frmshenhe.OpenTask(row, "Shenhe", this);
                 return;
             }
             bool lend = dataGridView1.Columns.Contains("类别") ? Convert.ToString(row.Cells["类别"].Value) == CommDef.Lend() : IsLend;

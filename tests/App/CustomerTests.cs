@@ -1,4 +1,7 @@
 using System.Data.SqlClient;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using DataUsing;
 using jiedaiSystem.CustomerManage;
@@ -10,7 +13,8 @@ namespace jiedaiSystem.Tests
     /// <summary>
     /// The customer screens as a user drives them: a personal customer (frmCustomer), a company
     /// customer (frmCustomerCom) and a customer visit (frmLaiFang), each filled in and saved with
-    /// its save button, then read back from the database or by opening the record again.
+    /// its save button, then read back from the database or by opening the record again; a visit also
+    /// prints its notice, closes with its close button, is accepted by its manager and opens its customer.
     /// </summary>
     [Collection("Database")]
     public class CustomerTests
@@ -129,6 +133,88 @@ namespace jiedaiSystem.Tests
             }
             Assert.Equal("改名公司" + lfdjid, Column(DbManageSql.CustomerInfoCom_select_byCustomerId(id), "comname"));
             Assert.Equal(lfdjid, Column(DbManageSql.cslaifangdj_select_bycsid(id), "cslaifangdjid"));
+        }
+
+        [Fact]
+        public void SavedVisitPrintsItsNoticeAndClosesWithItsCloseButton()
+        {
+            using (var m = new frmLaiFangManage())
+            {
+                m.Show();
+                var f = new frmLaiFang { OptionType = "Add", ObjfrmLaiFangManage = m };
+                f.Show();
+                string lfdjid = FillVisit(f, Kind, "周五", Unique("周五"));
+                PressTool(f, "toolStripButton2_save");
+                Assert.True(Lists(Field<DataGridView>(m, "dataGridView1"), "来访登记号", lfdjid));
+
+                // The item opens the preview of the notice, whose page the form draws (where no printer is
+                // installed Mono's preview draws nothing and says so on closing).
+                PrintDocument doc = Field<PrintDocument>(f, "printDocument1");
+                PrintPreviewDialog preview = null;
+                Answering(Field<ToolStripItem>(f, "业务受理通知书ToolStripMenuItem").PerformClick, close: true, onDialog: d =>
+                {
+                    preview = (PrintPreviewDialog)d;
+                    d.BeginInvoke((System.Action)d.Close);
+                });
+                Assert.Same(doc, preview?.Document);
+                using (var page = new Bitmap(850, 1100))
+                {
+                    using (Graphics g = Graphics.FromImage(page))
+                        Call(f, "printDocument1_PrintPage", doc, new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null));
+                    Assert.Contains(Enumerable.Range(0, 1100 / 5), y => Enumerable.Range(0, 850 / 5).Any(x => page.GetPixel(x * 5, y * 5).A != 0));
+                }
+
+                PressTool(f, "toolStripButton4_close");
+                Assert.True(f.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void SubmittedVisitIsAcceptedByItsManager()
+        {
+            string lfdjid;
+            using (var m = new frmLaiFangManage())
+            using (var f = new frmLaiFang { OptionType = "Add", ObjfrmLaiFangManage = m })
+            {
+                f.Show();
+                lfdjid = FillVisit(f, Kind, "吴十", Unique("吴十"));
+                Click(f, "toolStripButton2_submit_Click", onDialog: d => d.BeginInvoke((System.Action)d.Close));
+            }
+            Assert.Equal("待受理", Column(DbManageSql.laifangdj_select_dr(lfdjid), "state"));
+            string task = "select taskid from wf_task where xmid in (select xmid from wf_xm where infoid = '" + lfdjid + "')";
+
+            using (var f = new frmLaiFang { InfoId = lfdjid, OptionType = "ShouLi", Taskid = DbManageSql.SearchData(task).Tables[0].Rows[0][0].ToString() })
+            {
+                f.Show();
+                Field<ComboBox>(f, "comboBox1").SelectedItem = "审核通过";
+                Text(f, "textBox1", "同意受理");
+                Click(f, "toolStripButton1_shenhe_Click");
+            }
+            Assert.Equal("已受理", Column(DbManageSql.laifangdj_select_dr(lfdjid), "state"));
+            Assert.Equal(0, Count(task));
+        }
+
+        [Fact]
+        public void CustomerFileLinkOpensTheVisitsCustomer()
+        {
+            string id = Unique("JK");
+            DbManageSql.CustomerInfo_add(id, "郑一", Kind, "男", "身份证", "11010519491231002X", "010-12345678", "13800138000", "", "北京市", "未婚",
+                "", "", "", "", "", "", "", "", "", "", "测试员", "", 0, "保存");
+            using (var f = new frmLaiFang())
+            {
+                f.Show();
+                FillVisit(f, Kind, "郑一", "郑一");
+                f.textBox2_csid.Text = id;
+                LinkLabel link = Field<LinkLabel>(f, "linkLabel1");
+                string opened = null;
+                Answering(() => typeof(LinkLabel).GetMethod("OnLinkClicked", Any).Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }),
+                    close: true, onDialog: d =>
+                    {
+                        opened = Field<TextBox>(d, "textBox1_id").Text;
+                        d.Close();
+                    });
+                Assert.Equal(id, opened);
+            }
         }
 
         [Fact]

@@ -150,6 +150,7 @@ namespace jiedaiSystem.CustomerManage
             this.toolStripButton1_shenhe.Name = "toolStripButton1_shenhe";
             this.toolStripButton1_shenhe.Text = "受理";
             this.toolStripButton1_shenhe.Enabled = false;
+            this.toolStripButton1_shenhe.Click += new System.EventHandler(this.toolStripButton1_shenhe_Click);
             this.toolStripSeparator4.Name = "toolStripSeparator4";
             this.toolStripDropDownButton1_print.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.手续费缴费单ToolStripMenuItem,
@@ -161,11 +162,13 @@ namespace jiedaiSystem.CustomerManage
             this.手续费缴费单ToolStripMenuItem.Text = "手续费缴费单";
             this.业务受理通知书ToolStripMenuItem.Name = "业务受理通知书ToolStripMenuItem";
             this.业务受理通知书ToolStripMenuItem.Text = "业务受理通知书";
+            this.业务受理通知书ToolStripMenuItem.Click += new System.EventHandler(this.业务受理通知书ToolStripMenuItem_Click);
             this.业务处理记录ToolStripMenuItem.Name = "业务处理记录ToolStripMenuItem";
             this.业务处理记录ToolStripMenuItem.Text = "业务处理记录";
             this.toolStripSeparator5.Name = "toolStripSeparator5";
             this.toolStripButton4_close.Name = "toolStripButton4_close";
             this.toolStripButton4_close.Text = "关闭";
+            this.toolStripButton4_close.Click += new System.EventHandler(this.toolStripButton4_close_Click);
             this.tabControl1.Controls.Add(this.tabPage1);
             this.tabControl1.Controls.Add(this.tabPage2);
             this.tabControl1.Location = new System.Drawing.Point(0, 25);
@@ -398,6 +401,7 @@ namespace jiedaiSystem.CustomerManage
             this.linkLabel1.TabIndex = 12;
             this.linkLabel1.Text = "客户档案";
             this.linkLabel1.AutoSize = true;
+            this.linkLabel1.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
             this.label30.AutoSize = true;
             this.label30.Location = new System.Drawing.Point(10, 51);
             this.label30.Name = "label30";
@@ -542,6 +546,9 @@ namespace jiedaiSystem.CustomerManage
             this.comboBox1.Size = new System.Drawing.Size(120, 20);
             this.comboBox1.TabIndex = 0;
             this.comboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBox1.Items.AddRange(new object[] {
+            "审核通过",
+            "审核未通过"});
             this.label34.AutoSize = true;
             this.label34.Location = new System.Drawing.Point(260, 15);
             this.label34.Name = "label34";

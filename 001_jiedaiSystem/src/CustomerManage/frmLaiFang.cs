@@ -728,6 +728,67 @@ namespace jiedaiSystem.CustomerManage
             }
         }
 
+        //受理（审核）业务
+        private void toolStripButton1_shenhe_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // 受理走“业务受理”流程，审核走“业务受理审批”流程
+                string l_workflowname = (this.strOptionType == "ShouLi") ? CommFunctions.CommDefine.laifangshouli : CommFunctions.CommDefine.laifangshoulishenpi;
+                if (frmshenhe.Shenpi(this.toolStripButton1_shenhe.Text, this.comboBox1, this.textBox1, () => new workflowctrlform().shenpi(this.comboBox1.Text, taskid,
+                    "tb_laifangdj", "lfdjid", this.textBox1_lfdjid.Text.Trim(), frmMain.TrueName, this.textBox1.Text, l_workflowname)))
+                {
+                    // 受理通过后来访登记的状态为“已受理”
+                    if (this.strOptionType == "ShouLi" && this.comboBox1.Text == "审核通过")
+                    {
+                        DbManageSql.laifangdj_update_state(this.textBox1_lfdjid.Text.Trim(), "已受理");
+                    }
+                    this.toolStripButton1_shenhe.Enabled = false;
+                    frmshenhe.RefreshCaller(mydesk, myfrmshenhe);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                if (CommDefine.Debug())
+                {
+                    MessageBox.Show("操作错误：" + ex.Message);
+                }
+            }
+        }
+
+        private void 业务受理通知书ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.print1();
+        }
+
+        //客户档案：自然人打开个人客户，企业法人、个体工商打开企业客户
+        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (this.textBox2_csid.Text != "")
+            {
+                if (this.comboBox5_csxingzhi.Text == "自然人")
+                {
+                    frmCustomer frmc = new frmCustomer();
+                    frmc.InfoId = this.textBox2_csid.Text;
+                    frmc.OptionType = "Edit";
+                    frmc.ShowDialog();
+                }
+                else if (this.comboBox5_csxingzhi.Text == "企业法人" || this.comboBox5_csxingzhi.Text == "个体工商")
+                {
+                    frmCustomerCom frmc = new frmCustomerCom();
+                    frmc.InfoId = this.textBox2_csid.Text;
+                    frmc.OptionType = "Edit";
+                    frmc.CSxingzhi = this.comboBox5_csxingzhi.Text;
+                    frmc.ShowDialog();
+                }
+            }
+        }
+
+        private void toolStripButton4_close_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
         //打印业务受理通知书
         private void print1()
         {

@@ -23,13 +23,13 @@ namespace jiedaiSystem.Tests
         }
 
         /// <summary>An approved investment of two instalments, past its end date, with its borrower.</summary>
-        private static string Loan()
+        private static string Loan(string enddate = "2024-03-01")
         {
             string htid = Unique("B", 10);
             var db = new DataAccess.DbObjectSql();
             db.ExcuteSuccess("insert into tb_customerinfo(customerid, customername, kind, marrystate) values('JK" + htid + "', '借款人丙', '个人', '未婚')");
             db.ExcuteSuccess("insert into tb_borrowkaihu(kemuid, borrowhtid, rateid, csjiechuid, csjieruid, borrowdate, enddate, borrowsum, borrowstate, state, jixistartedate, jixienddate, caozuoren) "
-                + "values(1, '" + htid + "', 'R1', 'CJ" + htid + "', 'JK" + htid + "', '2024-01-01', '2024-03-01', 100000, '登记', '审核通过', '2024-01-01', '2024-03-01', '测试员')");
+                + "values(1, '" + htid + "', 'R1', 'CJ" + htid + "', 'JK" + htid + "', '2024-01-01', '" + enddate + "', 100000, '登记', '审核通过', '2024-01-01', '2024-03-01', '测试员')");
             DbManageSql.borrowbackplan_add(htid, 1, 500, 0, 500, "2024-02-01", "第1期", "否");
             DbManageSql.borrowbackplan_add(htid, 2, 500, 100000, 100500, "2024-03-01", "第2期", "否");
             return htid;
@@ -57,6 +57,39 @@ namespace jiedaiSystem.Tests
             Assert.Equal(1, Count("select * from tb_borrowbackplan where htid='" + htid + "' and qihao=1 and isback='是'"));
             Assert.Equal(1, Count("select * from tb_borrowbackplan where htid='" + htid + "' and qihao=2 and isback='否'"));
             Assert.Equal(1, Count("select * from tb_borrowhshcash where htid='" + htid + "' and money=500"));
+        }
+
+        [Fact]
+        public void EarlyRepaymentChosenInTheListStoresPrincipalAndInterestAndSettlesTheLoan()
+        {
+            string htid = Loan(DateTime.Today.AddMonths(2).ToString("yyyy-MM-dd"));
+            // the list shows a loan with its subject and rate; instalment 1 is paid
+            if (Count(DbManageSql.rateset_select_byid("R1")) == 0) DbManageSql.rateset_add("R1", "月息", 8, 0, "按月");
+            var db = new DataAccess.DbObjectSql();
+            db.ExcuteSuccess("update tb_borrowkaihu set kemuid=" + db.IndertData("insert into tb_kemukind(kemukind) values('投资')") + " where borrowhtid='" + htid + "'");
+            db.ExcuteSuccess("update tb_borrowbackplan set isback='是' where htid='" + htid + "' and qihao=1");
+            List<string> said;
+            using (var list = new frmJieKuanKHList { LoadDataType = "JiekuanHuishouTiQian" })
+            {
+                list.Show();
+                Select(Field<DataGridView>(list, "dataGridView1"), "借款合同编号", htid);
+                said = Click(list, "button2_change_Click", onDialog: d => d.BeginInvoke((Action)(() =>
+                {
+                    if (d is frmJiekuanHuishouTiQian)
+                    {
+                        Field<TextBox>(d, "textBox6_lixi").Text = "120";
+                        Call(d, "button2_tiqian_Click");
+                        var paidway = Field<ComboBox>(d, "comboBox1_paidway");
+                        paidway.SelectedIndex = paidway.Items.IndexOf("现金");
+                        Call(d, "button2_tiqian_Click");
+                    }
+                    d.Close();
+                })));
+            }
+            Assert.Equal(new[] { "支付方式不能为空！", "提前还款成功！" }, said);
+            Assert.Equal(1, Count("select * from tb_tiqianhaikuan where htid='" + htid + "' and guihaibenjin=100000 and guihailixi=120 and hejibenxi=100120 and paidway='现金'"));
+            Assert.Equal(0, Count("select * from tb_borrowbackplan where htid='" + htid + "' and isback='否'"));
+            Assert.Equal(1, Count("select * from tb_borrowkaihu where borrowhtid='" + htid + "' and borrowstate='已结'"));
         }
 
         [Fact]

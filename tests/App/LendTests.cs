@@ -82,23 +82,24 @@ namespace jiedaiSystem.Tests
         }
 
         [Fact]
-        public void EarlyRepaymentIsStored()
+        public void EarlyRepaymentStoresPrincipalAndInterestAndSettlesTheFinancing()
         {
             string htid = RegisterLoan();
-            using (var f = new frmLendBackTiQianCaoZuo { LendhtId = htid, OptionType = "TiQian", ObjfrmLendBackTiQian = new frmLendBackTiQian() })
+            new DataAccess.DbObjectSql().ExcuteSuccess("update tb_borrowbackplan set isback='是' where htid='" + htid + "' and qihao=1");
+            using (var f = new frmLendBackTiQian { LendhtId = htid })
             {
                 f.Show();
-                f.comboBox1_paidway.SelectedIndex = 0;
-                f.myNumberTextBox1_benjin.InputText = "100000";
-                f.myNumberTextBox3_backlixi.InputText = "300";
-                f.myNumberTextBox2_benxi.InputText = "100300";
-                f.textBox7_caozuoren.Text = "测试员";
-                Press(f, "button1_ok", close: true);
+                Click(f, "button1_tiqian_Click", onDialog: d =>
+                {
+                    var c = (frmLendBackTiQianCaoZuo)d;
+                    c.comboBox1_paidway.SelectedIndex = 0;
+                    c.myNumberTextBox3_backlixi.InputText = "1120";
+                    d.BeginInvoke((Action)(() => Call(d, "button1_ok_Click")));
+                });
             }
-            SqlDataReader dr = DbManageSql.tiqianhaikuan_select_dr(htid);
-            Assert.True(dr.Read());
-            Assert.Equal(100000, Convert.ToDouble(dr["归还本金"]));
-            dr.Close();
+            Assert.Equal(1, Count("select * from tb_tiqianhaikuan where htid='" + htid + "' and guihaibenjin=100000 and guihailixi=1120 and hejibenxi=101120"));
+            Assert.Equal(0, Count("select * from tb_borrowbackplan where htid='" + htid + "' and isback='否'"));
+            Assert.Equal(1, Count("select * from tb_lenddengji where lendhtid='" + htid + "' and lendstate='已结'"));
         }
 
         [Fact]

@@ -102,6 +102,10 @@ namespace jiedaiSystem.BorrowBusiness
                 button2_change.Text = "查看";
                 button2_change.ImageIndex = 3;
             }
+            else if (myLoadDataType == "JiekuanHuishouTiQian")
+            {
+                button2_change.Text = "提前还款";
+            }
         }
         /// <summary>
         /// 新增借款合同登记
@@ -141,7 +145,14 @@ namespace jiedaiSystem.BorrowBusiness
                 string state = dataGridView1.CurrentRow.Cells[4].Value.ToString();            
                 string khstate = dataGridView1.CurrentRow.Cells[16].Value.ToString();
 
-                if (state == "登记")
+                if (myLoadDataType == "JiekuanHuishouTiQian")
+                {
+                    frmJiekuanHuishouTiQian frmT = new frmJiekuanHuishouTiQian();
+                    frmT.ObjJieKuanKH = new Comm().GetJieKuanKH(BorrowhtId);
+                    frmT.ShowDialog();
+                    DataGridViewDataBind();
+                }
+                else if (state == "登记")
                 {
                     frmJieKuanKH frmF = new frmJieKuanKH();
                     frmF.BorrowhtId = BorrowhtId;
@@ -336,6 +347,10 @@ namespace jiedaiSystem.BorrowBusiness
                         frmF.ShowDialog();
                     }
 
+                }
+                else if (myLoadDataType == "JiekuanHuishouTiQian")
+                {
+                    button2_change_Click(sender, e);
                 }
 
             }

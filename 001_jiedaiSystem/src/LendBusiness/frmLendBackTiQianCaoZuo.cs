@@ -33,6 +33,13 @@ namespace jiedaiSystem.LendBusiness {
         private string strOptionType = "";
         public frmLendBackTiQianCaoZuo() {
             InitializeComponent();
+            myNumberTextBox1_benjin.Leave += SumBenxi;
+            myNumberTextBox3_backlixi.Leave += SumBenxi;
+        }
+
+        //合计本息 = 本金 + 利息
+        private void SumBenxi(object sender, EventArgs e) {
+            myNumberTextBox2_benxi.InputText = (Convert.ToDouble(myNumberTextBox1_benjin.InputText) + Convert.ToDouble(myNumberTextBox3_backlixi.InputText)).ToString("F2");
         }
 
         //加载窗体
@@ -61,6 +68,7 @@ namespace jiedaiSystem.LendBusiness {
                 MessageBox.Show("操作员不能为空!");
                 return;
             }
+            SumBenxi(sender, e);
             int i = DbManageSql.tiqianhaikuan_add("lend", lendhtid, comboBox1_paidway.Text, Convert.ToDouble(myNumberTextBox1_benjin.InputText), Convert.ToDouble(myNumberTextBox3_backlixi.InputText), Convert.ToDouble(myNumberTextBox2_benxi.InputText), myDate1.Date, textBox7_caozuoren.Text.Trim(), richTextBox1_remark.Text.Trim());
             if (i > 0) {
                 MessageBox.Show("提前回收成功!");

@@ -455,6 +455,7 @@ namespace jiedaiSystem.BorrowBusiness
 
                 // The approval workflow is looked up before any write, so a missing workflow stops
                 // the submit before anything is saved.
+                CheckBackplanRows();
                 new_WorkFlowMen = new_WorkFlowControl.getFirstworkflowmen(CommDefine.borrowkaihushenpi);
 
                 if (new_WorkFlowMen.Stepmenid == null)
@@ -624,10 +625,14 @@ namespace jiedaiSystem.BorrowBusiness
             }
             catch (Exception ex)
             {
-                // Any exception ends the submit. Outside debug mode no message is shown.
+                // Any exception ends the submit. Outside debug mode a general failure message is shown.
                 if (CommDefine.Debug() == true)
                 {
                     MessageBox.Show("操作错误！" + ex.Message);
+                }
+                else
+                {
+                    MessageBox.Show("提交失败！");
                 }
             }
         }

@@ -17,6 +17,8 @@ namespace jiedaiSystem.BorrowBusiness
 {
     public partial class frmJieKuanKHInfo : Form
     {
+        private int printDocument5_row = 0;
+
         private void printDocument5_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // The query can return several rows, but the loop keeps only the last row's id,
@@ -276,7 +278,7 @@ namespace jiedaiSystem.BorrowBusiness
 
             int a1 = (ypos2 + high * (6 + 1 + ihang));
             // po2 grows by 30 for each repayment record. It therefore ends as the total height of
-            // all record rows and pushes every later section down by that amount.
+            // the record rows on this page and pushes every later section down by that amount.
             int po2 = 0;
 
             // The repayment columns start at column 3. Columns 0 to 2 are reserved for the "还款记录"
@@ -301,9 +303,19 @@ namespace jiedaiSystem.BorrowBusiness
 
             //添加绘制还款表格，按还款记录逐行绘制
             dr = DbManageSql.borrowback_select_dr(borrowhtid);
+            int irec = 0;
+            int idrawn = 0;
 
             while (dr.Read())
             {
+                if (irec++ < printDocument5_row) continue;
+                if (idrawn > 0 && a1 + high * 2 > e.MarginBounds.Bottom)
+                {
+                    printDocument5_row = irec - 1;
+                    e.HasMorePages = true;
+                    break;
+                }
+                idrawn++;
                 // 30 is used here instead of high, so record rows only line up with the rest of
                 // the table while high is 30.
                 po2 += 30;
@@ -328,12 +340,20 @@ namespace jiedaiSystem.BorrowBusiness
             }
             // This is the second use of dr. It is closed before the rest of the page is drawn.
             dr.Close();
+            if (!e.HasMorePages && idrawn > 0 && a1 + high * 8 + 10 + fdisplay.Height > e.MarginBounds.Bottom)
+            {
+                printDocument5_row = irec;
+                e.HasMorePages = true;
+            }
             // a1 is reset to the header row. The left label can only be drawn now that po2 gives
-            // its full height: the header plus all record rows. With no records it is one row
-            // tall.
+            // its full height: the header plus the record rows on this page. With no records it
+            // is one row tall.
             a1 = (ypos2 + high * (6 + 1 + ihang));
             e.Graphics.DrawRectangle(Pens.Black, new Rectangle(xpos2, a1, width / 24 * 3, (high + po2)));
             e.Graphics.DrawString("还款记录", new Font("宋体", 9, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF(xpos2, a1, width / 24 * 3, (high + po2)), stringformat1); ;
+
+            if (e.HasMorePages) return;
+            printDocument5_row = 0;
 
             ////终止经办人及终止时间
             a1 = (ypos2 + high * (8 + ihang)) + po2;

@@ -13,6 +13,8 @@ namespace jiedaiSystem.LendBusiness
 {
     public partial class frmLenddjInfo : Form
     {
+        private int printDocument5_row = 0;
+
         private void printDocument5_PrintPage(object sender, PrintPageEventArgs e)
         {
             string stopid = "";
@@ -222,12 +224,22 @@ namespace jiedaiSystem.LendBusiness
             e.Graphics.DrawRectangle(Pens.Black, new Rectangle(x1 + cellWidth * 20, y3, cellWidth * 4, cellHeight));
             e.Graphics.DrawString("合计", fn1, new SolidBrush(Color.Black), new RectangleF(x1 + cellWidth * 20, y3, cellWidth * 4, cellHeight), drawFormat);
 
-            // Each repayment record adds one row. h accumulates the extra height so the label cell
-            // and all later sections can be shifted by it. With no records h stays 0 and only the
-            // header row is drawn.
+            // Each repayment record on this page adds one row. h accumulates the extra height so
+            // the label cell and all later sections can be shifted by it. With no records h stays
+            // 0 and only the header row is drawn.
             dr = DbManageSql.borrowback_select_dr(lendhtid);//还款记录
+            int irec = 0;
+            int idrawn = 0;
             while (dr.Read())
             {
+                if (irec++ < printDocument5_row) continue;
+                if (idrawn > 0 && y3 + cellHeight * 2 > e.MarginBounds.Bottom)
+                {
+                    printDocument5_row = irec - 1;
+                    e.HasMorePages = true;
+                    break;
+                }
+                idrawn++;
                 // h is increased before y3 advances, so the first record is drawn one row below
                 // the header.
                 h += cellHeight;
@@ -247,11 +259,20 @@ namespace jiedaiSystem.LendBusiness
                 e.Graphics.DrawString(ConvertNumber.ConvertToMoney(dr["hejibenxi"].ToString()), fn1, new SolidBrush(Color.Black), new RectangleF(x1 + cellWidth * 20, y3, cellWidth * 4, cellHeight), drawFormat);
             }
             dr.Close();
+            if (!e.HasMorePages && idrawn > 0 && y3 + cellHeight * 8 + 10 + fn1.Height > e.MarginBounds.Bottom)
+            {
+                printDocument5_row = irec;
+                e.HasMorePages = true;
+            }
             // y3 is reset to the repayment header row. The label is drawn after the loop because
-            // its height, one row plus h, is only known once all records are read.
+            // its height, one row plus h, is only known once this page's records are read.
             y3 = y2 + cellHeight * 7+cellHeight*a;
             e.Graphics.DrawRectangle(Pens.Black, new Rectangle(x1 , y3, cellWidth * 3, cellHeight+ h));
             e.Graphics.DrawString("还款记录", new Font("宋体", 9.0f, FontStyle.Regular), new SolidBrush(Color.Black), new RectangleF(x1, y3, cellWidth * 3, cellHeight+h), drawFormat);
+
+            if (e.HasMorePages) return;
+            printDocument5_row = 0;
+
             // The handler row follows the header row (7) plus one row, plus the repayment rows in
             // h.
             y3 = y2 + cellHeight * 8 + cellHeight*a + h;

@@ -397,17 +397,17 @@ namespace jiedaiSystem.BorrowBusiness
                 {
                     if (myLoadDataType == "JiekuanHuishou")
                     {
-                        str_Sql = Search.borrow + "  where DATEDIFF(d,tb_borrowkaihu.enddate,getdate())>=0 and (borrowstate='登记' or borrowstate='坏账') and " + Comm.GetBorrowKeys(comboBox1_key.Text) + " like '%" + textBox1_keyvalue.Text.Trim().Replace("'", "''") + "%'";
+                        str_Sql = Search.borrow + "  where DATEDIFF(d,tb_borrowkaihu.enddate,getdate())>=0 and (borrowstate='登记' or borrowstate='延期' or borrowstate='坏账') and " + Comm.GetBorrowKeys(comboBox1_key.Text) + " like '%" + textBox1_keyvalue.Text.Trim().Replace("'", "''") + "%'";
                         ds = sds.SearchData(str_Sql);
                     }
                     else if (myLoadDataType == "JiekuanHuishouTiQian")
                     {
-                        str_Sql = Search.borrow + "  where DATEDIFF(d,tb_borrowkaihu.enddate,getdate())<0 and borrowstate='登记' and " + Comm.GetBorrowKeys(comboBox1_key.Text) + " like '%" + textBox1_keyvalue.Text.Trim().Replace("'", "''") + "%'";
+                        str_Sql = Search.borrow + "  where DATEDIFF(d,tb_borrowkaihu.enddate,getdate())<0 and (borrowstate='登记' or borrowstate='延期') and " + Comm.GetBorrowKeys(comboBox1_key.Text) + " like '%" + textBox1_keyvalue.Text.Trim().Replace("'", "''") + "%'";
                         ds = sds.SearchData(str_Sql);
                     }
                     else if (myLoadDataType == "JieKuanZHQ")
                     {
-                        str_Sql = Search.borrow + "  where DATEDIFF(d,tb_borrowkaihu.enddate,getdate())>0 and (borrowstate='登记' or borrowstate='坏账') and " + Comm.GetBorrowKeys(comboBox1_key.Text) + " like '%" + textBox1_keyvalue.Text.Trim().Replace("'", "''") + "%'";
+                        str_Sql = Search.borrow + "  where DATEDIFF(d,tb_borrowkaihu.enddate,getdate())>0 and (borrowstate='登记' or borrowstate='延期' or borrowstate='坏账') and " + Comm.GetBorrowKeys(comboBox1_key.Text) + " like '%" + textBox1_keyvalue.Text.Trim().Replace("'", "''") + "%'";
                         ds = sds.SearchData(str_Sql);
                     }
                     else

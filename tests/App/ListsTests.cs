@@ -97,10 +97,10 @@ namespace jiedaiSystem.Tests
                 Assert.Contains("监管确认成功！", Confirm(list));
                 Assert.Equal(1, Count("select * from tb_bsjianguan where djid='LS3' and jianguanids='DLS3' and jianguanmen='管理员'"));
 
-                // The survey is confirmed already, so a second confirmation has nothing to record.
+                // The survey is confirmed already, so a second confirmation records the supervision alone.
                 Select(grid, "信息编号", "LS3");
-                Assert.Contains("监管确认失败！", Confirm(list));
-                Assert.Equal(1, Count("select * from tb_bsjianguan where djid='LS3'"));
+                Assert.Contains("监管确认成功！", Confirm(list));
+                Assert.Equal(1, Count("select * from tb_bsjianguan where djid='LS3' and jianguanids=''"));
             }
         }
     }

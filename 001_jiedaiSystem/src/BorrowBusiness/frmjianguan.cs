@@ -368,8 +368,7 @@ namespace jiedaiSystem.BorrowBusiness
                 {
                     // Ids are '|'-separated and blank pieces are skipped, so one row is added per
                     // id. returnVal keeps only the last insert's result. When jianGuanIds is
-                    // empty, nothing is inserted, returnVal stays 0, and the failure message is
-                    // shown.
+                    // empty, a single row with an empty id is inserted.
                     string[] jgarray = jianGuanIds.Split('|');
                     foreach (string jgid in jgarray)
                     {
@@ -379,6 +378,10 @@ namespace jiedaiSystem.BorrowBusiness
 
                         }
 
+                    }
+                    if (jianGuanIds == "")
+                    {
+                        returnVal = DbManageSql.bsjianguan_add(textBox1_djid.Text, "", textBox3_jgren.Text, textBox4_jgtime.Text, richTextBox1.Text.Trim());
                     }
 
 

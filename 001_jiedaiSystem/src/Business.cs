@@ -50,7 +50,7 @@ namespace jiedaiSystem
 				int freesult=0;
 				// Every statement below can hit the same row. A row whose overdue days exceed
 				// several thresholds keeps the grade written by the last matching statement, so
-				// the execution order at 58-67 decides the final fourfx/fivefx value. This
+				// the statements run from the mildest grade to the harshest. This
 				// statement also sets borrowstate to '坏账'. Because the filters accept '坏账', those
 				// rows are still regraded on the next run.
 				string sqlhuaizh="update tb_borrowkaihu set fourfx='坏账',borrowstate='坏账' where (borrowstate='登记' or borrowstate='坏账') and DATEDIFF(d, tb_borrowkaihu.enddate,getdate())>"+myriskset.Fourkindhuaizh;
@@ -69,15 +69,15 @@ namespace jiedaiSystem
 				// The affected-row counts are not checked. Any exception, including one from
 				// GetRiskSet, is swallowed, so a failure part way through leaves the earlier
 				// updates applied.
-				freesult=dbcon.ExcuteSuccess(sqlhuaizh);
-				freesult=dbcon.ExcuteSuccess(sqldaizh);
-				freesult=dbcon.ExcuteSuccess(sqldaizhi);
 				freesult=dbcon.ExcuteSuccess(sqlyuqi);
+				freesult=dbcon.ExcuteSuccess(sqldaizhi);
+				freesult=dbcon.ExcuteSuccess(sqldaizh);
+				freesult=dbcon.ExcuteSuccess(sqlhuaizh);
 				
-				freesult=dbcon.ExcuteSuccess(sqlsunshi);
-				freesult=dbcon.ExcuteSuccess(sqlkeyi);
-				freesult=dbcon.ExcuteSuccess(sqlciji);
 				freesult=dbcon.ExcuteSuccess(sqlguanzhu);
+				freesult=dbcon.ExcuteSuccess(sqlciji);
+				freesult=dbcon.ExcuteSuccess(sqlkeyi);
+				freesult=dbcon.ExcuteSuccess(sqlsunshi);
 				freesult=dbcon.ExcuteSuccess(sqlzhengchang);
 			}
 			catch
@@ -112,15 +112,15 @@ namespace jiedaiSystem
 				string sqlguanzhu="update tb_borrowkaihu set fivefx='关注' where borrowhtid='"+borrowhtid+"' and (borrowstate='登记' or borrowstate='坏账') and DATEDIFF(d, tb_borrowkaihu.enddate,'"+nowdate+"')>"+myriskset.Fivekindguanzhu;
 				string sqlzhengchang="update tb_borrowkaihu set fivefx='正常',fourfx='正常' where borrowhtid='"+borrowhtid+"' and (borrowstate='登记' or borrowstate='坏账') and DATEDIFF(d, tb_borrowkaihu.enddate,'"+nowdate+"')<="+myriskset.Fivekindguanzhu;
 				DbObjectSql dbcon=new DbObjectSql();
-				freesult=dbcon.ExcuteSuccess(sqlhuaizh);
-				freesult=dbcon.ExcuteSuccess(sqldaizh);
-				freesult=dbcon.ExcuteSuccess(sqldaizhi);
 				freesult=dbcon.ExcuteSuccess(sqlyuqi);
+				freesult=dbcon.ExcuteSuccess(sqldaizhi);
+				freesult=dbcon.ExcuteSuccess(sqldaizh);
+				freesult=dbcon.ExcuteSuccess(sqlhuaizh);
 				
-				freesult=dbcon.ExcuteSuccess(sqlsunshi);
-				freesult=dbcon.ExcuteSuccess(sqlkeyi);
-				freesult=dbcon.ExcuteSuccess(sqlciji);
 				freesult=dbcon.ExcuteSuccess(sqlguanzhu);
+				freesult=dbcon.ExcuteSuccess(sqlciji);
+				freesult=dbcon.ExcuteSuccess(sqlkeyi);
+				freesult=dbcon.ExcuteSuccess(sqlsunshi);
 				freesult=dbcon.ExcuteSuccess(sqlzhengchang);
 			}
 			catch
@@ -144,26 +144,27 @@ namespace jiedaiSystem
 				nowdate=SqlText(nowdate);
 				// Overdue days here are counted from the extension end date in tb_borrowyanqi, not
 				// from tb_borrowkaihu.enddate. Only rows in state '延期' are affected, and the
-				// thresholds and statement order are the same as in BRiskUpdate.
-				string sqlhuaizh="update tb_borrowkaihu,tb_borrowyanqi set fourfx='坏账',borrowstate='坏账' where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fourkindhuaizh;
-				string sqldaizh="update tb_borrowkaihu,tb_borrowyanqi set fourfx='呆账' where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fourkinddaizh;
-				string sqldaizhi="update tb_borrowkaihu,tb_borrowyanqi set fourfx='呆滞' where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fourkinddaizhi;
-				string sqlyuqi="update tb_borrowkaihu,tb_borrowyanqi set fourfx='逾期' where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fourkindyuqi;
-				string sqlsunshi="update tb_borrowkaihu,tb_borrowyanqi set fivefx='损失' where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fivekindsunshi;
-				string sqlkeyi="update tb_borrowkaihu,tb_borrowyanqi set fivefx='可疑' where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fivekindkeyi;
-				string sqlciji="update tb_borrowkaihu,tb_borrowyanqi set fivefx='次级' where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fivekindciji;
-				string sqlguanzhu="update tb_borrowkaihu,tb_borrowyanqi set fivefx='关注' where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fivekindguanzhu;
-				string sqlzhengchang="update tb_borrowkaihu,tb_borrowyanqi set fivefx='正常',fourfx='正常' where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')<="+myriskset.Fivekindguanzhu;
+				// thresholds and statement order are the same as in BRiskUpdate, except that 坏账
+				// runs after the five-kind grades, as it moves the row out of '延期'.
+				string sqlhuaizh="update tb_borrowkaihu set fourfx='坏账',borrowstate='坏账' from tb_borrowkaihu,tb_borrowyanqi where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fourkindhuaizh;
+				string sqldaizh="update tb_borrowkaihu set fourfx='呆账' from tb_borrowkaihu,tb_borrowyanqi where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fourkinddaizh;
+				string sqldaizhi="update tb_borrowkaihu set fourfx='呆滞' from tb_borrowkaihu,tb_borrowyanqi where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fourkinddaizhi;
+				string sqlyuqi="update tb_borrowkaihu set fourfx='逾期' from tb_borrowkaihu,tb_borrowyanqi where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fourkindyuqi;
+				string sqlsunshi="update tb_borrowkaihu set fivefx='损失' from tb_borrowkaihu,tb_borrowyanqi where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fivekindsunshi;
+				string sqlkeyi="update tb_borrowkaihu set fivefx='可疑' from tb_borrowkaihu,tb_borrowyanqi where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fivekindkeyi;
+				string sqlciji="update tb_borrowkaihu set fivefx='次级' from tb_borrowkaihu,tb_borrowyanqi where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fivekindciji;
+				string sqlguanzhu="update tb_borrowkaihu set fivefx='关注' from tb_borrowkaihu,tb_borrowyanqi where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')>"+myriskset.Fivekindguanzhu;
+				string sqlzhengchang="update tb_borrowkaihu set fivefx='正常',fourfx='正常' from tb_borrowkaihu,tb_borrowyanqi where tb_borrowkaihu.borrowhtid=tb_borrowyanqi.htid and borrowstate='延期' and borrowhtid='"+borrowhtid+"' and DATEDIFF(d, tb_borrowyanqi.enddate,'"+nowdate+"')<="+myriskset.Fivekindguanzhu;
 				DbObjectSql dbcon=new DbObjectSql();
-				freesult=dbcon.ExcuteSuccess(sqlhuaizh);
-				freesult=dbcon.ExcuteSuccess(sqldaizh);
-				freesult=dbcon.ExcuteSuccess(sqldaizhi);
 				freesult=dbcon.ExcuteSuccess(sqlyuqi);
+				freesult=dbcon.ExcuteSuccess(sqldaizhi);
+				freesult=dbcon.ExcuteSuccess(sqldaizh);
 				
-				freesult=dbcon.ExcuteSuccess(sqlsunshi);
-				freesult=dbcon.ExcuteSuccess(sqlkeyi);
-				freesult=dbcon.ExcuteSuccess(sqlciji);
 				freesult=dbcon.ExcuteSuccess(sqlguanzhu);
+				freesult=dbcon.ExcuteSuccess(sqlciji);
+				freesult=dbcon.ExcuteSuccess(sqlkeyi);
+				freesult=dbcon.ExcuteSuccess(sqlsunshi);
+				freesult=dbcon.ExcuteSuccess(sqlhuaizh);
 				freesult=dbcon.ExcuteSuccess(sqlzhengchang);
 			}
 			catch
@@ -325,7 +326,7 @@ namespace jiedaiSystem
 				}
 				// a is the number of whole periods, b the period length in days and c the leftover
 				// days. The Ratekind strings here ("按季", "按年") differ from those in CalcRate. An
-				// unknown kind leaves b at 0, the integer c/b at 350 throws, and the catch returns
+				// unknown kind leaves b at 0, the decimal c/b at 350 throws, and the catch returns
 				// whatever rows were already added.
 				int a=0;
 				int b=0;
@@ -387,7 +388,7 @@ namespace jiedaiSystem
 				DateTime tempd=sd.AddDays(a*b+c);
 				rateone=new Rate();
 				rateone.Backbenjin=borrowsum;
-				rateone.Backbenxi=borrowsum+Convert.ToDouble(string.Format("{0:0.##}",myRateSet.Rate*Convert.ToDouble(c/b)));
+				rateone.Backbenxi=borrowsum+Convert.ToDouble(string.Format("{0:0.##}",myRateSet.Rate*Convert.ToDouble((decimal)c/b)));
 				rateone.Backdate=tempd.ToString();
 				rateone.Remark="";
 				rateall.Add(q,rateone);
@@ -1265,9 +1266,10 @@ namespace jiedaiSystem
 				double jine1=myRateCalc.Borrowsum*(myRateCalc.Borrowrate/rate)*dstemp;
 				jine1=Convert.ToDouble(string.Format("{0:0.##}",jine1));
 				double jine2=0;
-				if(annumount!=0)
+				double jicount=annumount!=0?annumount:millcount;
+				if(jicount!=0)
 				{
-					jine2=jine1/annumount;
+					jine2=jine1/jicount;
 					jine2=Convert.ToDouble(string.Format("{0:0.##}",jine2));
 					if(isInt)
 					{
@@ -1305,13 +1307,13 @@ namespace jiedaiSystem
 				}
 				// The closing row carries the principal at millcount*90+shengyu days, which is the
 				// end date. It is also added when the days divide evenly, in which case annumount
-				// is 0 and the interest amount stays 0.
+				// is 0, the interest is spread over the millcount rows and this row carries none.
 				if(annumount>millcount||annumount==0)
 				{
 					Rate rateone=new Rate();
 					DateTime dd=rsdate.AddDays(millcount*JiDays+shengyu);
 					rateone.Backdate=dd.ToShortDateString();
-					rateone.Backlixi=jine2;
+					rateone.Backlixi=annumount==0?0:jine2;
 					rateone.Backbenjin=myRateCalc.Borrowsum;
 					rateone.Backbenxi=rateone.Backlixi+rateone.Backbenjin;
 					rateone.Remark="";
@@ -1767,7 +1769,7 @@ namespace jiedaiSystem
 				if(mywarmingset.LJGTiXing)
 				{
 					jiguansql=jiguansql+" and ((审批流程='"+CommFunctions.CommDefine.Lend()+"事后监管' and ((DATEDIFF"+
-						"(d,申请时间,getdate())="+mywarmingset.Jgtixinglend+" and jianguantime is null) or DATEDIFF(d,jianguantime,getdate())="+mywarmingset.Jgtixinglend+")) " ;
+						"(d,申请时间,getdate())="+mywarmingset.Jgtixinglend+" and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())="+mywarmingset.Jgtixinglend+")) " ;
 				}
 				if(mywarmingset.BJGTiXing)
 				{
@@ -1776,7 +1778,7 @@ namespace jiedaiSystem
 					else
 						jiguansql=jiguansql+" and ";
 					jiguansql=jiguansql+" (审批流程='"+CommFunctions.CommDefine.Borrow()+"事后监管'"+
-						" and ((DATEDIFF(d,申请时间,getdate())="+mywarmingset.Jgtixingborrow+" and jianguantime is null) or DATEDIFF(d,jianguantime,getdate())="+mywarmingset.Jgtixingborrow+")) ";
+						" and ((DATEDIFF(d,申请时间,getdate())="+mywarmingset.Jgtixingborrow+" and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())="+mywarmingset.Jgtixingborrow+")) ";
 				}
 				if(mywarmingset.LJGTiXing)
 					jiguansql=jiguansql+" ) ";
@@ -1834,7 +1836,7 @@ namespace jiedaiSystem
 				if(mywarmingset.LJGTiXing)
 				{
 					jiguansql=jiguansql+" and ((审批流程='"+CommFunctions.CommDefine.Lend()+"事后监管' and ((DATEDIFF"+
-						"(d,申请时间,getdate())>"+mywarmingset.Jgtixinglend+" and jianguantime is null) or DATEDIFF(d,jianguantime,getdate())>"+mywarmingset.Jgtixinglend+")) " ;
+						"(d,申请时间,getdate())>"+mywarmingset.Jgtixinglend+" and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())>"+mywarmingset.Jgtixinglend+")) " ;
 				}
 
 				if(mywarmingset.BJGTiXing)
@@ -1844,7 +1846,7 @@ namespace jiedaiSystem
 					else
 						jiguansql=jiguansql+" and ";
 					jiguansql=jiguansql+" (审批流程='"+CommFunctions.CommDefine.Borrow()+"事后监管'"+
-						" and ((DATEDIFF(d,申请时间,getdate())>"+mywarmingset.Jgtixingborrow+" and jianguantime is null) or DATEDIFF(d,jianguantime,getdate())>"+mywarmingset.Jgtixingborrow+")) ";
+						" and ((DATEDIFF(d,申请时间,getdate())>"+mywarmingset.Jgtixingborrow+" and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())>"+mywarmingset.Jgtixingborrow+")) ";
 				}
 				if(mywarmingset.LJGTiXing)
 					jiguansql=jiguansql+" ) ";

@@ -103,5 +103,41 @@ namespace jiedaiSystem.Tests
                 Assert.Equal(1, Count("select * from tb_bsjianguan where djid='LS3' and jianguanids=''"));
             }
         }
+
+        [Fact]
+        public void TaskSupervisedRecentlyIsNotOverdueForAnOlderSupervision()
+        {
+            Register("LS4", 30);
+            new workflowctrlform().shenpiafter("tb_borrowkaihu", "borrowhtid", "LS4", CommDefine.borrowfangkuanfuhe);
+            DbManageSql.bsjianguan_add("LS4", "", "管理员", DateTime.Today.ToString("yyyy-MM-dd"), "");
+            int before = new Business().getyuqijgcount();
+
+            DbManageSql.bsjianguan_add("LS4", "", "管理员", DateTime.Today.AddDays(-100).ToString("yyyy-MM-dd"), "");
+
+            Assert.Equal(before, new Business().getyuqijgcount());
+            using (var warn = new frmJianGuanYuJing { OptionType = "all" })
+                Assert.DoesNotContain("LS4", Rows(warn, "信息编号"));
+        }
+
+        [Fact]
+        public void DataUpdateGradesALoanPastTheLossThresholdsAsBadDebtAndLoss()
+        {
+            // Thresholds only this loan passes, so the other tests' loans keep their state.
+            DbManageSql.riskkind_add(5000, 6000, 7000, 8000, 5000, 6000, 7000, 8000);
+            try
+            {
+                Register("LS5", -9000);
+                using (var f = new SystemManage.frmdataupdate())
+                {
+                    f.Show();
+                    Press(f, "button1_update");
+                }
+                Assert.Equal(1, Count("select * from tb_borrowkaihu where borrowhtid='LS5' and fourfx='坏账' and fivefx='损失' and borrowstate='坏账'"));
+            }
+            finally
+            {
+                DbManageSql.SearchData("delete from tb_riskkind where fivekindguanzhu=5000");
+            }
+        }
     }
 }

@@ -98,7 +98,7 @@ namespace jiedaiSystem
             ManagementObjectCollection moc = mc.GetInstances();
             foreach (ManagementObject mo in moc)
             {
-                cpuId = mo.Properties["ProcessorId"].Value.ToString();
+                cpuId = Convert.ToString(mo.Properties["ProcessorId"].Value);
                 break;
             }
 
@@ -170,14 +170,14 @@ namespace jiedaiSystem
         /// </summary>
         public static int ClientReceivePort()
         {
-            // 2010 is kept only when the file is absent or the read value is empty. The fallback
-            // text for a missing key is not numeric, so it, like any non-numeric entry, makes
+            // 2010 is kept only when the file is absent or the read value is empty. A missing key
+            // reads as empty, and any non-numeric entry makes
             // Convert.ToInt32 throw FormatException.
             int iClientReceivePort = 2010;//设置默认端口
             if (System.IO.File.Exists(CommDef.INIFILEPATH))
             {
                 System.Text.StringBuilder temp = new System.Text.StringBuilder(256);
-                CommFunctions.OperatorIniFile.GetPrivateProfileString("ClientReceivePort", "ClientReceivePort", "Default ClientReceivePort", temp, temp.Capacity, CommDef.INIFILEPATH);
+                CommFunctions.OperatorIniFile.GetPrivateProfileString("ClientReceivePort", "ClientReceivePort", "", temp, temp.Capacity, CommDef.INIFILEPATH);
                 if (temp.ToString() != "")
                 {
                     iClientReceivePort = Convert.ToInt32(temp.ToString());
@@ -199,7 +199,7 @@ namespace jiedaiSystem
             if (System.IO.File.Exists(CommDef.INIFILEPATH))
             {
                 System.Text.StringBuilder temp = new System.Text.StringBuilder(256);
-                CommFunctions.OperatorIniFile.GetPrivateProfileString("ServerRequestDownloadPort", "ServerRequestDownloadPort", "Default ServerRequestDownloadPort", temp, temp.Capacity, CommDef.INIFILEPATH);
+                CommFunctions.OperatorIniFile.GetPrivateProfileString("ServerRequestDownloadPort", "ServerRequestDownloadPort", "", temp, temp.Capacity, CommDef.INIFILEPATH);
                 if (temp.ToString() != "")
                 {
                     iServerRequestDownloadPort = Convert.ToInt32(temp.ToString());
@@ -221,7 +221,7 @@ namespace jiedaiSystem
             if (System.IO.File.Exists(CommDef.INIFILEPATH))
             {
                 System.Text.StringBuilder temp = new System.Text.StringBuilder(256);
-                CommFunctions.OperatorIniFile.GetPrivateProfileString("ServerUploadFilePort", "ServerUploadFilePort", "Default ServerUploadFilePort", temp, temp.Capacity, CommDef.INIFILEPATH);
+                CommFunctions.OperatorIniFile.GetPrivateProfileString("ServerUploadFilePort", "ServerUploadFilePort", "", temp, temp.Capacity, CommDef.INIFILEPATH);
                 if (temp.ToString() != "")
                 {
                     iServerUploadFilePortl = Convert.ToInt32(temp.ToString());

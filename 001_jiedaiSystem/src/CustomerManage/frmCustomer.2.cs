@@ -95,6 +95,10 @@ namespace jiedaiSystem.CustomerManage
                                 int k1 = DbManageSql.csziliaolist_delete_byid(Convert.ToInt32(strid));
 
                             }
+                            else
+                            {
+                                return;
+                            }
                         }
                         // The row is returned to its unsigned state: the sign-off fields and id
                         // are cleared, the checkbox in cell 6 is unticked, and the text turns red,

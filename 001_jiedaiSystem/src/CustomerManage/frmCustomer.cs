@@ -306,9 +306,9 @@ namespace jiedaiSystem.CustomerManage
             }
             catch (Exception ex)
             {
-                // Errors, including a bad amount or grid cell, are only shown when
-                // CommDefine.Debug() is true. Otherwise the save just stops with nothing shown.
-                if (CommDefine.Debug()) MessageBox.Show("操作错误：" + ex.Message);
+                // Errors, including a bad amount or grid cell, are always shown so the user
+                // knows the save stopped.
+                MessageBox.Show("操作错误：" + ex.Message);
                 toolStripButton2_save.Enabled = true;
             }
         }

@@ -86,6 +86,10 @@ public partial class frmCustomerCom : System.Windows.Forms.Form
 				{
 					int r=DbManageSql.csziliaolist_delete_byid(System.Convert.ToInt32(id));
 				}
+				else
+				{
+					return;
+				}
 			}
 
 			// The row is cleared rather than removed, because the material list itself stays

@@ -945,6 +945,10 @@ namespace jiedaiSystem.CustomerManage
 				{
 					MessageBox.Show("操作错误："+ee.Message);
 				}
+				else
+				{
+					MessageBox.Show("客户信息保存失败！");
+				}
 				toolStripButton2_save.Enabled = true;	
 			}
 

@@ -312,9 +312,9 @@ namespace jiedaiSystem.CustomerManage
                     this.GetLaiFangInfo(this.strInfoId);
                     this.Text = "客户来访 - " + this.textBox8_csname.Text;
                     this.toolStripDropDownButton1_print.Enabled = true;
-                    // Once a visit is "待受理" or "已受理" it is in the acceptance workflow, so saving
-                    // and submitting are blocked.
-                    if (this.toolStripStatusLabel2.Text == "待受理" || this.toolStripStatusLabel2.Text == "已受理")
+                    // Once a visit is "提交待审核", "待受理" or "已受理" it is in the approval or acceptance
+                    // workflow, so saving and submitting are blocked.
+                    if (this.toolStripStatusLabel2.Text == "提交待审核" || this.toolStripStatusLabel2.Text == "待受理" || this.toolStripStatusLabel2.Text == "已受理")
                     {
                         this.toolStripButton2_save.Enabled = false;
                         this.toolStripButton2_submit.Enabled = false;
@@ -722,6 +722,10 @@ namespace jiedaiSystem.CustomerManage
                 if (CommDefine.Debug())
                 {
                     MessageBox.Show("操作错误：" + ex.Message);
+                }
+                else
+                {
+                    MessageBox.Show("客户来访信息提交失败！");
                 }
                 this.toolStripButton2_save.Enabled = true;
                 this.toolStripButton2_submit.Enabled = true;

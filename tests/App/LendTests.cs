@@ -68,6 +68,21 @@ namespace jiedaiSystem.Tests
         }
 
         [Fact]
+        public void AnUnreadablePlanCellLeavesTheStoredPlanWhole()
+        {
+            using (var f = Filled())
+            {
+                string htid = Field<TextBox>(f, "textBox18_lendhtid").Text;
+                Click(f, "button6_backplan_Click");
+                PressTool(f, "toolStripButton1");
+                Field<DataGridView>(f, "dataGridView1_backplan").Rows[0].Cells[3].Value = "abc";
+
+                Assert.Contains("操作错误！", Click(f, "toolStripButton1_Click"));
+                Assert.Equal(4, Count(DbManageSql.borrowbackplan_select_dr(htid)));
+            }
+        }
+
+        [Fact]
         public void LettersForTheAmountAreRefused()
         {
             using (var f = Filled())

@@ -136,6 +136,7 @@ namespace jiedaiSystem.LendBusiness
                 // The id is cached in the field before writing, so other code on the form reads
                 // the id being saved.
                 lendhtid = textBox18_lendhtid.Text.Trim();
+                CheckBackplanRows();
 
                 // An Add must not reuse an existing serial number. After the first successful
                 // save, strOptionType becomes "Edit", so repeated saves update the record instead
@@ -204,7 +205,7 @@ namespace jiedaiSystem.LendBusiness
             }
             catch (Exception ex)
             {
-                if (CommDefine.Debug()) MessageBox.Show("操作错误！" + ex.Message);
+                MessageBox.Show(CommDefine.Debug() ? "操作错误！" + ex.Message : "操作错误！");
                 toolStripButton1.Enabled = true;
                 toolStripButton3_submit.Enabled = true;
             }
@@ -473,6 +474,7 @@ namespace jiedaiSystem.LendBusiness
                 // The first approver step is looked up before the deal is written, so a submitted
                 // deal is never left without a first task. A null Stepmenid means no approval flow
                 // is configured.
+                CheckBackplanRows();
                 objworkflowmen = objworkflowctrl.getFirstworkflowmen(CommDefine.lenddjshenpi);
                 if (objworkflowmen.Stepmenid == null)
                 {
@@ -565,7 +567,7 @@ namespace jiedaiSystem.LendBusiness
             }
             catch (Exception ex)
             {
-                if (CommDefine.Debug()) MessageBox.Show("操作错误！" + ex.Message);
+                MessageBox.Show(CommDefine.Debug() ? "操作错误！" + ex.Message : "操作错误！");
                 toolStripButton1.Enabled = true;
                 toolStripButton3_submit.Enabled = true;
             }
@@ -855,6 +857,22 @@ namespace jiedaiSystem.LendBusiness
             myfrmdanbao.Bstartdate = myDate1_startdate.Date;
             myfrmdanbao.Benddate = myDate2_enddate.Date;
             myfrmdanbao.ShowDialog();
+        }
+
+        // Converts every plan cell the same way the plan rebuild does, so a bad cell throws
+        // before anything is written.
+        private void CheckBackplanRows()
+        {
+            for (int k = 0; k < dataGridView1_backplan.RowCount - 2; k++)
+            {
+                DataGridViewRow row = dataGridView1_backplan.Rows[k];
+                Convert.ToInt32(row.Cells[0].Value.ToString());
+                Convert.ToDouble(row.Cells[3].Value.ToString());
+                Convert.ToDouble(row.Cells[2].Value.ToString());
+                Convert.ToDouble(row.Cells[4].Value.ToString());
+                row.Cells[1].Value.ToString();
+                row.Cells[5].Value.ToString();
+            }
         }
 
         //生成还款计划

@@ -212,8 +212,8 @@ namespace jiedaiSystem.LendBusiness
                     dataGridView1_danbao.Rows[j - 2].Cells[0].Value = objCustomer.CustomerId;
                     dataGridView1_danbao.Rows[j - 2].Cells[1].Value = objCustomer.Customername;
                     // A newly picked guarantor starts with "无" in column 2. The liability and date
-                    // columns stay null until the user fills them, and savedanbaoinfo reads those
-                    // cells with no null check.
+                    // columns stay null until the user fills them, and savedanbaoinfo does not save
+                    // while those cells are empty.
                     dataGridView1_danbao.Rows[j - 2].Cells[2].Value = "无";
                 }
             }
@@ -424,8 +424,9 @@ namespace jiedaiSystem.LendBusiness
                 }
                 dr.Close();
             }
-            catch
+            catch (Exception error)
             {
+                MessageBox.Show("操作错误：" + error.Message);
             }
         }
         //质押担保信息---edit
@@ -447,8 +448,9 @@ namespace jiedaiSystem.LendBusiness
                 }
                 dr.Close();
             }
-            catch
+            catch (Exception error)
             {
+                MessageBox.Show("操作错误：" + error.Message);
             }
         }
         //抵押担保信息---edit
@@ -473,8 +475,9 @@ namespace jiedaiSystem.LendBusiness
                 }
                 dr.Close();
             }
-            catch
+            catch (Exception error)
             {
+                MessageBox.Show("操作错误：" + error.Message);
             }
         }
 
@@ -802,6 +805,14 @@ namespace jiedaiSystem.LendBusiness
                 htid = textBox18_lendhtid.Text.Trim();
                 // The contract id is read from the form once, before any deletes, so the deletes
                 // and inserts all target the same id even if the textbox changes.
+                for (i = 0; i < dataGridView1_danbao.RowCount - 1; i++)
+                {
+                    if (dataGridView1_danbao.Rows[i].Cells[3].Value == null || dataGridView1_danbao.Rows[i].Cells[4].Value == null || dataGridView1_danbao.Rows[i].Cells[5].Value == null)
+                    {
+                        MessageBox.Show("保存失败！");
+                        return;
+                    }
+                }
                 ss = DbManageSql.danbaoinfo_delete(htid);
                 ss = DbManageSql.diyawuinfo_delete(htid);
                 ss = DbManageSql.zhiyawuinfo_delete(htid);
@@ -809,7 +820,7 @@ namespace jiedaiSystem.LendBusiness
                 for (i = 0; i < dataGridView1_danbao.RowCount - 1; i++)
                 {
                     // Customer id, liability, start date and end date are read without null
-                    // checks. If one of these cells is empty, the exception stops all remaining
+                    // checks. If the customer id cell is empty, the exception stops all remaining
                     // inserts for every grid.
                     string customerId = dataGridView1_danbao.Rows[i].Cells[0].Value.ToString();
                     string danbaozeren = dataGridView1_danbao.Rows[i].Cells[3].Value.ToString();

@@ -51,14 +51,14 @@ namespace jiedaiSystem
             // Each bookmark name is matched by every if in turn, so a name that appears in no
             // branch is left with the template's own text. Renaming a bookmark in the template
             // silently stops it being filled.
-            foreach (Word.Bookmark mark in WordDoc.Bookmarks)
+            foreach (Word.Bookmark mark in SnapshotBookmarks(WordDoc))
             {
                 if (mark.Name == "htid") {
                     //选中书签
                     mark.Select();
                     // Setting Range.Text replaces the bookmarked text, and Word drops a bookmark
-                    // whose whole range is replaced. The loop then edits the same collection it
-                    // walks over, so each template bookmark is best placed once and not nested
+                    // whose whole range is replaced. The loop walks over a copy of the collection
+                    // taken beforehand, so each template bookmark is best placed once and not nested
                     // inside another.
                     mark.Range.Text = obj.Borrowhtid;
                 }
@@ -151,7 +151,7 @@ namespace jiedaiSystem
             ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
             WordApp.Visible = false;
             WordDoc.Activate();
-            foreach (Word.Bookmark mark in WordDoc.Bookmarks)
+            foreach (Word.Bookmark mark in SnapshotBookmarks(WordDoc))
             {
                 if (mark.Name == "htid")
                 {
@@ -261,7 +261,7 @@ namespace jiedaiSystem
             ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
             WordApp.Visible = false;
             WordDoc.Activate();
-            foreach (Word.Bookmark mark in WordDoc.Bookmarks)
+            foreach (Word.Bookmark mark in SnapshotBookmarks(WordDoc))
             {
                 if (mark.Name == "htid")
                 {
@@ -362,7 +362,7 @@ namespace jiedaiSystem
             ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
             WordApp.Visible = false;
             WordDoc.Activate();
-            foreach (Word.Bookmark mark in WordDoc.Bookmarks)
+            foreach (Word.Bookmark mark in SnapshotBookmarks(WordDoc))
             {
                 if (mark.Name == "htid")
                 {
@@ -432,6 +432,16 @@ namespace jiedaiSystem
             {
                 WordApp.Visible = true;
             }
+        }
+
+        private static Word.Bookmark[] SnapshotBookmarks(Word.Document doc)
+        {
+            System.Collections.Generic.List<Word.Bookmark> marks = new System.Collections.Generic.List<Word.Bookmark>();
+            foreach (Word.Bookmark mark in doc.Bookmarks)
+            {
+                marks.Add(mark);
+            }
+            return marks.ToArray();
         }
     }
 }

@@ -318,7 +318,7 @@ namespace jiedaiSystem
                 }
 
                 // Removing a key that is not present leaves the table unchanged.
-                HTOpenForm.Remove(senderUrl);
+                HTOpenForm.Remove(senderUrl.Trim());
                 this.窗口信息toolStripMenuItem4.DropDownItems.RemoveAt(index);
             }
             catch

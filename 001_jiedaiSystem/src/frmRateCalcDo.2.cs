@@ -294,8 +294,11 @@ namespace jiedaiSystem
                 e.Graphics.DrawString("复    核：" + textBox2_fuhe.Text, qisfonttitle, new SolidBrush(Color.Black), heng1 + ChangGao1 + len1 * 2 + len2 * 2, shu1);
                 e.Graphics.DrawString("操 作 员：" + textBox15_czren.Text, qisfonttitle, new SolidBrush(Color.Black), heng1 + ChangGao1 + len1 * 3 + len2 * 3, shu1);
             }
-            catch
-            { }
+            catch (Exception ex)
+            {
+                e.Cancel = true;
+                MessageBox.Show(ex.Message);
+            }
             finally
             { }
         }

@@ -238,8 +238,10 @@ namespace jiedaiSystem
                 e.Graphics.DrawString("复    核：" + this.textBox2_fuhe.Text, font, new SolidBrush(Color.Black), wid1 + wid + jiandulen * 2 + jiangeint * 2, hehi1);
                 e.Graphics.DrawString("操 作 员：" + this.textBox15_czren.Text, font, new SolidBrush(Color.Black), wid1 + wid + jiandulen * 3 + jiangeint * 3, hehi1);
             }
-            catch
+            catch (Exception ex)
             {
+                e.Cancel = true;
+                MessageBox.Show(ex.Message);
             }
         }
     }

@@ -72,13 +72,17 @@ namespace CommFunctions
         }
         public   bool ReceiveFile(string SaveFilePath)
         {
+            TcpListener Tlistener1 = null;
+            Socket mySocket = null;
+            FileStream fs1 = null;
+            BinaryWriter writer = null;
             try
             {
-                TcpListener Tlistener1 = new TcpListener(Convert.ToInt32(2199));
+                Tlistener1 = new TcpListener(Convert.ToInt32(2199));
                 Tlistener1.Start();
-                Socket mySocket = Tlistener1.AcceptSocket();
-                FileStream fs1 = new FileStream(SaveFilePath, FileMode.Create, FileAccess.Write);
-                BinaryWriter writer = new BinaryWriter(fs1);
+                mySocket = Tlistener1.AcceptSocket();
+                fs1 = new FileStream(SaveFilePath, FileMode.Create, FileAccess.Write);
+                writer = new BinaryWriter(fs1);
                 Byte[] k = new Byte[4098];
                 int n;
                 while ((n = mySocket.Receive(k, 4098, SocketFlags.None)) != 0)
@@ -94,6 +98,13 @@ namespace CommFunctions
             catch(Exception ex)
             {
                 return false;
+            }
+            finally
+            {
+                if (writer != null) writer.Close();
+                if (fs1 != null) fs1.Close();
+                if (mySocket != null) mySocket.Close();
+                if (Tlistener1 != null) Tlistener1.Stop();
             }
         }
     }

@@ -99,18 +99,16 @@ namespace CommFunctions
                 {
                     excelapp.Cells[1, i] = dsv.Columns[i - 1].HeaderText.ToString();
                 }
-                if (dsv.RowCount > 1)
+                if (dsv.RowCount > 1 || !dsv.Rows[0].IsNewRow)
                 {
-                    // j stops at RowCount, so the last grid row is never written. For RowCount 4,
-                    // only grid rows 0 to 2 go out. This last row is the blank new-row entry when
-                    // AllowUserToAddRows is on.
-                    for (int j = 2; j <= dsv.RowCount; j++)
+                    // j stops before the blank new-row entry when it is shown (AllowUserToAddRows
+                    // on); otherwise every grid row is written.
+                    for (int j = 2; j <= dsv.RowCount + (dsv.Rows[dsv.RowCount - 1].IsNewRow ? 0 : 1); j++)
                     {
                         for (int k = 1; k <= dsv.ColumnCount; k++)
                         {
-                            // Every written cell must have a non-null Value, or ToString throws
-                            // here.
-                            excelapp.Cells[j, k] = dsv.Rows[j - 2].Cells[k-1].Value.ToString();
+                            // A cell with a null Value is written as an empty string.
+                            excelapp.Cells[j, k] = System.Convert.ToString(dsv.Rows[j - 2].Cells[k-1].Value);
                         }
                     }
 

@@ -34,7 +34,7 @@ namespace CommFunctions
             // Both values count milliseconds since boot, so the difference is the idle time. For
             // example, 50000 - 47000 gives 3000 ms. A failed call returns 0, which looks the same
             // as fresh input.
-            return Environment.TickCount - (long)vLastInputInfo.dwTime;
+            return (long)unchecked((uint)Environment.TickCount - vLastInputInfo.dwTime);
         }
 
         #endregion

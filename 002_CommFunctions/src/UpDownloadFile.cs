@@ -40,9 +40,13 @@ namespace CommFunctions
         /// </summary>
         public string GetFileType(string FilePath) 
         {
-            // The result keeps the dot: "b.txt" gives ".txt". A path with no dot makes Substring
-            // throw.
+            // The result keeps the dot: "b.txt" gives ".txt". A path with no dot gives an empty
+            // string.
             int index = FilePath.LastIndexOf(".");
+            if (index < 0)
+            {
+                return "";
+            }
             string type = FilePath.Substring(index);
             return type;
         }

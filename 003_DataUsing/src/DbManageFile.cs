@@ -119,6 +119,7 @@ namespace DataUsing
             }
             catch
             {
+                filepath = "";
             }
             return filepath;
         }
@@ -180,6 +181,7 @@ namespace DataUsing
             }
             catch
             {
+                filepath = "";
             }
             return filepath;
 

@@ -26,7 +26,7 @@ namespace DataUsing
 		{
 			string[] strFind = {};
 			string[] strReplace = {};
-			string strSql = "select id as 编号,xmid as 项目ID,workflowname as 审批流程名称, applyerxm as 申请人姓名, applytime as 申请时间,xmstate as 状态,infoid as 项目所关联的信息/表单编号,tablename as 项目所关联的数据库表 from wf_xm order by id desc";
+			string strSql = "select id as 编号,xmid as 项目ID,workflowname as 审批流程名称, applyerxm as 申请人姓名, applytime as 申请时间,xmstate as 状态,infoid as [项目所关联的信息/表单编号],tablename as 项目所关联的数据库表 from wf_xm order by id desc";
 			for(int i=0;i<strReplace.Length;i++)
 				strSql = strSql.Replace(strFind[i],strReplace[i]);
 			DbObjectSql dbObject = new DbObjectSql();
@@ -570,7 +570,7 @@ namespace DataUsing
 		{
             string[] strFind = { "@djid", "@htid", "@htname", "@htscanefilepath","@htfilepath" };
             string[] strReplace = { djid.ToString(), htid.ToString(), htname.ToString(), htscanefilepath.ToString(), htfilepath.ToString() };
-            string strSql = "insert into tb_htlist(djid,htid,htname) values('@djid','@htid','@htname')";
+            string strSql = "insert into tb_htlist(djid,htid,htname,htscanefilepath,htfilepath) values('@djid','@htid','@htname','@htscanefilepath','@htfilepath')";
 			for(int i=0;i<strReplace.Length;i++)
 				strSql = strSql.Replace(strFind[i],strReplace[i].Replace("'","''"));
 			DbObjectSql dbObject = new DbObjectSql();
@@ -582,7 +582,7 @@ namespace DataUsing
 		{
             string[] strFind = { "@djid", "@htid", "@htname", "@htscanefilepath", "@htfilepath" };
             string[] strReplace = { djid.ToString(), htid.ToString(), htname.ToString(), htscanefilepath.ToString(), htfilepath.ToString() };
-            string strSql = "update tb_htlist set htname='@htname' where htid='@htid'";
+            string strSql = "update tb_htlist set htname='@htname',htscanefilepath='@htscanefilepath',htfilepath='@htfilepath' where htid='@htid'";
 			for(int i=0;i<strReplace.Length;i++)
 				strSql = strSql.Replace(strFind[i],strReplace[i].Replace("'","''"));
 			DbObjectSql dbObject = new DbObjectSql();

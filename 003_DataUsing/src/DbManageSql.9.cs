@@ -625,9 +625,7 @@ namespace DataUsing
             }
             int i01 = 0;
             DbObjectSql _DbObjectSql = new DbObjectSql();
-            i01 += _DbObjectSql.ExcuteSuccess(_SQLText01);
-            i01 += _DbObjectSql.ExcuteSuccess(_SQLText02);
-            i01 += _DbObjectSql.ExcuteSuccess(_SQLText03);
+            i01 += _DbObjectSql.ExcuteSuccess("SET XACT_ABORT ON; BEGIN TRAN; " + _SQLText01 + "; " + _SQLText02 + "; " + _SQLText03 + "; COMMIT TRAN;");
             return i01;
         }
 
@@ -680,7 +678,7 @@ namespace DataUsing
         {
             string[] _Params = { "@htid", "@qihao", "@yanqidate", "@yqbacklixi", "@yqbackbenjin", "@yqhejibenxi", "@remark" };
             string[] _Values = { htid.ToString(), qihao.ToString(), yanqidate.ToString(), yqbacklixi.ToString(), yqbackbenjin.ToString(), yqhejibenxi.ToString(), remark.ToString() };
-            string _SQLText = "update tb_borrowbackyanqi set yanqidate='@yanqidate',yqbacklixi=@yqbacklixi,yqbackbenjin=@yqbackbenjin,yqhejibenxi=@yqhejibenxi where htid='@htid' and qihao=@qihao";
+            string _SQLText = "update tb_borrowbackyanqi set yanqidate='@yanqidate',yqbacklixi=@yqbacklixi,yqbackbenjin=@yqbackbenjin,yqhejibenxi=@yqhejibenxi,remark='@remark' where htid='@htid' and qihao=@qihao";
 
             for (int i = 0; i < _Values.Length; i++)
             {

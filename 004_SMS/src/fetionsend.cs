@@ -57,12 +57,13 @@ namespace SMS
         {
             try
             {   
-                // The result code is discarded and every exception is swallowed, so a failed send
-                // is not reported to the caller.
+                // The result code is not checked here; exceptions from the send propagate to the
+                // caller.
                 int flag = sdk.ContactControl.SendSMS.SendSMS(ToMobileNumber, msg); 
             }
             catch 
             { 
+                throw;
             }
         }
 

@@ -68,8 +68,17 @@ namespace ScaneAndPrint
             this.currPage = 1;
             PrintDocument pd = new PrintDocument();
             pd.DocumentName = fileName;
+            pd.BeginPrint += new PrintEventHandler(BeginPrintEvent);
             pd.PrintPage += new PrintPageEventHandler(PrintPageEvent);
             return pd;
+        }
+
+        /// 每次开始打印（包括预览）时从文件开头重新读取
+        private void BeginPrintEvent(object sender, PrintEventArgs ev)
+        {
+            this.currPage = 1;
+            srToPrint.DiscardBufferedData();
+            srToPrint.BaseStream.Seek(0, SeekOrigin.Begin);
         }
 
         /// 分页打印

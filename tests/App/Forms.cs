@@ -64,6 +64,8 @@ namespace jiedaiSystem.Tests
                 t.Start();
                 click();
             }
+            // A dialog closed after ShowDialog is not disposed; left to the finalizer, Mono's forms fail on its thread.
+            foreach (Form m in seen) m.Dispose();
             return texts;
         }
 

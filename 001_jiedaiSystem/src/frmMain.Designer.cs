@@ -2,7 +2,7 @@ namespace jiedaiSystem
 {
     partial class frmMain
     {
-        //锁定状态（frmMain.2.cs 的 Locked/UnLock/timer1_Tick 使用）
+        //锁定状态（frmMain.Toolbar.cs 的 Locked/UnLock/timer1_Tick 使用）
         private static bool IsLocked;
         private static bool SystemLockTimerEnabled;
         private static bool CanUnLocked;

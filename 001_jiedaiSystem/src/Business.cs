@@ -326,7 +326,7 @@ namespace jiedaiSystem
 				}
 				// a is the number of whole periods, b the period length in days and c the leftover
 				// days. The Ratekind strings here ("按季", "按年") differ from those in CalcRate. An
-				// unknown kind leaves b at 0, the decimal c/b at 350 throws, and the catch returns
+				// unknown kind leaves b at 0, the decimal c/b below throws, and the catch returns
 				// whatever rows were already added.
 				int a=0;
 				int b=0;
@@ -1067,7 +1067,7 @@ namespace jiedaiSystem
 					rateone.Backdate=dd.Year.ToString()+"-"+dd.Month.ToString()+"-"+myRateCalc.Fuxidate;
 					rateone.Backlixi=yuelx;
 					// The principal is attached to a monthly row only when its text date equals
-					// Rateenddate. Otherwise it goes to the final row at 1001.
+					// Rateenddate. Otherwise it goes to the final row.
 					if(rateone.Backdate==myRateCalc.Rateenddate)//最后一次还款
 					{
 						rateone.Backbenjin=myRateCalc.Borrowsum;
@@ -1133,8 +1133,8 @@ namespace jiedaiSystem
 				int millcount=0;
 				int shengyu=0;
 				// The days are split into Backqishu equal periods, and the remainder days go to
-				// the last one. When Backqishu is 0, the integer division throws before the check
-				// at 1070, and the catch returns an empty table.
+				// the last one. When Backqishu is 0, the integer division throws before the Backqishu
+				// check below, and the catch returns an empty table.
 				millcount=dstemp/myRateCalc.Backqishu;
 				shengyu=dstemp%myRateCalc.Backqishu;
 				
@@ -1759,7 +1759,7 @@ namespace jiedaiSystem
 				mywarmingset=cm.GetWarmingSet();
 				// The filter below must stay balanced across the three switches. The lend clause
 				// opens one more parenthesis than it closes, the borrow clause is joined with "or"
-				// inside it, and the lone ")" at 1608 closes it. With only the borrow switch on,
+				// inside it, and the lone ")" after it closes it. With only the borrow switch on,
 				// the borrow clause is self-contained and joined with "and". "= N" matches only
 				// tasks whose N-th day since application or since the last supervision is exactly
 				// today.
@@ -1829,7 +1829,7 @@ namespace jiedaiSystem
 				// Same structure as the daily supervision count, but uses "> N". A task counts
 				// once more than N days have passed since its application (when never supervised)
 				// or since its latest supervision. The lend clause again leaves one parenthesis
-				// open, closed at 1665.
+				// open, closed after the borrow clause.
 				string jiguansql="select 任务编号,项目编号,信息编号,数据库表,审批流程,审批顺序,"+
 					"审批角色,申请人,申请时间,处理状态,max(jianguantime) as 最近监管日期 from view_tasktome_no left join "+
 					"tb_bsjianguan on view_tasktome_no.信息编号=tb_bsjianguan.djid where 1=1 ";

@@ -11,6 +11,8 @@ namespace jiedaiSystem
 	/// </summary>
 	public class Business
 	{
+		/// <summary>Days since a view_tasktome_no task's latest supervision in tb_bsjianguan.</summary>
+		internal const string LatestJianguanDays="DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())";
 		/// <summary>
 		/// These shared static values drive every schedule below. A month is taken as 30 days, a
 		/// year as 365 days and a quarter as 90 days. Changing one changes all later calculations
@@ -1436,6 +1438,23 @@ namespace jiedaiSystem
 			return rateall;
 		}
 		/// <summary>
+		/// Converts every plan row of the grid the way the registration forms' plan rebuild does,
+		/// so a bad cell throws before anything is written.
+		/// </summary>
+		public static void CheckBackPlan(DataGridView dgv)
+		{
+			for(int k=0;k<dgv.RowCount-2;k++)
+			{
+				DataGridViewRow row=dgv.Rows[k];
+				Convert.ToInt32(row.Cells[0].Value.ToString());
+				Convert.ToDouble(row.Cells[3].Value.ToString());
+				Convert.ToDouble(row.Cells[2].Value.ToString());
+				Convert.ToDouble(row.Cells[4].Value.ToString());
+				row.Cells[1].Value.ToString();
+				row.Cells[5].Value.ToString();
+			}
+		}
+		/// <summary>
 		/// 按还款方式(按季时按季付息)计算还款计划，填入还款计划表格：各期在前，末行为合计
 		/// </summary>
 		/// <param name="myRateCalc"></param>
@@ -1769,7 +1788,7 @@ namespace jiedaiSystem
 				if(mywarmingset.LJGTiXing)
 				{
 					jiguansql=jiguansql+" and ((审批流程='"+CommFunctions.CommDefine.Lend()+"事后监管' and ((DATEDIFF"+
-						"(d,申请时间,getdate())="+mywarmingset.Jgtixinglend+" and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())="+mywarmingset.Jgtixinglend+")) " ;
+						"(d,申请时间,getdate())="+mywarmingset.Jgtixinglend+" and jianguantime is null) or "+LatestJianguanDays+"="+mywarmingset.Jgtixinglend+")) " ;
 				}
 				if(mywarmingset.BJGTiXing)
 				{
@@ -1778,7 +1797,7 @@ namespace jiedaiSystem
 					else
 						jiguansql=jiguansql+" and ";
 					jiguansql=jiguansql+" (审批流程='"+CommFunctions.CommDefine.Borrow()+"事后监管'"+
-						" and ((DATEDIFF(d,申请时间,getdate())="+mywarmingset.Jgtixingborrow+" and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())="+mywarmingset.Jgtixingborrow+")) ";
+						" and ((DATEDIFF(d,申请时间,getdate())="+mywarmingset.Jgtixingborrow+" and jianguantime is null) or "+LatestJianguanDays+"="+mywarmingset.Jgtixingborrow+")) ";
 				}
 				if(mywarmingset.LJGTiXing)
 					jiguansql=jiguansql+" ) ";
@@ -1836,7 +1855,7 @@ namespace jiedaiSystem
 				if(mywarmingset.LJGTiXing)
 				{
 					jiguansql=jiguansql+" and ((审批流程='"+CommFunctions.CommDefine.Lend()+"事后监管' and ((DATEDIFF"+
-						"(d,申请时间,getdate())>"+mywarmingset.Jgtixinglend+" and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())>"+mywarmingset.Jgtixinglend+")) " ;
+						"(d,申请时间,getdate())>"+mywarmingset.Jgtixinglend+" and jianguantime is null) or "+LatestJianguanDays+">"+mywarmingset.Jgtixinglend+")) " ;
 				}
 
 				if(mywarmingset.BJGTiXing)
@@ -1846,7 +1865,7 @@ namespace jiedaiSystem
 					else
 						jiguansql=jiguansql+" and ";
 					jiguansql=jiguansql+" (审批流程='"+CommFunctions.CommDefine.Borrow()+"事后监管'"+
-						" and ((DATEDIFF(d,申请时间,getdate())>"+mywarmingset.Jgtixingborrow+" and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())>"+mywarmingset.Jgtixingborrow+")) ";
+						" and ((DATEDIFF(d,申请时间,getdate())>"+mywarmingset.Jgtixingborrow+" and jianguantime is null) or "+LatestJianguanDays+">"+mywarmingset.Jgtixingborrow+")) ";
 				}
 				if(mywarmingset.LJGTiXing)
 					jiguansql=jiguansql+" ) ";

@@ -27,8 +27,8 @@ namespace jiedaiSystem
         private static string JianGuanSql(string kind, string op)
         {
             return TaskSql("N'" + kind + "' as 预警类型,", "("
-                + "(@ljg=1 and 审批流程=@lflow and ((DATEDIFF(d,申请时间,getdate())" + op + "@ldays and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())" + op + "@ldays)) or "
-                + "(@bjg=1 and 审批流程=@bflow and ((DATEDIFF(d,申请时间,getdate())" + op + "@bdays and jianguantime is null) or DATEDIFF(d,(select max(jg.jianguantime) from tb_bsjianguan jg where jg.djid=view_tasktome_no.信息编号),getdate())" + op + "@bdays)))");
+                + "(@ljg=1 and 审批流程=@lflow and ((DATEDIFF(d,申请时间,getdate())" + op + "@ldays and jianguantime is null) or " + Business.LatestJianguanDays + "" + op + "@ldays)) or "
+                + "(@bjg=1 and 审批流程=@bflow and ((DATEDIFF(d,申请时间,getdate())" + op + "@bdays and jianguantime is null) or " + Business.LatestJianguanDays + "" + op + "@bdays)))");
         }
 
         protected override DataSet LoadData()

@@ -455,7 +455,7 @@ namespace jiedaiSystem.BorrowBusiness
 
                 // The approval workflow is looked up before any write, so a missing workflow stops
                 // the submit before anything is saved.
-                CheckBackplanRows();
+                Business.CheckBackPlan(dataGridView1_backplan);
                 new_WorkFlowMen = new_WorkFlowControl.getFirstworkflowmen(CommDefine.borrowkaihushenpi);
 
                 if (new_WorkFlowMen.Stepmenid == null)

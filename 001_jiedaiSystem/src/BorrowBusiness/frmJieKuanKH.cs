@@ -373,22 +373,6 @@ namespace jiedaiSystem.BorrowBusiness
             }
         }
 
-        // Converts every plan cell the same way the plan rebuild does, so a bad cell throws
-        // before anything is written.
-        private void CheckBackplanRows()
-        {
-            for (int k = 0; k < dataGridView1_backplan.RowCount - 2; k++)
-            {
-                DataGridViewRow row = dataGridView1_backplan.Rows[k];
-                Convert.ToInt32(row.Cells[0].Value.ToString());
-                Convert.ToDouble(row.Cells[3].Value.ToString());
-                Convert.ToDouble(row.Cells[2].Value.ToString());
-                Convert.ToDouble(row.Cells[4].Value.ToString());
-                row.Cells[1].Value.ToString();
-                row.Cells[5].Value.ToString();
-            }
-        }
-
         //生成还款计划
         private void button6_backplan_Click(object sender, EventArgs e)
         {
@@ -454,7 +438,7 @@ namespace jiedaiSystem.BorrowBusiness
             {
                 int i = 0;
                 string htid = textBox18_borrowhtid.Text.Trim();
-                CheckBackplanRows();
+                Business.CheckBackPlan(dataGridView1_backplan);
                 if (strOptionType == "Add")
                 {
                     if (IdOptions.BorrowHTIdValidate(htid) == false)

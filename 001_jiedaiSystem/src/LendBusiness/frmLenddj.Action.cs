@@ -136,7 +136,7 @@ namespace jiedaiSystem.LendBusiness
                 // The id is cached in the field before writing, so other code on the form reads
                 // the id being saved.
                 lendhtid = textBox18_lendhtid.Text.Trim();
-                CheckBackplanRows();
+                Business.CheckBackPlan(dataGridView1_backplan);
 
                 // An Add must not reuse an existing serial number. After the first successful
                 // save, strOptionType becomes "Edit", so repeated saves update the record instead
@@ -474,7 +474,7 @@ namespace jiedaiSystem.LendBusiness
                 // The first approver step is looked up before the deal is written, so a submitted
                 // deal is never left without a first task. A null Stepmenid means no approval flow
                 // is configured.
-                CheckBackplanRows();
+                Business.CheckBackPlan(dataGridView1_backplan);
                 objworkflowmen = objworkflowctrl.getFirstworkflowmen(CommDefine.lenddjshenpi);
                 if (objworkflowmen.Stepmenid == null)
                 {
@@ -857,22 +857,6 @@ namespace jiedaiSystem.LendBusiness
             myfrmdanbao.Bstartdate = myDate1_startdate.Date;
             myfrmdanbao.Benddate = myDate2_enddate.Date;
             myfrmdanbao.ShowDialog();
-        }
-
-        // Converts every plan cell the same way the plan rebuild does, so a bad cell throws
-        // before anything is written.
-        private void CheckBackplanRows()
-        {
-            for (int k = 0; k < dataGridView1_backplan.RowCount - 2; k++)
-            {
-                DataGridViewRow row = dataGridView1_backplan.Rows[k];
-                Convert.ToInt32(row.Cells[0].Value.ToString());
-                Convert.ToDouble(row.Cells[3].Value.ToString());
-                Convert.ToDouble(row.Cells[2].Value.ToString());
-                Convert.ToDouble(row.Cells[4].Value.ToString());
-                row.Cells[1].Value.ToString();
-                row.Cells[5].Value.ToString();
-            }
         }
 
         //生成还款计划

@@ -122,6 +122,46 @@ namespace jiedaiSystem.Tests
         }
 
         [Fact]
+        public void RenamingACategoryRenamesEveryRowOfIt()
+        {
+            string kind = "类" + NewId(), newkind = "类" + NewId();
+            DbManageSql.kemukind_add(kind, "借款", "", "", "", "");
+            DbManageSql.kemukind_add(kind, "逾期", "", "", "", "");
+
+            Assert.Equal(2, DbManageSql.kemukindName_update(kind, newkind));
+            Assert.Equal(2, DbManageSql.kemukind_select_bykindName(newkind).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void UndoingAnExtensionOrAnEarlyRepaymentRestoresTheFinancing()
+        {
+            string htid = Forms.RegisterLoan();
+            DbManageSql.borrowyanqi_add("lend", htid, "2024-02-20", "2024-06-01", "2024-03-01", "测试员", "");
+            DbManageSql.borrowyanqi_delete("lend", htid, LastId("tb_borrowyanqi", htid));
+            SqlDataReader dr = DbManageSql.lenddengji_select_bylendhtid(htid);
+            Assert.True(dr.Read());
+            Assert.Equal(new DateTime(2024, 3, 1), Convert.ToDateTime(dr["enddate"]));
+            dr.Close();
+
+            // Instalment 1 was repaid as planned before the early repayment of the rest.
+            new DbObjectSql().ExcuteSuccess("insert into tb_borrowhuishou(htid,qihao,guihaibenjin) values('" + htid + "',1,0)");
+            new DbObjectSql().ExcuteSuccess("update tb_borrowbackplan set isback='是' where htid='" + htid + "' and qihao=1");
+            DbManageSql.tiqianhaikuan_add("lend", htid, "银行转账", 100000, 500, 100500, "2024-02-10", "测试员", "");
+            DbManageSql.tiqianhaikuan_cancle("lend", LastId("tb_tiqianhaikuan", htid), htid);
+
+            Assert.Equal(0, Forms.Count("select * from tb_tiqianhaikuan where htid='" + htid + "'"));
+            Assert.Equal(1, Forms.Count("select * from tb_borrowhuishou where htid='" + htid + "'"));
+            Assert.Equal(1, Forms.Count("select * from tb_borrowbackplan where htid='" + htid + "' and qihao=1 and isback='是'"));
+            Assert.Equal(1, Forms.Count("select * from tb_borrowbackplan where htid='" + htid + "' and qihao=2 and isback='否'"));
+            Assert.Equal(1, Forms.Count("select * from tb_lenddengji where lendhtid='" + htid + "' and lendstate='登记'"));
+        }
+
+        private static int LastId(string table, string htid)
+        {
+            return Convert.ToInt32(DbManageSql.SearchData("select max(id) from " + table + " where htid='" + htid + "'").Tables[0].Rows[0][0]);
+        }
+
+        [Fact]
         public void InvalidStatementReachesTheCallerAsSqlException()
         {
             Assert.Throws<SqlException>(() => new DbObjectSql().ExcuteSuccess("update tb_nosuchtable set x=1"));

@@ -251,11 +251,10 @@ namespace jiedaiSystem
 				}
 				else if(myRateSet.Ratekind=="按月")
 				{
-					// ds/30 and ds/365 are integer divisions, so partial months or years are
-					// dropped (45 days gives 1 month). The quarter and half-year cases divide by a
-					// double and keep the fraction.
-					tsday=ds/30;
-					yqtsday=yqds/30;
+					// Like the quarter and half-year cases, part of a month counts as its fraction
+					// (45 days gives 1.5 months).
+					tsday=ds/30.0;
+					yqtsday=yqds/30.0;
 				}
 				else if(myRateSet.Ratekind=="季度")
 				{
@@ -269,8 +268,8 @@ namespace jiedaiSystem
 				}
 				else if(myRateSet.Ratekind=="一年")
 				{
-					tsday=ds/365;
-					yqtsday=yqds/365;
+					tsday=ds/365.0;
+					yqtsday=yqds/365.0;
 				}
 				else
 				{
@@ -1452,6 +1451,38 @@ namespace jiedaiSystem
 				Convert.ToDouble(row.Cells[4].Value.ToString());
 				row.Cells[1].Value.ToString();
 				row.Cells[5].Value.ToString();
+			}
+		}
+		/// <summary>
+		/// Reads the three guarantee grids the way the registration forms' savedanbaoinfo does,
+		/// so an empty or unreadable cell throws before the stored guarantees are deleted.
+		/// </summary>
+		public static void CheckDanbao(DataGridView danbao,DataGridView zhiya,DataGridView diya)
+		{
+			for(int k=0;k<danbao.RowCount-1;k++)
+			{
+				DataGridViewCellCollection c=danbao.Rows[k].Cells;
+				c[0].Value.ToString();
+				c[3].Value.ToString();
+				c[4].Value.ToString();
+				c[5].Value.ToString();
+			}
+			for(int k=0;k<zhiya.RowCount-1;k++)
+			{
+				DataGridViewCellCollection c=zhiya.Rows[k].Cells;
+				c[0].Value.ToString();
+				c[1].Value.ToString();
+				Convert.ToDouble(c[3].Value??"0");
+				Convert.ToDouble(c[4].Value??"0");
+			}
+			for(int k=0;k<diya.RowCount-1;k++)
+			{
+				DataGridViewCellCollection c=diya.Rows[k].Cells;
+				c[0].Value.ToString();
+				c[1].Value.ToString();
+				Convert.ToInt32(c[4].Value??"0");
+				Convert.ToDouble(c[6].Value??"0");
+				Convert.ToDouble(c[7].Value??"0");
 			}
 		}
 		/// <summary>

@@ -335,7 +335,8 @@ namespace jiedaiSystem
             }
             catch
             {
-            	
+                // A step that failed partway is reported as failed, not with the last write's count.
+                state = 0;
             }
             return state;
             
@@ -474,7 +475,7 @@ namespace jiedaiSystem
             }
             catch
             {
-
+                state = 0;
             }
             return state;
 
@@ -502,6 +503,7 @@ namespace jiedaiSystem
             }
             catch
             {
+                state = 0;
             }
             return state;
         }

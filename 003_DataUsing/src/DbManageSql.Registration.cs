@@ -517,12 +517,12 @@ namespace DataUsing
         /// <summary>
         /// kemukindName_update() 科目设置类型
         /// </summary>
-        public static int kemukindName_update(string kemukind)
+        public static int kemukindName_update(string kemukind, string newkemukind)
         {
-            string[] key = new string[] { "@kemukind" };
-            string[] value = new string[] { kemukind.ToString() };
-            // The same value fills both the SET and the WHERE clause.
-            string sql = "update tb_kemukind set kemukind='@kemukind' where kemukind='@kemukind'";
+            string[] key = new string[] { "@kemukind", "@newkemukind" };
+            string[] value = new string[] { kemukind.ToString(), newkemukind.ToString() };
+            // Every row of the old category name takes the new name.
+            string sql = "update tb_kemukind set kemukind='@newkemukind' where kemukind='@kemukind'";
             for (int i = 0; i < value.Length; i++)
                 sql = sql.Replace(key[i], SqlText(value[i]));
             DbObjectSql db = new DbObjectSql();

@@ -454,8 +454,10 @@ namespace DataUsing
             }
             DataAccess.DbObjectSql dbObjectSql = new DataAccess.DbObjectSql();
             int x = 0;
-            x += dbObjectSql.ExcuteSuccess(sql);
+            // The contract is restored first: its end date is read from the extension row that
+            // the delete then removes.
             x += dbObjectSql.ExcuteSuccess(sql2);
+            x += dbObjectSql.ExcuteSuccess(sql);
             return x;
         }
         /// <summary>

@@ -150,8 +150,8 @@ namespace DataUsing
             string[] parameters = { "@id", "@htid" };
             string[] values = { id.ToString(), htid.ToString() };
 
-            string sql = "delete from tb_borrowhuishou where htid='@htid'";
-            string sqlht = "update tb_borrowbackplan set isback='否' where htid='@htid'";
+            string sql = "delete from tb_tiqianhaikuan where id=@id";
+            string sqlht = "update tb_borrowbackplan set isback='否' where htid='@htid' and qihao not in (select qihao from tb_borrowhuishou where htid='@htid')";
 
             string sqlstate = "";
             if (strtype == "borrow")

@@ -111,6 +111,30 @@ namespace jiedaiSystem.Tests
         }
 
         [Fact]
+        public void AMaterialListEndingNearTheFootPrintsItsClosingBlockOnANewPage()
+        {
+            string id = Unique("JK");
+            // On a 650 x 900 margin the 20th row ends where the statement would meet the signature lines.
+            for (int i = 1; i <= 20; i++) DbManageSql.csziliaolist_add(id, "材料" + i, 1, 1, "", "测试员", "2024-01-01", "", "");
+            using (var f = new frmCustomer { OptionType = "Add" })
+            using (var page = new Bitmap(850, 1100))
+            using (Graphics g = Graphics.FromImage(page))
+            {
+                Text(f, "textBox1_id", id);
+                PrintDocument doc = Field<PrintDocument>(f, "printDocument3");
+                Call(f, "printDocument3_BeginPrint", doc, new PrintEventArgs());
+                var more = new System.Collections.Generic.List<bool>();
+                for (int p = 0; p < 2; p++)
+                {
+                    var e = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                    Call(f, "printDocument3_PrintPage", doc, e);
+                    more.Add(e.HasMorePages);
+                }
+                Assert.Equal(new[] { true, false }, more);
+            }
+        }
+
+        [Fact]
         public void NewCompanyCustomerIsSaved()
         {
             string name = Unique("某某公司");

@@ -83,6 +83,24 @@ namespace jiedaiSystem.Tests
         }
 
         [Fact]
+        public void AnUnreadableGuaranteeCellLeavesTheStoredGuaranteesWhole()
+        {
+            using (var f = Filled())
+            {
+                string htid = Field<TextBox>(f, "textBox18_lendhtid").Text;
+                DataGridView diya = Field<DataGridView>(f, "dataGridView3_diya");
+                diya.Rows.Add("DY" + htid, "房产", "", "", "1", "北京市", "500000", "300000", "");
+                Click(f, "button6_backplan_Click");
+                PressTool(f, "toolStripButton1");
+                Assert.Equal(1, Count("select * from tb_diyawuinfo where htid='" + htid + "'"));
+                diya.Rows[0].Cells[4].Value = "1.5";
+
+                Assert.Contains("操作错误！", Click(f, "toolStripButton1_Click"));
+                Assert.Equal(1, Count("select * from tb_diyawuinfo where htid='" + htid + "' and num=1"));
+            }
+        }
+
+        [Fact]
         public void LettersForTheAmountAreRefused()
         {
             using (var f = Filled())
@@ -131,6 +149,24 @@ namespace jiedaiSystem.Tests
             Answering(f.Close, close: true);
             Assert.False(f.IsDisposed);
             Assert.True(f.Visible);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void AnUnreadableCellInTheEditedPlanKeepsTheViewOpenAndTheStoredPlanWhole()
+        {
+            string htid = RegisterLoan();
+            var f = new frmLenddjInfo { LendhtId = htid, OptionType = "View" };
+            f.Show();
+            DataGridView plan = Field<DataGridView>(f, "dataGridView9_backplan");
+            plan.CurrentCell = plan.Rows[1].Cells[4];
+            Call(f, "dataGridView9_backplan_CellEndEdit", plan, new DataGridViewCellEventArgs(4, 1));
+            plan.Rows[1].Cells[3].Value = DBNull.Value;
+
+            // The save is confirmed; the failure is shown and the view stays open.
+            Assert.Contains("还款计划保存失败！", Answering(f.Close));
+            Assert.True(f.Visible);
+            Assert.Equal(2, Count(DbManageSql.borrowbackplan_select_dr(htid)));
             f.Dispose();
         }
     }

@@ -20,13 +20,14 @@ namespace jiedaiSystem.Tests
                 Field<userctrl.MyNumberTextBox>(f, "myNumberTextBox2_rate").InputText = "5";
                 Field<ComboBox>(f, "comboBox1_ratekind").SelectedItem = "按月";
                 Field<userctrl.MyDate>(f, "myDate1_startdate").Date = "2024-01-01";
-                Field<userctrl.MyDate>(f, "myDate2_enddate").Date = "2024-04-01";
+                Field<userctrl.MyDate>(f, "myDate2_enddate").Date = "2024-02-15";
                 Call(f, "button1_calc_Click");
 
-                Rate expected = new Business().CalcRate(10000, "2024-01-01", "2024-04-01", "2024-04-01", new RateSet { Rate = 5, Ratekind = "按月" });
+                Rate expected = new Business().CalcRate(10000, "2024-01-01", "2024-02-15", "2024-02-15", new RateSet { Rate = 5, Ratekind = "按月" });
                 Assert.Equal(expected.Backlixi.ToString(), Field<TextBox>(f, "textBox1_lixi").Text);
                 Assert.Equal(expected.Backbenxi.ToString(), Field<TextBox>(f, "textBox2_benxi").Text);
-                Assert.Equal("150", Field<TextBox>(f, "textBox1_lixi").Text);
+                // 45 days at 5‰ a month are one and a half months' interest.
+                Assert.Equal("75", Field<TextBox>(f, "textBox1_lixi").Text);
             }
         }
     }

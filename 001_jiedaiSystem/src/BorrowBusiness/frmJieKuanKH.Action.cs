@@ -456,6 +456,7 @@ namespace jiedaiSystem.BorrowBusiness
                 // The approval workflow is looked up before any write, so a missing workflow stops
                 // the submit before anything is saved.
                 Business.CheckBackPlan(dataGridView1_backplan);
+                Business.CheckDanbao(dataGridView1_danbao, dataGridView2_zhiya, dataGridView3_diya);
                 new_WorkFlowMen = new_WorkFlowControl.getFirstworkflowmen(CommDefine.borrowkaihushenpi);
 
                 if (new_WorkFlowMen.Stepmenid == null)

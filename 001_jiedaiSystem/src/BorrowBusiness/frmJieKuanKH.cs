@@ -439,6 +439,7 @@ namespace jiedaiSystem.BorrowBusiness
                 int i = 0;
                 string htid = textBox18_borrowhtid.Text.Trim();
                 Business.CheckBackPlan(dataGridView1_backplan);
+                Business.CheckDanbao(dataGridView1_danbao, dataGridView2_zhiya, dataGridView3_diya);
                 if (strOptionType == "Add")
                 {
                     if (IdOptions.BorrowHTIdValidate(htid) == false)

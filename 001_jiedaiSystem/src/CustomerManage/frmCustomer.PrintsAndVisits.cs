@@ -382,7 +382,10 @@ namespace jiedaiSystem.CustomerManage
                 }
                 #endregion
                 //判断本页能否摆放
-                if (dyy >= e.MarginBounds.Top + e.MarginBounds.Height - cellheight * 2)
+                // Below the last row the closing statement needs a row of its own above the
+                // signature lines; without that room the closing block goes to the next page.
+                if (dyy >= e.MarginBounds.Top + e.MarginBounds.Height - cellheight * 2
+                    || (itemsno == this.TotalRowCount && dyy + cellheight * 2 + 10 > top + e.MarginBounds.Height - 130))
                 {
                     // The first-page case must clear IsFirstPage so that later calls skip the
                     // header and switch to top-relative rows.

@@ -238,7 +238,11 @@ namespace jiedaiSystem.CustomerManage
                     }
                 }
                 //判断限度
-                if (y >= e.MarginBounds.Top + e.MarginBounds.Height - row_height * 2 && IsFirstPage == true)
+                // Below the last row the closing statement needs a row of its own above the
+                // signature lines; without that room the closing block goes to the next page.
+                bool full = y >= e.MarginBounds.Top + e.MarginBounds.Height - row_height * 2
+                    || (i == TotalRowCount && y + row_height * 2 + 10 > margin_top + e.MarginBounds.Height - 130);
+                if (full && IsFirstPage == true)
                 {
                     // Clearing this flag on the first page break sends every later call down the
                     // continuation branch, and the header is never redrawn.
@@ -253,7 +257,7 @@ namespace jiedaiSystem.CustomerManage
 
                     return;
                 }
-                else if (y >= e.MarginBounds.Top + e.MarginBounds.Height - row_height * 2 && PageNumber >= 1)
+                else if (full && PageNumber >= 1)
                 {
                     CurrentRowIndex = i;  //最后打印的行数
                     PageNumber += 1;
@@ -288,8 +292,8 @@ namespace jiedaiSystem.CustomerManage
                 //客户签字
                 x = margin_left;
                 // The signature lines are anchored to the bottom margin, not to the last row, so
-                // they always sit at the same height. On a page full of rows they can overlap the
-                // table.
+                // they always sit at the same height. The page-break test above keeps the last
+                // row and the statement clear of them.
                 y = margin_top + e.MarginBounds.Height - 130;
                 e.Graphics.DrawString(
                     "客户签字（签章）：",

@@ -137,6 +137,7 @@ namespace jiedaiSystem.LendBusiness
                 // the id being saved.
                 lendhtid = textBox18_lendhtid.Text.Trim();
                 Business.CheckBackPlan(dataGridView1_backplan);
+                Business.CheckDanbao(dataGridView1_danbao, dataGridView2_zhiya, dataGridView3_diya);
 
                 // An Add must not reuse an existing serial number. After the first successful
                 // save, strOptionType becomes "Edit", so repeated saves update the record instead
@@ -475,6 +476,7 @@ namespace jiedaiSystem.LendBusiness
                 // deal is never left without a first task. A null Stepmenid means no approval flow
                 // is configured.
                 Business.CheckBackPlan(dataGridView1_backplan);
+                Business.CheckDanbao(dataGridView1_danbao, dataGridView2_zhiya, dataGridView3_diya);
                 objworkflowmen = objworkflowctrl.getFirstworkflowmen(CommDefine.lenddjshenpi);
                 if (objworkflowmen.Stepmenid == null)
                 {

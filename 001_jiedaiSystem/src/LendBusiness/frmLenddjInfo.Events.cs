@@ -335,17 +335,29 @@ namespace jiedaiSystem.LendBusiness
             if (BackPlanEdit)
             {
                 // Closing is held while the plan is saved and released again at the end (unless the
-                // user cancelled above), so the form still closes even if the user declines the save
-                // or saving throws; an edited plan is only kept if OK is chosen here.
+                // user cancelled above), so the form still closes when the user declines the save;
+                // an edited plan is only kept if OK is chosen here. A plan that cannot be saved
+                // keeps the form open for correction.
                 e.Cancel = true;
                 try
                 {
                     dr = MessageBox.Show("您修改了还款计划，点击[确定]对还款计划进行更新?", "系统提醒", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                     if (dr.Equals(DialogResult.OK))
                     {
-                        // The whole plan for this contract is deleted and then re-added row by
-                        // row; if an add fails midway the exception is swallowed and the plan
-                        // stays partly written, since the delete is not undone.
+                        // Every row is converted once before the delete, so an unreadable cell
+                        // throws while the stored plan is still whole. The whole plan for this
+                        // contract is then deleted and re-added row by row.
+                        for (int i = 0; i < dataGridView9_backplan.RowCount - 2; i++)
+                        {
+                            DataGridViewRow row = dataGridView9_backplan.Rows[i];
+                            Convert.ToInt32(row.Cells[0].Value.ToString());
+                            Convert.ToDouble(row.Cells[4].Value.ToString());
+                            Convert.ToDouble(row.Cells[3].Value.ToString());
+                            Convert.ToDouble(row.Cells[6].Value.ToString());
+                            row.Cells[2].Value.ToString();
+                            row.Cells[7].Value.ToString();
+                            row.Cells[8].Value.ToString();
+                        }
                         int intResult = DbManageSql.borrowbackplan_delete(textBox18_lendhtid.Text.Trim());
                         // The last two grid rows are skipped: RowCount - 2 is the last data row's
                         // bound because the row before the new-row placeholder holds the totals
@@ -370,6 +382,11 @@ namespace jiedaiSystem.LendBusiness
                     {
                         MessageBox.Show("操作错误：" + ex.Message);
                     }
+                    else
+                    {
+                        MessageBox.Show("还款计划保存失败！");
+                    }
+                    userCancel = true;
                 }
                 e.Cancel = userCancel;
             }

@@ -329,14 +329,6 @@ namespace jiedaiSystem.BorrowBusiness
                 int i = 0;
                 //先删除所有担保
                 string htid = textBox18_borrowhtid.Text.Trim();
-                for (i = 0; i < dataGridView1_danbao.RowCount - 1; i++)
-                {
-                    if (dataGridView1_danbao.Rows[i].Cells[3].Value == null || dataGridView1_danbao.Rows[i].Cells[4].Value == null || dataGridView1_danbao.Rows[i].Cells[5].Value == null)
-                    {
-                        MessageBox.Show("保存失败！");
-                        return;
-                    }
-                }
                 ss = DbManageSql.danbaoinfo_delete(htid);
                 ss = DbManageSql.diyawuinfo_delete(htid);
                 ss = DbManageSql.zhiyawuinfo_delete(htid);

@@ -212,8 +212,8 @@ namespace jiedaiSystem.LendBusiness
                     dataGridView1_danbao.Rows[j - 2].Cells[0].Value = objCustomer.CustomerId;
                     dataGridView1_danbao.Rows[j - 2].Cells[1].Value = objCustomer.Customername;
                     // A newly picked guarantor starts with "无" in column 2. The liability and date
-                    // columns stay null until the user fills them, and savedanbaoinfo does not save
-                    // while those cells are empty.
+                    // columns stay null until the user fills them, and the save stops at
+                    // Business.CheckDanbao while those cells are empty.
                     dataGridView1_danbao.Rows[j - 2].Cells[2].Value = "无";
                 }
             }
@@ -804,15 +804,8 @@ namespace jiedaiSystem.LendBusiness
                 string htid = "";
                 htid = textBox18_lendhtid.Text.Trim();
                 // The contract id is read from the form once, before any deletes, so the deletes
-                // and inserts all target the same id even if the textbox changes.
-                for (i = 0; i < dataGridView1_danbao.RowCount - 1; i++)
-                {
-                    if (dataGridView1_danbao.Rows[i].Cells[3].Value == null || dataGridView1_danbao.Rows[i].Cells[4].Value == null || dataGridView1_danbao.Rows[i].Cells[5].Value == null)
-                    {
-                        MessageBox.Show("保存失败！");
-                        return;
-                    }
-                }
+                // and inserts all target the same id even if the textbox changes. Every caller has
+                // read the grids through Business.CheckDanbao before this runs.
                 ss = DbManageSql.danbaoinfo_delete(htid);
                 ss = DbManageSql.diyawuinfo_delete(htid);
                 ss = DbManageSql.zhiyawuinfo_delete(htid);
